@@ -1,0 +1,62 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace MyMath
+{
+    [Serializable]
+    public struct Euler_ZYX_deg
+    {
+        public float A_deg;
+        public float B_deg;
+        public float C_deg;
+
+        [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
+        public Euler_ZYX_deg(float a_deg, float b_deg, float c_deg)
+        {
+            this.A_deg = a_deg;
+            this.B_deg = b_deg;
+            this.C_deg = c_deg;
+        }
+        [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
+        public Euler_ZYX_deg(double a_deg, double b_deg, double c_deg)
+        {
+            this.A_deg = (float)a_deg;
+            this.B_deg = (float)b_deg;
+            this.C_deg = (float)c_deg;
+        }
+
+        [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
+        public Euler_ZYX_deg(in RigidTransform tf)
+        {
+            float a = 0, b = 0, c = 0;
+            Vec3f x = tf.RotPart.X;
+            Vec3f y = tf.RotPart.Y;
+            Vec3f z = tf.RotPart.Z;
+            a = (float)(Math.Atan2(-y.X, x.X) * 180.0 / Math.PI);
+            b = (float)(Math.Asin(Math.Max(-1.0, Math.Min(1.0, z.X))) * 180.0 / Math.PI);
+            c = (float)(Math.Atan2(-z.Y, z.Z) * 180.0 / Math.PI);
+            this.A_deg = a;
+            this.B_deg = b;
+            this.C_deg = c;
+        }
+
+        public RigidTransform RigidTF
+        {
+            [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
+            get
+            {
+                RigidTransform rtf_XYZ = new RigidTransform(
+                    RigidTransform.RotateX_deg(this.C_deg), new Vec3f(),
+                    RigidTransform.RotateY_deg(this.B_deg), new Vec3f(),
+                    RigidTransform.RotateZ_deg(this.A_deg), new Vec3f());
+                return rtf_XYZ;
+            }
+        }
+
+        [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
+        public override string ToString()
+        {
+            return this.A_deg + "," + this.B_deg + "," + this.C_deg;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using EltaFen;
+namespace RobotTaskFormats
+{
+	internal class ArmXDTaskFormat : ArmXDWrapperListTaskFormat
+	{
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using RhinoCommon=Rhino.Geometry;
+using Grasshopper;
+using Grasshopper.Kernel;
+using EltaFen;
+using OfflineGeneration;
+using RobotTaskFormats;
+namespace Format_UR6DoFArm
+{
+	public class Format_UR6DoFArmComponent : FU_Component
+	{
+		protected override void RegisterInputParams(GH_InputParamManager pManager)
+		{
+			pManager.AddTextParameter("CommandListID", "CL", "", GH_ParamAccess.item);
+			pManager.AddTextParameter("ArmXDWrapperListID", "ArmXDWrapperListID", "", GH_ParamAccess.item);
+			pManager.AddTextParameter("OutputFile", "F", "", GH_ParamAccess.item);
+			pManager.AddIntegerParameter("ArmXDWrapperID", "RobID", "", GH_ParamAccess.item);
+			pManager.AddNumberParameter("Sim_Coeff", "Sim_Coeff", "", GH_ParamAccess.item, 1);
+			pManager[0].Optional = true;
+			pManager[1].Optional = true;
+			pManager[2].Optional = true;
+			pManager[3].Optional = true;
+			pManager[4].Optional = true;
+		}
+
+		protected override void RegisterOutputParams(GH_OutputParamManager pManager)
+		{
+			pManager.AddTextParameter("ReadMe!", "Message", "", GH_ParamAccess.item);
+		}
+
+		protected override void SolveInstance(IGH_DataAccess DA)
+		{
+			int num = 1;
+			List<RobotPackage> element = FUUtil.GetElement<RobotPackage>(DA, 1);
+			List<X_CMD> element2 = FUUtil.GetElement<X_CMD>(DA, 0);
+			List<X_CMD_Computed> list = new List<X_CMD_Computed>();
+			int element3 = FUUtil.GetElement<int>(DA, 3);
+			string resultFileName = FUUtil.GetElement<string>(DA, 2);
+			double element4 = FUUtil.GetElement<double>(DA, 4);
+			ArmXDWrapperListTaskFormat armXDWrapperListTaskFormat = null;
+			armXDWrapperListTaskFormat = ((element != null) ? CreateTaskFormat(element[0], element2) : new ArmXDTaskFormat());
+			foreach (X_CMD item in element2)
+			{
+				list.Add(new X_CMD_Computed(item));
+			}
+			DA.DisableGapLogic();
+			X_CMD.ComputeConfig(element2, element2.Count);
+			if (num == 1)
+			{
+				foreach (X_CMD_Computed item2 in list)
+				{
+					item2.ConfiguredTo_Sim(element3, element4, false);
+				}
+			}
+			OffLineGenerator offLineGenerator = CreateGenerator(armXDWrapperListTaskFormat.ArmXDWrapper[element3].RobotConfigs, element2, list, armXDWrapperListTaskFormat.Map);
+			offLineGenerator.ArmXDWrapperListID = 0;
+			offLineGenerator.ArmXDWrapperID = element3;
+			for (int j = 0; j < armXDWrapperListTaskFormat.ArmXDWrapper[element3].RobotConfigs.IEs.Count; j++)
+			{
+				X_CMD_Computed.PostToArmXD(list, armXDWrapperListTaskFormat.ArmXDWrapper[element3].RobotConfigs.IEs[j], j);
+			}
+			if (!FUUtil.isUint_toleranceCheck("Format_UR6DoFArmComponent", element3, FUUtil.GetIDinDictionary(armXDWrapperListTaskFormat.Map, 1)))
+			{
+				DA.SetData("ReadMe!", FUUtil.errorMessage);
+				return;
+			}
+			offLineGenerator.Generate(resultFileName, null);
+			DA.SetData("ReadMe!", "OK");
+		}
+
+		private ArmXDWrapperListTaskFormat CreateTaskFormat(RobotPackage package, List<X_CMD> commands)
+		{
+			return new ArmXDTaskFormat();
+		}
+
+		private OffLineGenerator CreateGenerator(ArmXD arm, List<X_CMD> commands, List<X_CMD_Computed> computed, Dictionary<string, int> map)
+		{
+			return new RobotProgramWriter(arm, commands, computed, map);
+		}
+
+		protected override Bitmap Icon => null;
+
+		public override Guid ComponentGuid => default(Guid);
+	}
+}

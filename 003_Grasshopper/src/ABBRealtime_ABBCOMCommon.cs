@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Net.Sockets;
+
+using ABB.Robotics.Controllers;
+using ABB.Robotics.Controllers.RapidDomain;
+using ABB.Robotics.Controllers.Discovery;
+using ABB.Robotics.Controllers.EventLogDomain;
+using ABB.Robotics.Controllers.IOSystemDomain;
+using ABB.Robotics.Controllers.ConfigurationDomain;
+
+using Rhino.Geometry;
+
+namespace ABBRealtime
+{
+    public static class ABBCOMCommon
+    {
+        public static void SetSignalWithValueABB(Controller ctrl, Signal sig, int val)
+        {
+        }
+
+        public static Controller GetTheFirstController(NetworkScanner scanner, string ip, ControllerInfoCollection cc)
+        {
+            return null;
+        }
+
+        public static List<Controller> GetTheFirstControllers(NetworkScanner scanner, ControllerInfoCollection cc)
+        {
+            return null;
+        }
+
+        public static Plane getPlane(RobTarget target)
+        {
+            Plane plane;
+            new Rhino.Geometry.Quaternion(target.RobOrient.Q1, target.RobOrient.Q2, target.RobOrient.Q3, target.RobOrient.Q4).GetRotation(out plane);
+            plane.Origin = new Rhino.Geometry.Point3d(target.RobPos.X, target.RobPos.Y, target.RobPos.Z);
+            return plane;
+        }
+
+
+        public static Rhino.Geometry.Point3d GetTargetXYZ(ABB.Robotics.Controllers.RapidDomain.RobTarget target)
+        {
+            return new Rhino.Geometry.Point3d(target.RobPos.X, target.RobPos.Y, target.RobPos.Z);
+        }
+
+        public static Rhino.Geometry.Quaternion GetTargetQuat(ABB.Robotics.Controllers.RapidDomain.RobTarget target)
+        {
+            return new Rhino.Geometry.Quaternion(target.RobOrient.Q1, target.RobOrient.Q2, target.RobOrient.Q3, target.RobOrient.Q4);
+        }
+
+        public static List<float> GetAxisFromABBJointTarget(JointTarget jt)
+        {
+            List<float> ax1 = new List<float>();
+            ax1.Add(jt.RobAx.rax_1);
+            ax1.Add(jt.RobAx.rax_2);
+            ax1.Add(jt.RobAx.rax_3);
+            ax1.Add(jt.RobAx.rax_4);
+            ax1.Add(jt.RobAx.rax_5);
+            ax1.Add(jt.RobAx.rax_6);
+            ax1.Add(jt.ExtAx.eax_a);
+            ax1.Add(jt.ExtAx.eax_b);
+            ax1.Add(jt.ExtAx.eax_c);
+            ax1.Add(jt.ExtAx.eax_d);
+            ax1.Add(jt.ExtAx.eax_e);
+            ax1.Add(jt.ExtAx.eax_f);
+            return (ax1);
+        }
+    }
+}

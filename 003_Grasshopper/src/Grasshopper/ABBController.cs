@@ -1,0 +1,28 @@
+using FURoboticsCore;
+using ABB.Robotics.Controllers;
+using ABB.Robotics.Controllers.ConfigurationDomain;
+using ABB.Robotics.Controllers.Discovery;
+using ABB.Robotics.Controllers.EventLogDomain;
+using ABB.Robotics.Controllers.FileSystemDomain;
+using ABB.Robotics.Controllers.IOSystemDomain;
+using ABB.Robotics.Controllers.MotionDomain;
+using ABB.Robotics.Controllers.RapidDomain;
+using ABB.Robotics.Controllers.UserDomain;
+
+namespace ABBRealtime
+{
+    public class ABBController
+    {
+        private Controller m_robot;
+        public Controller Controller
+        {
+            get { return m_robot; }
+            set { m_robot = value; }
+        }
+
+        public ABBController(Controller ctrl)
+        {
+            m_robot = ctrl;
+        }
+    }
+}

@@ -1,0 +1,880 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Google.ProtocolBuffers;
+using Google.ProtocolBuffers.Descriptors;
+using Google.ProtocolBuffers.FieldAccess;
+
+namespace abb.egm
+{
+	[DebuggerNonUserCode]
+	public sealed class EgmFeedBack : GeneratedMessage<EgmFeedBack, EgmFeedBack.Builder>
+	{
+		[DebuggerNonUserCode]
+		public sealed class Builder : GeneratedBuilder<EgmFeedBack, Builder>
+		{
+			private bool resultIsReadOnly;
+
+			private EgmFeedBack result;
+
+			protected override Builder ThisBuilder
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return this;
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder()
+			{
+				result = DefaultInstance;
+				resultIsReadOnly = true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal Builder(EgmFeedBack cloneFrom)
+			{
+				result = cloneFrom;
+				resultIsReadOnly = true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			private EgmFeedBack PrepareBuilder()
+			{
+				if (resultIsReadOnly)
+				{
+					EgmFeedBack original = result;
+					result = new EgmFeedBack();
+					resultIsReadOnly = false;
+					MergeFrom(original);
+				}
+				return result;
+			}
+
+			public override bool IsInitialized
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return true;
+				}
+			}
+
+			protected override EgmFeedBack MessageBeingBuilt
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return PrepareBuilder();
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override Builder Clear()
+			{
+				result = EgmFeedBack.DefaultInstance;
+				resultIsReadOnly = true;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override Builder Clone()
+			{
+				if (resultIsReadOnly)
+				{
+					return new Builder(result);
+				}
+				return new Builder().MergeFrom(result);
+			}
+
+			public override MessageDescriptor DescriptorForType
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return EgmFeedBack.Descriptor;
+				}
+			}
+
+			public override EgmFeedBack DefaultInstanceForType
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return EgmFeedBack.DefaultInstance;
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override EgmFeedBack BuildPartial()
+			{
+				if (resultIsReadOnly)
+				{
+					return result;
+				}
+				resultIsReadOnly = true;
+				return result.MakeReadOnly();
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override Builder MergeFrom(IMessage other)
+			{
+				if (other is EgmFeedBack egmFeedBack)
+				{
+					return MergeFrom(egmFeedBack);
+				}
+				base.MergeFrom(other);
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override Builder MergeFrom(EgmFeedBack other)
+			{
+				if (other == EgmFeedBack.DefaultInstance)
+				{
+					return this;
+				}
+				PrepareBuilder();
+				if (other.HasJoints)
+				{
+					MergeJoints(other.Joints);
+				}
+				if (other.HasCartesian)
+				{
+					MergeCartesian(other.Cartesian);
+				}
+				if (other.HasExternalJoints)
+				{
+					MergeExternalJoints(other.ExternalJoints);
+				}
+				if (other.HasTime)
+				{
+					MergeTime(other.Time);
+				}
+				MergeUnknownFields(other.UnknownFields);
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override Builder MergeFrom(ICodedInputStream input)
+			{
+				return MergeFrom(input, ExtensionRegistry.Empty);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override Builder MergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry)
+			{
+				PrepareBuilder();
+				UnknownFieldSet.Builder unknownFieldSet = null;
+				uint tag;
+				string fieldName;
+				while (input.ReadTag(out tag, out fieldName))
+				{
+					if (tag == 0 && fieldName != null)
+					{
+						int fieldOrdinal = Array.BinarySearch(egmFeedBackFieldNames, fieldName, StringComparer.Ordinal);
+						if (fieldOrdinal >= 0)
+						{
+							tag = egmFeedBackFieldTags[fieldOrdinal];
+						}
+						else
+						{
+							if (unknownFieldSet == null)
+							{
+								unknownFieldSet = UnknownFieldSet.CreateBuilder(UnknownFields);
+							}
+							ParseUnknownField(input, unknownFieldSet, extensionRegistry, tag, fieldName);
+							continue;
+						}
+					}
+					if (tag == 0)
+					{
+						throw InvalidProtocolBufferException.InvalidTag();
+					}
+					if (tag == 10)
+					{
+						EgmJoints.Builder builder = null;
+						if (result.hasJoints)
+						{
+							builder = EgmJoints.CreateBuilder(result.Joints);
+						}
+						else
+						{
+							builder = EgmJoints.CreateBuilder();
+						}
+						input.ReadMessage(builder, extensionRegistry);
+						SetJoints(builder.BuildPartial());
+						continue;
+					}
+					if (tag == 18)
+					{
+						EgmPose.Builder builder2 = null;
+						if (result.hasCartesian)
+						{
+							builder2 = EgmPose.CreateBuilder(result.Cartesian);
+						}
+						else
+						{
+							builder2 = EgmPose.CreateBuilder();
+						}
+						input.ReadMessage(builder2, extensionRegistry);
+						SetCartesian(builder2.BuildPartial());
+						continue;
+					}
+					if (tag == 26)
+					{
+						EgmJoints.Builder builder3 = null;
+						if (result.hasExternalJoints)
+						{
+							builder3 = EgmJoints.CreateBuilder(result.ExternalJoints);
+						}
+						else
+						{
+							builder3 = EgmJoints.CreateBuilder();
+						}
+						input.ReadMessage(builder3, extensionRegistry);
+						SetExternalJoints(builder3.BuildPartial());
+						continue;
+					}
+					if (tag == 34)
+					{
+						EgmClock.Builder builder4 = null;
+						if (result.hasTime)
+						{
+							builder4 = EgmClock.CreateBuilder(result.Time);
+						}
+						else
+						{
+							builder4 = EgmClock.CreateBuilder();
+						}
+						input.ReadMessage(builder4, extensionRegistry);
+						SetTime(builder4.BuildPartial());
+						continue;
+					}
+					if (WireFormat.IsEndGroupTag(tag))
+					{
+						if (unknownFieldSet != null)
+						{
+							UnknownFields = unknownFieldSet.Build();
+						}
+						return this;
+					}
+					if (unknownFieldSet == null)
+					{
+						unknownFieldSet = UnknownFieldSet.CreateBuilder(UnknownFields);
+					}
+					ParseUnknownField(input, unknownFieldSet, extensionRegistry, tag, fieldName);
+				}
+				if (unknownFieldSet != null)
+				{
+					UnknownFields = unknownFieldSet.Build();
+				}
+				return this;
+			}
+
+			public bool HasJoints
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.hasJoints;
+				}
+			}
+
+			public EgmJoints Joints
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.Joints;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					SetJoints(value);
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetJoints(EgmJoints value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				result.hasJoints = true;
+				result.joints = value;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetJoints(EgmJoints.Builder builderForValue)
+			{
+				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+				PrepareBuilder();
+				result.hasJoints = true;
+				result.joints = builderForValue.Build();
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder MergeJoints(EgmJoints value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				if (result.hasJoints && result.joints != EgmJoints.DefaultInstance)
+				{
+					result.joints = EgmJoints.CreateBuilder(result.joints).MergeFrom(value).BuildPartial();
+				}
+				else
+				{
+					result.joints = value;
+				}
+				result.hasJoints = true;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder ClearJoints()
+			{
+				PrepareBuilder();
+				result.hasJoints = false;
+				result.joints = null;
+				return this;
+			}
+
+			public bool HasCartesian
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.hasCartesian;
+				}
+			}
+
+			public EgmPose Cartesian
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.Cartesian;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					SetCartesian(value);
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetCartesian(EgmPose value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				result.hasCartesian = true;
+				result.cartesian = value;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetCartesian(EgmPose.Builder builderForValue)
+			{
+				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+				PrepareBuilder();
+				result.hasCartesian = true;
+				result.cartesian = builderForValue.Build();
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder MergeCartesian(EgmPose value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				if (result.hasCartesian && result.cartesian != EgmPose.DefaultInstance)
+				{
+					result.cartesian = EgmPose.CreateBuilder(result.cartesian).MergeFrom(value).BuildPartial();
+				}
+				else
+				{
+					result.cartesian = value;
+				}
+				result.hasCartesian = true;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder ClearCartesian()
+			{
+				PrepareBuilder();
+				result.hasCartesian = false;
+				result.cartesian = null;
+				return this;
+			}
+
+			public bool HasExternalJoints
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.hasExternalJoints;
+				}
+			}
+
+			public EgmJoints ExternalJoints
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.ExternalJoints;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					SetExternalJoints(value);
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetExternalJoints(EgmJoints value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				result.hasExternalJoints = true;
+				result.externalJoints = value;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetExternalJoints(EgmJoints.Builder builderForValue)
+			{
+				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+				PrepareBuilder();
+				result.hasExternalJoints = true;
+				result.externalJoints = builderForValue.Build();
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder MergeExternalJoints(EgmJoints value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				if (result.hasExternalJoints && result.externalJoints != EgmJoints.DefaultInstance)
+				{
+					result.externalJoints = EgmJoints.CreateBuilder(result.externalJoints).MergeFrom(value).BuildPartial();
+				}
+				else
+				{
+					result.externalJoints = value;
+				}
+				result.hasExternalJoints = true;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder ClearExternalJoints()
+			{
+				PrepareBuilder();
+				result.hasExternalJoints = false;
+				result.externalJoints = null;
+				return this;
+			}
+
+			public bool HasTime
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.hasTime;
+				}
+			}
+
+			public EgmClock Time
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get
+				{
+					return result.Time;
+				}
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				set
+				{
+					SetTime(value);
+				}
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetTime(EgmClock value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				result.hasTime = true;
+				result.time = value;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder SetTime(EgmClock.Builder builderForValue)
+			{
+				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+				PrepareBuilder();
+				result.hasTime = true;
+				result.time = builderForValue.Build();
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder MergeTime(EgmClock value)
+			{
+				ThrowHelper.ThrowIfNull(value, "value");
+				PrepareBuilder();
+				if (result.hasTime && result.time != EgmClock.DefaultInstance)
+				{
+					result.time = EgmClock.CreateBuilder(result.time).MergeFrom(value).BuildPartial();
+				}
+				else
+				{
+					result.time = value;
+				}
+				result.hasTime = true;
+				return this;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Builder ClearTime()
+			{
+				PrepareBuilder();
+				result.hasTime = false;
+				result.time = null;
+				return this;
+			}
+		}
+
+		private static readonly EgmFeedBack defaultInstance;
+
+		private static readonly string[] egmFeedBackFieldNames;
+
+		private static readonly uint[] egmFeedBackFieldTags;
+
+		public const int JointsFieldNumber = 1;
+
+		private bool hasJoints;
+
+		private EgmJoints joints;
+
+		public const int CartesianFieldNumber = 2;
+
+		private bool hasCartesian;
+
+		private EgmPose cartesian;
+
+		public const int ExternalJointsFieldNumber = 3;
+
+		private bool hasExternalJoints;
+
+		private EgmJoints externalJoints;
+
+		public const int TimeFieldNumber = 4;
+
+		private bool hasTime;
+
+		private EgmClock time;
+
+		private int memoizedSerializedSize = -1;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private EgmFeedBack()
+		{
+		}
+
+		public static EgmFeedBack DefaultInstance
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return defaultInstance;
+			}
+		}
+
+		public override EgmFeedBack DefaultInstanceForType
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return DefaultInstance;
+			}
+		}
+
+		protected override EgmFeedBack ThisMessage
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return this;
+			}
+		}
+
+		public static MessageDescriptor Descriptor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return Egm.internal__static_abb_egm_EgmFeedBack__Descriptor;
+			}
+		}
+
+		protected override FieldAccessorTable<EgmFeedBack, Builder> InternalFieldAccessors
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return Egm.internal__static_abb_egm_EgmFeedBack__FieldAccessorTable;
+			}
+		}
+
+		public bool HasJoints
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return hasJoints;
+			}
+		}
+
+		public EgmJoints Joints
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return joints ?? EgmJoints.DefaultInstance;
+			}
+		}
+
+		public bool HasCartesian
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return hasCartesian;
+			}
+		}
+
+		public EgmPose Cartesian
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return cartesian ?? EgmPose.DefaultInstance;
+			}
+		}
+
+		public bool HasExternalJoints
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return hasExternalJoints;
+			}
+		}
+
+		public EgmJoints ExternalJoints
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return externalJoints ?? EgmJoints.DefaultInstance;
+			}
+		}
+
+		public bool HasTime
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return hasTime;
+			}
+		}
+
+		public EgmClock Time
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return time ?? EgmClock.DefaultInstance;
+			}
+		}
+
+		public override bool IsInitialized
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return true;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override void WriteTo(ICodedOutputStream output)
+		{
+			string[] fieldNames = egmFeedBackFieldNames;
+			if (hasJoints)
+			{
+				output.WriteMessage(JointsFieldNumber, fieldNames[2], Joints);
+			}
+			if (hasCartesian)
+			{
+				output.WriteMessage(CartesianFieldNumber, fieldNames[0], Cartesian);
+			}
+			if (hasExternalJoints)
+			{
+				output.WriteMessage(ExternalJointsFieldNumber, fieldNames[1], ExternalJoints);
+			}
+			if (hasTime)
+			{
+				output.WriteMessage(TimeFieldNumber, fieldNames[3], Time);
+			}
+			UnknownFields.WriteTo(output);
+		}
+
+		public override int SerializedSize
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				int num = memoizedSerializedSize;
+				if (num != -1)
+				{
+					return num;
+				}
+				num = 0;
+				if (hasJoints)
+				{
+					num += CodedOutputStream.ComputeMessageSize(JointsFieldNumber, Joints);
+				}
+				if (hasCartesian)
+				{
+					num += CodedOutputStream.ComputeMessageSize(CartesianFieldNumber, Cartesian);
+				}
+				if (hasExternalJoints)
+				{
+					num += CodedOutputStream.ComputeMessageSize(ExternalJointsFieldNumber, ExternalJoints);
+				}
+				if (hasTime)
+				{
+					num += CodedOutputStream.ComputeMessageSize(TimeFieldNumber, Time);
+				}
+				num += UnknownFields.SerializedSize;
+				memoizedSerializedSize = num;
+				return num;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private int CountPresentFields()
+		{
+			int num = (HasJoints ? 1 : 0);
+			return num + (HasCartesian ? 1 : 0) + (HasExternalJoints ? 1 : 0) + (HasTime ? 1 : 0);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(ByteString data)
+		{
+			return CreateBuilder().MergeFrom(data).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(ByteString data, ExtensionRegistry extensionRegistry)
+		{
+			return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(byte[] data)
+		{
+			return CreateBuilder().MergeFrom(data).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(byte[] data, ExtensionRegistry extensionRegistry)
+		{
+			return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(Stream input)
+		{
+			return CreateBuilder().MergeFrom(input).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(Stream input, ExtensionRegistry extensionRegistry)
+		{
+			return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseDelimitedFrom(Stream input)
+		{
+			return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseDelimitedFrom(Stream input, ExtensionRegistry extensionRegistry)
+		{
+			return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(ICodedInputStream input)
+		{
+			return CreateBuilder().MergeFrom(input).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static EgmFeedBack ParseFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry)
+		{
+			return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private EgmFeedBack MakeReadOnly()
+		{
+			return this;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Builder CreateBuilder()
+		{
+			return new Builder();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override Builder ToBuilder()
+		{
+			return CreateBuilder(this);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override Builder CreateBuilderForType()
+		{
+			return new Builder();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Builder CreateBuilder(EgmFeedBack prototype)
+		{
+			return new Builder(prototype);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static EgmFeedBack()
+		{
+			defaultInstance = new EgmFeedBack().MakeReadOnly();
+			egmFeedBackFieldNames = new string[4] { StringTable.StringLookup.Get(6818), StringTable.StringLookup.Get(6840), StringTable.StringLookup.Get(6802), StringTable.StringLookup.Get(6872) };
+			egmFeedBackFieldTags = new uint[4] { 18u, 26u, 10u, 34u };
+			_ = Egm.Descriptor;
+		}
+	}
+}

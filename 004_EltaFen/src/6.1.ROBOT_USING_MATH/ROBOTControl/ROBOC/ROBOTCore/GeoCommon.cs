@@ -1,0 +1,353 @@
+using MyCore;
+using MyMath;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace EltaFen
+{
+    public static class GeoCommon
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Vec3f ToVec3f(this Point3d p)
+        {
+            return new Vec3f((float)p.X, (float)p.Y, (float)p.Z);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Vector3d ToVector3d(this Point3d point)
+        {
+            return default(Vector3d);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<Face> ConvertToFaces(this List<Mesh> meshes)
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<Face> ConvertToFaces(this Mesh mesh)
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static RigidMesh ConvertToRigidMesh(this Mesh mesh, double mass, Mat3x3 refInert)
+        {
+            return null;
+        }
+    }
+
+    public abstract class MoveCommand : RobotCmd, ITransformCmd
+    {
+        private string m_turn;
+        private Plane m_fileTCP;
+        private Plane m_rawTCP;
+        private double m_zoneData;
+        private MovementVel m_moveVel;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Angleof6Axis GetAngle(int robotstate)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 获取程序中的转角
+        /// </summary>
+        /// <returns></returns>
+        public virtual string Turn { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetRobotStateAndAngleof6(RobotCmd preCmd)
+        {
+
+        }
+
+        public virtual Plane FileTCP { [MethodImpl(MethodImplOptions.NoInlining)]get { return default(Plane); } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        public virtual Plane RawTCP { [MethodImpl(MethodImplOptions.NoInlining)]get { return default(Plane); } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual Plane GetRealTCP(WorkBase wbase, Robot6D robot)
+        {
+            return default(Plane);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MoveCommand(Plane targetPl, EAValue eaxis, MovementVel movementVel, double zonedata, int state, string turn)
+        {
+        }
+        /// <summary>
+        /// 目标点矩阵坐标（带终端信息） 
+        /// </summary>
+        public virtual Transform TargetPlaneMatrix
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(Transform);
+            }
+        }
+        /// <summary>
+        /// 导出为文件时的目标点矩阵坐标（带终端信息）
+        /// </summary>
+        public virtual Transform TargetPlaneMatrixForFile
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(Transform);
+            }
+        }
+        /// <summary>
+        /// Zone data
+        /// </summary>
+        public virtual double ZoneData
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return 0; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { }
+        }
+        /// <summary>
+        /// 当前位置运动速度
+        /// </summary>
+        public MovementVel MoveVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string PoseToString()
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override JSON_CMD ConvetToJSONCMD(int id)
+        {
+            return null;
+        }
+    }
+
+    public class LineCommandKUKA : LineCommand
+    {
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABC { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABCForFile { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string PoseToString()
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string PoseToStringForFile()
+        {
+            return null;
+        }
+    }
+    public class PTPCommandKUKA : PTPCommand
+    {
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABC { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABCForFile { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string PoseToString()
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string PoseToStringForFile()
+        {
+            return null;
+        }
+    }
+    public class LineCommandABB : LineCommand
+    {
+        public virtual ABBPose P { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+        private Matrix m_userMx = null;
+        /// <summary>
+        /// 用户坐标系
+        /// </summary>
+        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual ABBPose PForFile {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => null;
+        }
+        /// <summary>
+        /// 抄襲其他命令實現
+        /// </summary>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+    }
+
+    public class PTPCommandABB : PTPCommand
+    {
+        public virtual ABBPose P
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => null;
+        }
+        private Matrix m_userMx = null;
+        /// <summary>
+        /// 用户坐标系
+        /// </summary>
+        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        /// <summary>
+        /// 导出文件的中的目标点
+        /// </summary>
+        public virtual ABBPose PForFile
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => null;
+        }
+        /// <summary>
+        /// 抄襲其他命令實現
+        /// </summary>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+    }
+
+    public class LineCommandUR : LineCommand
+    {
+        public virtual URPose P
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => null;
+        }
+
+        /// <summary>
+        /// 导出文件的中的目标点
+        /// </summary>
+        public virtual URPose PForFile
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => null;
+        }
+        private Matrix m_userMx = null;
+        /// <summary>
+        /// 用户坐标系
+        /// </summary>
+        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        /// <summary>
+        /// 抄襲其他命令實現
+        /// </summary>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+    }
+    public class PTPCommandUR : PTPCommand
+    {
+        public virtual URPose P
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => null;
+        }
+        /// <summary>
+        /// 导出文件的中的目标点
+        /// </summary>
+        public virtual URPose PForFile
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => null;
+        }
+        private Matrix m_userMx = null;
+        /// <summary>
+        /// 用户坐标系
+        /// </summary>
+        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        /// <summary>
+        /// 抄襲其他命令實現
+        /// </summary>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+    }
+
+    public class MovementVel
+    {
+        private double m_lineAcc;
+        private double m_oriAcc;
+        private double m_lineVel;
+        private double m_oriVel;
+        private double m_eaLineVel;
+        private double m_eaOriVel;
+
+        /// <summary>
+        /// 直线加速度 mm/s2
+        /// </summary>
+        public double LineAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        /// <summary>
+        /// 姿态角加速度 rad/s2
+        /// </summary>
+        public double OriAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+
+        /// <summary>
+        /// 直线速度 mm/s
+        /// </summary>
+        public double LineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        /// <summary>
+        /// 姿态角速度 rad/s
+        /// </summary>
+        public double OriVel_deg_s { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        /// <summary>
+        /// 外部轴线速度 mm/s
+        /// </summary>
+        public double EALineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        /// <summary>
+        /// 外部轴角速度 rad/s
+        /// </summary>
+        public double EAOriVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel, double lineAcc, double oriAcc)
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel)
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MovementVel()
+        {
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int GetHashCode()
+        {
+            return 0;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return null;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Equals(object obj)
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EltaFen
+{
+    public interface ValueKeyStr
+    {
+        string ValueKeyStr { get; set; }
+
+        string ValueTextStr { get; set; }
+    }
+}

@@ -1,0 +1,950 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Threading;
+
+using Rhino.Geometry;
+
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+using GH_IO.Serialization;
+
+using Newtonsoft.Json;
+
+using MyCore;
+using MyMath;
+
+
+namespace EltaFen
+{
+    public class TimeAngle
+    {
+        private double finishedTimeInSeconds;
+        private MathCommon.Angleof6Axis angles;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TimeAngle(double finishedTimeInSeconds, MathCommon.Angleof6Axis angles)
+        {
+        }
+
+        public double FinishedTimeInSeconds
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(double); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public MathCommon.Angleof6Axis Angles
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(MathCommon.Angleof6Axis); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+    }
+
+    public class TimeEA
+    {
+        private double finishedTimeInSeconds;
+
+        private EAValue eAValue;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TimeEA(double finishedTimeInSeconds, EAValue eAxis)
+        {
+        }
+        
+
+        public double FinishedTimeInSeconds
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(double); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public EAValue EAValue
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(EAValue); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+    }
+
+    public class RobotTool : Pose_mm_AndId
+    {
+        private ToolUsage usage;
+
+        private List<SingleLink> toolMeshes_mm;
+
+        private List<CollideCyl> collideCylinder;
+
+        private SingleLink toolCollideProxy;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static implicit operator EndEffector(RobotTool self)
+        {
+            return default(EndEffector); 
+        }
+
+        public ToolUsage Usage
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(ToolUsage); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public Vec3f TCP_Norm
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(Vec3f); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public virtual List<SingleLink> ToolMeshes_mm
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public virtual SingleLink ToolCollideProxy
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(SingleLink); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public virtual List<CollideCyl> CollideCylinder
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LinkGroup GetRobotMeshGroupCopy()
+        {
+            return default(LinkGroup); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<SingleLink> GetRobotMeshListCopy()
+        {
+            return null; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RobotTool GetCopy()
+        {
+            return default(RobotTool); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RobotTool GetScale(double scale)
+        {
+            return default(RobotTool); 
+        }
+    }
+
+
+    public class ToolParamType : GH_Goo<RobotTool>
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ToolParamType()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ToolParamType(RobotTool c)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ToolParamType(ToolParamType ct)
+        {
+        }
+
+        public override RobotTool Value
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(RobotTool); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public override bool IsValid
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true; 
+            }
+        }
+
+
+        public override string TypeName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+        }
+
+
+        public override string TypeDescription
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override IGH_Goo Duplicate()
+        {
+            return default(IGH_Goo); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Write(GH_IWriter writer)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Read(GH_IReader reader)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override object ScriptVariable()
+        {
+            return default(object); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CastTo<Q>(ref Q target)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CastFrom(object source)
+        {
+            return true; 
+        }
+    }
+
+    public class TwistType : GH_Goo<Twist>
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TwistType()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TwistType(Twist screwtheta)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TwistType(TwistType screwThetaType)
+        {
+        }
+
+        public override Twist Value
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(Twist); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public override bool IsValid
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true; 
+            }
+        }
+
+
+        public override string TypeName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+        }
+
+
+        public override string TypeDescription
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override IGH_Goo Duplicate()
+        {
+            return default(IGH_Goo); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Write(GH_IWriter writer)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Read(GH_IReader reader)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CastTo<Q>(ref Q target)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CastFrom(object source)
+        {
+            return true; 
+        }
+    }
+
+    public static class UDPTools
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Tobyte(uint value, ref byte[] buf, uint p)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static uint Frombyte(ref byte[] buf, uint p)
+        {
+            return default(uint); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static IPEndPoint gen_addr(string ip, int port)
+        {
+            return default(IPEndPoint); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void enableReuseAddres(Socket sock)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Socket udp()
+        {
+            return default(Socket); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Socket udp(int port)
+        {
+            return default(Socket); 
+        }
+    }
+
+
+
+
+    public class URPose
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public URPose(Transform m)
+        {
+        }
+
+        public double X;
+
+
+        public double Y;
+
+
+        public double Z;
+
+
+        public double Rx;
+
+
+        public double Ry;
+
+
+        public double Rz;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+    }
+
+    public class FUR_GH_MacAddr_Ver
+    {
+        private string app;
+
+        private string macAddress;
+
+        private string rhVer;
+
+        private string version;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FUR_GH_MacAddr_Ver()
+        {
+        }
+
+        [JsonProperty(PropertyName = "app")]
+        public string App
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        [JsonProperty(PropertyName = "mac")]
+        public string MacAddress
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        [JsonProperty(PropertyName = "hostversion")]
+        public string RHVer
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        [JsonProperty(PropertyName = "version")]
+        public string Version
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+    }
+
+    public static class VectorCommon
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Vec3f ToVec3f(this Vector3f v)
+        {
+            return default(Vec3f); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Vec3f ToVec3f(this Point3f p)
+        {
+            return default(Vec3f); 
+        }
+    }
+    
+    public class WaitCommand : RobotCmd
+    {
+        private double waitTime;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override RobotCmd DeepCopy()
+        {
+            return default(RobotCmd); 
+        }
+
+        public virtual double WaitTime
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(double); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public WaitCommand(double t)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override double GetNeededTimeInSeconds(RobotCmd previous = null)
+        {
+            return default(double); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override JSON_CMD ConvetToJSONCMD(int id)
+        {
+            return default(JSON_CMD); 
+        }
+    }
+
+    public class WaitCommandKUKA : WaitCommand
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+    }
+
+    public class WaitCommandABB : WaitCommand
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+    }
+
+    public class WaitCommandUR : WaitCommand
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+    }
+
+    public class WorkBase : Pose_mm_AndId
+    {
+    }
+
+    public class WorkBaseType : GH_Goo<WorkBase>
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public WorkBaseType()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public WorkBaseType(WorkBase c)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public WorkBaseType(WorkBaseType ct)
+        {
+        }
+
+        public override WorkBase Value
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(WorkBase); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public override bool IsValid
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true; 
+            }
+        }
+
+
+        public override string TypeName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+        }
+
+
+        public override string TypeDescription
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override IGH_Goo Duplicate()
+        {
+            return default(IGH_Goo); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return default(string); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Write(GH_IWriter writer)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool Read(GH_IReader reader)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override object ScriptVariable()
+        {
+            return default(object); 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CastTo<Q>(ref Q target)
+        {
+            return true; 
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool CastFrom(object source)
+        {
+            return true; 
+        }
+    }
+    
+    public abstract class WorkerInstance
+    {
+        private CancellationToken cancellationToken;
+
+        private string id;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected WorkerInstance()
+        {
+        }
+
+        public CancellationToken CancellationToken
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return default(CancellationToken); 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public string Id
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+        public abstract WorkerInstance Duplicate();
+
+        public abstract void DoWork(Action<string, double> ReportProgress, Action Done);
+
+        public abstract void SetData(IGH_DataAccess DA);
+
+        public abstract void GetData(IGH_DataAccess DA, GH_ComponentParamServer Params);
+    }
+
+
+
+
+
+
+    [Serializable]
+    public class Pos_XYZ_Euler_XYZ_Step
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Pos_XYZ_Euler_XYZ_Step(double x_mm, double y_mm, double z_mm, double a_deg, double b_deg, double c_deg)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Pos_XYZ_Euler_XYZ_Step(Transform tf_mm)
+        {
+        }
+
+        public double X_mm;
+
+
+        public double Y_mm;
+
+
+        public double Z_mm;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Transform GetRotationTransform()
+        {
+            return default(Transform); 
+        }
+    }
+
+    public class CMD_cmp_error_info
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CMD_cmp_error_info()
+        {
+        }
+
+        public double omg;
+
+
+        public double vel;
+
+
+        public int iter;
+
+
+        public bool IsConverged;
+    }
+
+    public class XDofUserLogin
+    {
+        private string macAddr;
+
+        private string furVer;
+
+        private string rhVer;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public XDofUserLogin()
+        {
+        }
+
+        public string MacAddr
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public string FURVer
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+
+
+        public string RHVer
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                ;
+            }
+        }
+    }
+
+    public class X_Arm_State
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public X_Arm_State(JointValueGroup jointGroup, Plane calcuRealTCP_m, double currentTime)
+        {
+        }
+
+        public JointValueGroup JointGroup;
+
+
+        public Plane RealTCP_mm;
+
+
+        public double CurrentTime;
+    }
+}

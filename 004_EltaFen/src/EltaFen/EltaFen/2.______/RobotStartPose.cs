@@ -1,0 +1,111 @@
+using FUCore;
+using FUGrasshopper;
+using Grasshopper;
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+using Newtonsoft.Json.Linq;
+using Rhino;
+using System;
+using System.Windows.Forms.VisualStyles;
+
+namespace EltaFen
+{
+    public class RobotStartPose
+    {
+        public double A1, A2, A3, A4, A5, A6;
+
+        public EAValue eax;
+        public RobotStartPose(double a1,double a2,double a3, double a4, double a5, double a6,EAValue eax)
+        {
+            A1 = a1;
+            A2 = a2;
+            A3 = a3;
+            A4 = a4;
+            A5 = a5;
+            A6 = a6;
+            this.eax = eax;
+        }
+
+        public string GotoStart()
+        {
+           string axis = eax.AxisToString();
+            return $"GotoA1={A1},GotoA2={A2},GotoA3={A3},GotoA4={A4},GotoA5={A5},GotoA6={A6},\r\n{axis}";
+        }
+    }
+
+    public class RobotStartPoseType: GH_Goo<RobotStartPose>
+    {
+        #region construction
+        public RobotStartPoseType() : base() { }
+
+        public RobotStartPoseType(RobotStartPose rsp)
+        {
+            Value = rsp;
+        }
+
+        public RobotStartPoseType(RobotStartPoseType rspT)
+        {
+            Value = rspT.Value;
+        }
+        #endregion
+
+
+
+        #region properties
+        public override RobotStartPose Value { get; set; }
+
+        public override bool IsValid => true;
+
+        public override string TypeName => "RobotRootAndEAx";
+
+        public override string TypeDescription => "将两个合并在一起";
+        #endregion
+
+        #region IO
+
+        public override IGH_Goo Duplicate() => new RobotStartPoseType(this);
+
+        public override string ToString()
+        {
+            string value1 = "";
+            if (Value != null)
+            {
+                value1 = Value.GotoStart();
+            }
+            
+            return value1;
+        }
+        public override bool Write(GH_IO.Serialization.GH_IWriter writer)
+        {
+            return true;
+        }
+        public override bool Read(GH_IO.Serialization.GH_IReader reader)
+        {
+            return true;
+        }
+
+        public override object ScriptVariable() => Value;
+
+        public override bool CastTo<Q>(ref Q target)
+        {
+            //program guard
+            if (this.Value == null)
+                return (target = default(Q)) is not null;
+
+            //Is it the same type?
+            Type type1 = typeof(Q);
+            if (type1.ToString() == typeof(RobotStartPose).ToString())
+            {
+                target = (Q)(object)this.Value;
+                return true;
+            }
+            return false;
+        }
+
+        public override bool CastFrom(Object source)
+        {
+            return true;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,123 @@
+using FUCore;
+using FUCore.Entity;
+using FUGrasshopper;
+using FUMath;
+using Grasshopper.Kernel;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Rhino;
+using Rhino.Display;
+using Rhino.Geometry;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Forms.VisualStyles;
+
+namespace EltaFen
+{
+    public class RobotKUKA_Balence : RobotKUKA
+    {
+
+
+        #region 几何
+        private List<SingleLink> _geoBalence1 = new List<SingleLink>();
+        private List<SingleLink> _geoBalence2 = new List<SingleLink>();
+        private double _Bal1DeltaX_mm;
+        private double _Bal1DeltaZHeight_mm;
+        private double _Bal2DeltaZHeight_mm;
+        private double _Bal2DeltaX_mm;
+
+        public virtual List<SingleLink> geoBalence1 { get => _geoBalence1; set => _geoBalence1 = value; }
+        public virtual List<SingleLink> geoBalence2 { get => _geoBalence2; set => _geoBalence2 = value; }
+
+        public  virtual double Bal1DeltaX_mm { get => _Bal1DeltaX_mm; set => _Bal1DeltaX_mm = value; }
+        public  virtual double Bal1DeltaZHeight_mm { get => _Bal1DeltaZHeight_mm; set => _Bal1DeltaZHeight_mm = value; }
+        public  virtual double Bal2DeltaZHeight_mm { get => _Bal2DeltaZHeight_mm; set => _Bal2DeltaZHeight_mm = value; }
+        public  virtual double Bal2DeltaX_mm { get => _Bal2DeltaX_mm; set => _Bal2DeltaX_mm = value; }
+
+        #endregion
+
+        /// <summary>
+        /// 用在碰撞检测，并不考虑偏移量Offset
+        /// </summary>
+        public override Dictionary<string, List<SingleLink>> GetCurrentRobotGeoForCollideTest(RobotTool toolParam, Plane robotRoot, MathCommon.Angleof6Axis angleof6)
+        {
+            var tempdic = base.GetCurrentRobotGeoForCollideTest(toolParam, robotRoot,angleof6);
+
+            List<SingleLink> _geoBalence1TP = geoBalence1.Select(i => new SingleLink(i)).ToList();
+            _geoBalence1TP.ForEach(i => i.Transform(this.OutFlanceTransform));
+            List<SingleLink> _geoBalence2TP = geoBalence2.Select(i => new SingleLink(i)).ToList();
+            _geoBalence2TP.ForEach(i => i.Transform(this.OutFlanceTransform));
+
+            string key1 = "2cgyw";
+            var _key = key1;
+            var index = 0;
+            while (tempdic.ContainsKey(_key))
+            {
+                _key = index.ToString() + _key;
+                index++;
+            }
+            tempdic.Add(_key, _geoBalence1TP);
+
+            string key2 = "2cgyw";
+            _key = key2;
+            index = 0;
+            while (tempdic.ContainsKey(_key))
+            {
+                _key = index.ToString() + _key;
+                index++;
+            }
+            tempdic.Add(_key, _geoBalence2TP);
+
+            return tempdic;
+        }
+
+        public override Robot6D DuplicatePureRobot()
+        {
+           var int_robot = this.MemberwiseClone() as RobotKUKA_Balence;
+            int_robot.geoBalence1 = geoBalence1.Select(i => new SingleLink(i)).ToList();
+            int_robot.geoBalence2 = geoBalence2.Select(i => new SingleLink(i)).ToList();
+            int_robot.Root = new RobotRoot(Root.RootGeo, Root.RootPlane);
+            int_robot.Bal1DeltaX_mm = Bal1DeltaX_mm;
+            int_robot.Bal1DeltaZHeight_mm = Bal1DeltaZHeight_mm;
+            int_robot.Bal2DeltaZHeight_mm = Bal2DeltaZHeight_mm;
+            int_robot.Bal2DeltaX_mm = Bal2DeltaX_mm;
+            return int_robot;
+        }
+
+        /// <summary>
+        /// 用在预览
+        /// </summary>
+        public override Dictionary<string, List<SingleLink>> GetCurrentRobotGeoForPreview(RobotTool toolParam, Plane robotRoot, MathCommon.Angleof6Axis angleof6)
+        {
+            var tempdic = base.GetCurrentRobotGeoForPreview(toolParam, robotRoot, angleof6);
+
+            List<SingleLink> _geoBalence1TP = geoBalence1.Select(i => new SingleLink(i)).ToList();
+            _geoBalence1TP.ForEach(i => i.Transform(this.OutFlanceTransform));
+            List<SingleLink> _geoBalence2TP = geoBalence2.Select(i => new SingleLink(i)).ToList();
+            _geoBalence2TP.ForEach(i => i.Transform(this.OutFlanceTransform));
+
+            string key1 = "2cgyw";
+            var _key = key1;
+            var index = 0;
+            while (tempdic.ContainsKey(_key))
+            {
+                _key = index.ToString() + _key;
+                index++;
+            }
+            tempdic.Add(_key, _geoBalence1TP);
+
+            string key2 = "2cgyw";
+            _key = key2;
+            index = 0;
+            while (tempdic.ContainsKey(_key))
+            {
+                _key = index.ToString() + _key;
+                index++;
+            }
+            tempdic.Add(_key, _geoBalence2TP);
+
+            return tempdic;
+        }
+    }
+}

@@ -1,0 +1,268 @@
+using FUMath;
+using EltaFen;
+using MathCommon;
+using MyMath;
+using MyCore;
+using Grasshopper.Kernel.Types;
+using Rhino.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using Math = System.Math;
+
+namespace EltaFen
+{
+    public partial class JointCommand : RobotCmd, ITransformCmd
+    {
+        private MovementVel moveVel;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Angleof6Axis GetAngle(int robotstate = 0)
+        {
+            robotstate = RobotState;
+            if (JointValueList.Groupnum == 1)
+            {
+                Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointvalueGroupList[0];
+                return new Angleof6Axis((RobotState + angleof6Axis.Is1), (robotstate + angleof6Axis.Is2), (angleof6Axis.Is3), (angleof6Axis.Is4), (angleof6Axis.Is5), (angleof6Axis.Is6));
+            }
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual Plane GetRealTCP()
+        {
+            return default(Plane);
+        }
+
+        public MovementVel MoveVel
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.moveVel;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.moveVel = value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override void SetRobotStateAndAngleof6(RobotCmd preCmd)
+        {
+            if (preCmd != null && preCmd.JointValueList.Groupnum == 1)
+            {
+                (JointValueList.JointvalueGroupList[0] as Angleof6Axis).SetRotateCompare((int)preCmd.GetAngle().Is1);
+                (JointValueList.JointvalueGroupList[0] as Angleof6Axis).SetStateCompare((int)preCmd.GetAngle().Is2);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override RobotCmd DeepCopy()
+        {
+            Angleof6Axis Ang6A =  (Angleof6Axis)this.JointValueList.JointvalueGroupList[0];
+            EAValue eAValue = new EAValue(this.External_Axis_m_Ang_rad.Ax1 * 1000, External_Axis_m_Ang_rad.Ax2 * 1000, External_Axis_m_Ang_rad.Ax3 * 1000, External_Axis_m_Ang_rad.Ax4 * 1000);
+            return new JointCommand(Ang6A.DeepCopy(), eAValue, this.MoveVel.DeepCopy());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Point3d GetTCPOriginRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot)
+        {
+            return new Point3d();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Point3d GetTCPPosition(RobotCmd previousCmd, double localPercent, Robot6D robot)
+        {
+            double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
+            if (previousCmd == null)
+            {
+                return new Point3d();
+            }
+            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            {
+                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
+                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
+                Point3d point;
+                robot.ForwardPosition(ang, out point);
+                return point;
+            }
+            return new Point3d();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override RobotSimState GetSimulateStateRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot, double time)
+        {
+            double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
+            RobotSimState robotSimState = null;
+            if (previousCmd == null)
+            {
+                return new RobotSimState();
+            }
+            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            {
+                Angleof6Axis angleof6Axis = ((Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone()).DeepCopy();
+                Angleof6Axis angleof6Axis2 = ((Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone()).DeepCopy();
+                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
+                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
+                Point3d point;
+                robot.ForwardPosition(ang, out point);
+                Rhino.Geometry.Vector3d vector3d;
+                if (time == 0.0)
+                {
+                    vector3d = new Rhino.Geometry.Vector3d(0.0, 0.0, 0.0);
+                }
+                else
+                {
+                    Point3d point2;
+                    robot.ForwardPosition(ang.Add(angleof6Axis2.Inverse().MultiWithXXX(1.0 / time).MultiWithXXX(0.001)), out point2);
+                    vector3d = (point2 - point) / 0.001;
+                }
+                double speed = vector3d.Length * 1000.0;
+                double speed_mmPs = MoveVel.LinearVel_mmPs;
+                robotSimState = new RobotSimState(point, speed, speed_mmPs, MoveVel.RotationalVelocity_radPs);
+            }
+            return robotSimState;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Angleof6Axis GetAngleof6AxisFromPreviousCmd(RobotCmd previousCmd, double localPercent)
+        {
+            double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
+            if (previousCmd == null)
+            {
+                return null;
+            }
+            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            {
+                (previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).GetRealMuKValueCompare();
+                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
+                Angleof6Axis ang = angleof6Axis.Add((Angleof6Axis)angleof6Axis2.MultiWithXXX(num));
+                return ang;
+            }
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override double GetNeededTimeInSeconds(RobotCmd previousCmd)
+        {
+            if (previousCmd == null)
+            {
+                return 0.0;
+            }
+            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            {
+                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
+                Angleof6Axis a = (Angleof6Axis)(angleof6Axis - angleof6Axis2).Abs();
+                double num = Math.Max(MoveVel.RotationalVelocity_radPs, 1E-10);
+                double val = (new double[]
+                {
+                    a.Ax1,
+                    a.Ax2,
+                    a.Ax3,
+                    a.Ax4,
+                    a.Ax5,
+                    a.Ax6
+                }.Max() * 180.0 / Math.PI) / num;
+                double num2 = 0.0;
+                if (num != 0.0)
+                {
+                    num2 = Math.Max(External_Axis_m_Ang_rad.Max * 1000.0 / num, val);
+                }
+                double a1 = Math.Max(num2, (angleof6Axis2 - angleof6Axis).Length / Math.Max(MoveVel.LinearVel_mmPs, 1E-10));
+                return Math.Max(a1, 0.001);
+            }
+            if (JointValueList.Groupnum == 1)
+            {
+                return 1.0;
+            }
+            return 0.0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string PoseToString()
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            for (int i = 0; i < JointValueList.Groupnum; i++)
+            {
+                stringBuilder.Append(JointValueList.JointvalueGroupList[i].ToString());
+            }
+            return stringBuilder.ToString();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string ToString()
+        {
+            return "JointCMD: " + MoveVel.ToString() + PoseToString();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual string AngCommand()
+        {
+            return default(string);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override MyCore.JSON_CMD ConvetToJSONCMD(int id)
+        {
+            JSON_CMD_JointMove json_CMD_JointMove = new JSON_CMD_JointMove();
+            json_CMD_JointMove.Ang = AngCommand();
+            json_CMD_JointMove.Ext = External_Axis_m_Ang_rad.ToStringSpace_m_ext_rad();
+            return json_CMD_JointMove;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JointCommand(List<double> jointvalues_deg, EAValue eAxis, MovementVel vel)
+        {
+            if (jointvalues_deg == null || jointvalues_deg.Count != 6)
+            {
+                throw new Exception();
+            }
+            base.External_Axis_m_Ang_rad = eAxis.Copy();
+            double jv = MathCommon.Math.DegreeToRadian(jointvalues_deg[0]);
+            double jv2 = MathCommon.Math.DegreeToRadian(jointvalues_deg[1]);
+            double jv3 = MathCommon.Math.DegreeToRadian(jointvalues_deg[2]);
+            double jv4 = MathCommon.Math.DegreeToRadian(jointvalues_deg[3]);
+            double jv5 = MathCommon.Math.DegreeToRadian(jointvalues_deg[4]);
+            double jv6 = MathCommon.Math.DegreeToRadian(jointvalues_deg[5]);
+            Angleof6Axis angleof6Axis = new Angleof6Axis(jv, jv2, jv3, jv4, jv5, jv6);
+            base.JointValueList = new JointValueGroup(new List<IJointValue>{ angleof6Axis });
+            this.moveVel = vel;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JointCommand(MyCore.Ang6AD ang, EAValue eAxis, MovementVel vel)
+        {
+            if (ang == null)
+            {
+                throw new Exception();
+            }
+            base.External_Axis_m_Ang_rad = eAxis.Copy();
+            Angleof6Axis angleof6Axis = new Angleof6Axis(MathCommon.Math.DegreeToRadian(ang.Ax1), MathCommon.Math.DegreeToRadian(ang.Ax2), MathCommon.Math.DegreeToRadian(ang.Ax3), MathCommon.Math.DegreeToRadian(ang.Ax4), MathCommon.Math.DegreeToRadian(ang.Ax5), MathCommon.Math.DegreeToRadian(ang.Ax6));
+            base.JointValueList = new JointValueGroup(new List<IJointValue>{ angleof6Axis });
+            this.moveVel = vel;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JointCommand(Angleof6Axis angleof6, EAValue eAxis, MovementVel vel)
+        {
+            base.External_Axis_m_Ang_rad = eAxis.Copy();
+            base.JointValueList = new JointValueGroup(new List<IJointValue>{ angleof6 });
+            this.moveVel = vel;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JointCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using FUMath;
+using EltaFen;
+using MathCommon;
+using Rhino.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using Math = System.Math;
+
+namespace EltaFen
+{
+	public class JointCommandABB : JointCommand
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override Plane GetRealTCP()
+		{
+			Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointvalueGroupList[0];
+			Transform T0 = Transform.Identity;
+			Transform transform = new Transform(0.0);
+			transform[0, 0] = Math.Cos(angleof6Axis.Ax1);
+			transform[0, 1] = -Math.Sin(angleof6Axis.Ax1);
+			transform[0, 2] = 0.0;
+			transform[0, 3] = 0.0;
+			transform[1, 0] = Math.Sin(angleof6Axis.Ax1);
+			transform[1, 1] = Math.Cos(angleof6Axis.Ax1);
+			transform[1, 2] = 0.0;
+			transform[1, 3] = 0.0;
+			transform[2, 0] = 0.0;
+			transform[2, 1] = 0.0;
+			transform[2, 2] = 1.0;
+			transform[2, 3] = 695.0;
+			transform[3, 0] = 0.0;
+			transform[3, 1] = 0.0;
+			transform[3, 2] = 0.0;
+			transform[3, 3] = 1.0;
+			Transform T0Start = Transform.Multiply(T0, transform);
+			Transform transform2 = new Transform(0.0);
+			transform2[0, 0] = Math.Cos(angleof6Axis.Ax2);
+			transform2[0, 1] = -Math.Sin(angleof6Axis.Ax2);
+			transform2[0, 2] = 0.0;
+			transform2[0, 3] = 320.0;
+			transform2[1, 0] = 0.0;
+			transform2[1, 1] = 0.0;
+			transform2[1, 2] = 1.0;
+			transform2[1, 3] = 0.0;
+			transform2[2, 0] = -Math.Sin(angleof6Axis.Ax2);
+			transform2[2, 1] = -Math.Cos(angleof6Axis.Ax2);
+			transform2[2, 2] = 0.0;
+			transform2[2, 3] = 0.0;
+			transform2[3, 0] = 0.0;
+			transform2[3, 1] = 0.0;
+			transform2[3, 2] = 0.0;
+			transform2[3, 3] = 1.0;
+			Transform T0Start2 = Transform.Multiply(T0Start, transform2);
+			Transform transform3 = new Transform(0.0);
+			transform3[0, 0] = Math.Cos((angleof6Axis.Ax3));
+			transform3[0, 1] = -Math.Sin((angleof6Axis.Ax3));
+			transform3[0, 2] = 0.0;
+			transform3[0, 3] = 25.0;
+			transform3[1, 0] = 0.0;
+			transform3[1, 1] = 0.0;
+			transform3[1, 2] = -1.0;
+			transform3[1, 3] = -270.0;
+			transform3[2, 0] = Math.Sin((angleof6Axis.Ax3));
+			transform3[2, 1] = Math.Cos((angleof6Axis.Ax3));
+			transform3[2, 2] = 0.0;
+			transform3[2, 3] = 1140.0;
+			transform3[3, 0] = 0.0;
+			transform3[3, 1] = 0.0;
+			transform3[3, 2] = 0.0;
+			transform3[3, 3] = 1.0;
+			Transform T0Start3 = Transform.Multiply(T0Start2, transform3);
+			Transform transform4 = new Transform(0.0);
+			transform4[0, 0] = Math.Cos((angleof6Axis.Ax4));
+			transform4[0, 1] = -Math.Sin((angleof6Axis.Ax4));
+			transform4[0, 2] = 0.0;
+			transform4[0, 3] = 155.0;
+			transform4[1, 0] = 0.0;
+			transform4[1, 1] = 0.0;
+			transform4[1, 2] = 1.0;
+			transform4[1, 3] = 0.0;
+			transform4[2, 0] = -Math.Sin((angleof6Axis.Ax4));
+			transform4[2, 1] = -Math.Cos((angleof6Axis.Ax4));
+			transform4[2, 2] = 0.0;
+			transform4[2, 3] = 0.0;
+			transform4[3, 0] = 0.0;
+			transform4[3, 1] = 0.0;
+			transform4[3, 2] = 0.0;
+			transform4[3, 3] = 1.0;
+			Transform T0Start4 = Transform.Multiply(T0Start3, transform4);
+			Transform transform5 = new Transform(0.0);
+			transform5[0, 0] = Math.Cos(angleof6Axis.Ax5);
+			transform5[0, 1] = -Math.Sin(angleof6Axis.Ax5);
+			transform5[0, 2] = 0.0;
+			transform5[0, 3] = 0.0;
+			transform5[1, 0] = 0.0;
+			transform5[1, 1] = 0.0;
+			transform5[1, 2] = -1.0;
+			transform5[1, 3] = 0.0;
+			transform5[2, 0] = Math.Sin(angleof6Axis.Ax5);
+			transform5[2, 1] = Math.Cos(angleof6Axis.Ax5);
+			transform5[2, 2] = 0.0;
+			transform5[2, 3] = 0.0;
+			transform5[3, 0] = 0.0;
+			transform5[3, 1] = 0.0;
+			transform5[3, 2] = 0.0;
+			transform5[3, 3] = 1.0;
+			Transform T0Start5 = Transform.Multiply(T0Start4, transform5);
+			Transform transform6 = new Transform(0.0);
+			transform6[0, 0] = Math.Cos((angleof6Axis.Ax6));
+			transform6[0, 1] = -Math.Sin((angleof6Axis.Ax6));
+			transform6[0, 2] = 0.0;
+			transform6[0, 3] = 0.0;
+			transform6[1, 0] = 0.0;
+			transform6[1, 1] = 0.0;
+			transform6[1, 2] = 1.0;
+			transform6[1, 3] = 0.0;
+			transform6[2, 0] = -Math.Sin((angleof6Axis.Ax6));
+			transform6[2, 1] = -Math.Cos((angleof6Axis.Ax6));
+			transform6[2, 2] = 0.0;
+			transform6[2, 3] = 0.0;
+			transform6[3, 0] = 0.0;
+			transform6[3, 1] = 0.0;
+			transform6[3, 2] = 0.0;
+			transform6[3, 3] = 1.0;
+			Transform T0Start6 = Transform.Multiply(T0Start5, transform6);
+			Transform rike = T0Start6;
+			Transform rike2;
+			rike.TryGetInverse(out rike2);
+			double[] array = rike2.ToDoubleArray();
+			return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(1.0, 0.0, 0.0), new Vector3d(0.0, 1.0, 0.0));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public JointCommandABB(Angleof6Axis angleof6, EAValue eAxis, MovementVel vel)
+		{
+			base.External_Axis_m_Ang_rad = eAxis.Copy();
+			base.JointValueList=new JointValueGroup(new List<IJointValue>{ angleof6 });
+			base.MoveVel = (MovementVel)vel.Copy();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override string AngCommand()
+		{
+			return JoingCommandUtility.ABBAngCommand(((Angleof6Axis)JointValueList.JointvalueGroupList[0]).ToStringSpace_m());
+		}
+	}
+}

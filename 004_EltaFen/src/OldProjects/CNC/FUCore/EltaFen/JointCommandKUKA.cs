@@ -1,0 +1,116 @@
+using FUMath;
+using EltaFen;
+using MathCommon;
+using Rhino.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using Math = System.Math;
+
+namespace EltaFen
+{
+    public class JointCommandKUKA : JointCommand
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override Plane GetRealTCP()
+        {
+            Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointvalueGroupList[0];
+            Transform T0 = Transform.Identity;
+            Transform transform = new Transform(0.0);
+            transform[0, 0] = 1.0;
+            transform[0, 1] = 0.0;
+            transform[0, 2] = 0.0;
+            transform[0, 3] = 0.0;
+            transform[1, 0] = 0.0;
+            transform[1, 1] = Math.Cos(angleof6Axis.Ax1 - 1.5707963267948966);
+            transform[1, 2] = -Math.Sin(angleof6Axis.Ax1 - 1.5707963267948966);
+            transform[1, 3] = 330.0;
+            transform[2, 0] = 0.0;
+            transform[2, 1] = Math.Sin(angleof6Axis.Ax1 - 1.5707963267948966);
+            transform[2, 2] = Math.Cos(angleof6Axis.Ax1 - 1.5707963267948966);
+            transform[2, 3] = 410.0;
+            transform[3, 0] = 0.0;
+            transform[3, 1] = 0.0;
+            transform[3, 2] = 0.0;
+            transform[3, 3] = 1.0;
+            Transform T0Start = Transform.Multiply(T0, transform);
+            Transform transform2 = new Transform(0.0);
+            transform2[0, 0] = Math.Cos(angleof6Axis.Ax2 - 1.5707963267948966);
+            transform2[0, 1] = -Math.Sin(angleof6Axis.Ax2 - 1.5707963267948966);
+            transform2[0, 2] = 0.0;
+            transform2[0, 3] = 0.0;
+            transform2[1, 0] = Math.Sin(angleof6Axis.Ax2 - 1.5707963267948966);
+            transform2[1, 1] = Math.Cos(angleof6Axis.Ax2 - 1.5707963267948966);
+            transform2[1, 2] = 0.0;
+            transform2[1, 3] = 180.0;
+            transform2[2, 0] = 0.0;
+            transform2[2, 1] = 0.0;
+            transform2[2, 2] = 1.0;
+            transform2[2, 3] = 620.0;
+            transform2[3, 0] = 0.0;
+            transform2[3, 1] = 0.0;
+            transform2[3, 2] = 0.0;
+            transform2[3, 3] = 1.0;
+            Transform T0Start2 = Transform.Multiply(T0Start, transform2);
+            Transform transform3 = new Transform(0.0);
+            transform3[0, 0] = Math.Cos(0.0);
+            transform3[0, 1] = 0.0;
+            transform3[0, 2] = Math.Sin(0.0);
+            transform3[0, 3] = -35.0;
+            transform3[1, 0] = 0.0;
+            transform3[1, 1] = 1.0;
+            transform3[1, 2] = 0.0;
+            transform3[1, 3] = 0.0;
+            transform3[2, 0] = -Math.Sin(0.0);
+            transform3[2, 1] = 0.0;
+            transform3[2, 2] = Math.Cos(0.0);
+            transform3[2, 3] = 1150.0;
+            transform3[3, 0] = 0.0;
+            transform3[3, 1] = 0.0;
+            transform3[3, 2] = 0.0;
+            transform3[3, 3] = 1.0;
+            Transform T0Start3 = Transform.Multiply(T0Start2, transform3);
+            Transform transform4 = new Transform(0.0);
+            transform4[0, 0] = Math.Cos(angleof6Axis.Ax3 - 3.1415926535897931);
+            transform4[0, 1] = -Math.Sin(angleof6Axis.Ax3 - 3.1415926535897931);
+            transform4[0, 2] = 0.0;
+            transform4[0, 3] = 0.0;
+            transform4[1, 0] = Math.Sin(angleof6Axis.Ax3 - 3.1415926535897931);
+            transform4[1, 1] = Math.Cos(angleof6Axis.Ax3 - 3.1415926535897931);
+            transform4[1, 2] = 0.0;
+            transform4[1, 3] = 155.0;
+            transform4[2, 0] = 0.0;
+            transform4[2, 1] = 0.0;
+            transform4[2, 2] = 1.0;
+            transform4[2, 3] = 0.0;
+            transform4[3, 0] = 0.0;
+            transform4[3, 1] = 0.0;
+            transform4[3, 2] = 0.0;
+            transform4[3, 3] = 1.0;
+            Transform T0Start4 = Transform.Multiply(T0Start3, transform4);
+            Transform rike = T0Start4;
+            Transform rike2;
+            rike.TryGetInverse(out rike2);
+            double[] array = rike2.ToDoubleArray();
+            return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(1.0, 0.0, 0.0), new Vector3d(0.0, 1.0, 0.0));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JointCommandKUKA(MathCommon.Angleof6Axis angleof6_rad, EAValue eAxis, MovementVel vel)
+        {
+            if (angleof6_rad == null)
+            {
+                throw new Exception();
+            }
+            base.External_Axis_m_Ang_rad = eAxis.Copy();
+            base.JointValueList=new JointValueGroup(new List<IJointValue>{ angleof6_rad });
+            base.MoveVel = (MovementVel)vel.Copy();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override string AngCommand()
+        {
+            return JoingCommandUtility.KukaAngCommand(((Angleof6Axis)JointValueList.JointvalueGroupList[0]).ToStringSpace_m());
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using Grasshopper.Kernel.Expressions;
+using MoveCommon;
+using MyCore;
+using MyMath;
+using NoticeCenter;
+using Robot;
+using RoboDK.API;
+using RoboDK.API.Exceptions;
+using Rhino.Geometry;
+using System;
+using System.Collections.Generic;
+using System.Security.Cryptography;
+
+namespace EltaFen
+{
+    public class PTPCommand : MoveCommand
+    {
+        public  List<Mesh> Obstacles;
+
+
+        public override RobotCmd DeepCopy()
+        {
+            List<Mesh> ls = this.Obstacles == null ? null : new List<Mesh>(this.Obstacles);
+            var temptCmd = new PTPCommand
+            {
+                action = this.action,
+                JSON = this.JSON,
+                string_command = this.string_command,
+                flange = this.flange,
+                TargetAngleof6Axis = this.TargetAngleof6Axis,
+                TargetPose = this.TargetPose,
+                TargetPoint3d = this.TargetPoint3d,
+                AcceSpeedJLevel = this.AcceSpeedJLevel
+            };
+            if (ls != null)
+            {
+                    temptCmd.Obstacles = ls;
+            }
+            for (int i = 0; i < 6; i++)
+            {
+                temptCmd.TargetAngleof6Axis.SetAxis(i, this.TargetAngleof6Axis.GetAxis(i));
+            }
+            if (this.TargetPose == null)
+            {
+                temptCmd.TargetPose = null;
+                temptCmd.TargetPoint3d = this.TargetPoint3d;
+            }
+            else
+            {
+                temptCmd.TargetPose = (Pose_mm)this.TargetPose.Clone();
+                temptCmd.TargetPoint3d = temptCmd.TargetPose.Position;
+            }
+
+            return temptCmd;
+        }
+
+        public override void SetRobotStateAndAngleof6(RobotCmd preCmd)
+        {
+        }
+        public override Point3d GetTCPOriginRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot)
+        {
+            return GetSimulateStateRobotCmd(previousCmd, localPercent, robot, 0.0).TCP_position;
+        }
+
+        public override double GetNeededTimeInSeconds(RobotCmd previousCmd)
+        {
+            //LIN指令时间计算，通过查表得到线速度，并根据线速度和从上个状态到本指令TCP坐标的线距离计算出花费时间
+            double needTimeInSeconds = 12.0;
+            Plane eeInGlobalCoordinate_StartState = previousCmd.GetSimulateStateRobotCmd(0.0).robot6DModel.Get6DofRobotEndTransformInGlobalCoordinateFromPlane();
+            Plane eeInGlobalCoordinate_EndState = this.GetSimulateStateRobotCmd(1.0).robot6DModel.Get6DofRobotEndTransformInGlobalCoordinateFromPlane();
+            double distance = Math.Round(eeInGlobalCoordinate_StartState.Origin.DistanceTo(eeInGlobalCoordinate_EndState.Origin), 2);
+            foreach (AccModeToSpeed accModeToSpeed in AccModeToSpeed.LINModeTable)
+            {
+                if (accModeToSpeed.acceSpeedJLevel <= this.AcceSpeedJLevel)
+                {
+                    needTimeInSeconds = distance / accModeToSpeed.speedMMperSecond;
+                    break;
+                }
+            }
+
+
+
+
+            return needTimeInSeconds;
+        }
+
+        public override string ToString()
+        {
+            return $"[Move Axis] => {action}," +
+                $" [TargetAngle_JSON+id] => (JSON:{(this.JSON == null ? "No inverse target pose defined" : this.JSON.ToString())})";
+        }
+    }
+}

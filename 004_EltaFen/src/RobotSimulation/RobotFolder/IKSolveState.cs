@@ -1,0 +1,17 @@
+using System.Runtime.CompilerServices;
+using MyCore;
+using Rhino.Geometry;
+
+namespace EltaFen
+{
+    internal class IKSolveState
+    {
+        public double Error;
+        public JointValueGroup JointValues;
+        public Plane TargetPlane;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IKSolveState()
+        { }
+    }
+}

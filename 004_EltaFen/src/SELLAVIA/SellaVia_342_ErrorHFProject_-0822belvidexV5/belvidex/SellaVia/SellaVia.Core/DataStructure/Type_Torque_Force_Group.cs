@@ -1,0 +1,71 @@
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+using MyCore;
+using MyMath;
+
+namespace EltaFen
+{
+    public class Torque_Force_GroupType : GH_Goo<Torque_Force_Group>
+    {
+        public Torque_Force_GroupType() : base() { }
+
+        public Torque_Force_GroupType(Torque_Force_Group tfg) : base(tfg) { }
+
+        public Torque_Force_GroupType(Torque_Force_GroupType tfgType) : base(tfgType) { }
+
+        public override bool IsValid
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        public override string TypeName
+        {
+            get
+            {
+                return "Torque_Force_Group";
+            }
+        }
+
+        public override string TypeDescription
+        {
+            get
+            {
+                string info = string.Format("Torque_Force_Group");
+                return info;
+            }
+        }
+
+        public override IGH_Goo Duplicate()
+        {
+            return new Torque_Force_GroupType(this);
+        }
+
+        public override string ToString()
+        {
+            return this.Value.ToString();
+        }
+
+        public override bool Write(GH_IO.Serialization.GH_IWriter writer)
+        {
+            return true;
+        }
+
+        public override bool Read(GH_IO.Serialization.GH_IReader reader)
+        {
+            return true;
+        }
+
+        public override bool CastTo<Q>(ref Q target)
+        {
+            return true;
+        }
+
+        public override bool CastFrom(object source)
+        {
+            return true;
+        }
+    }
+}

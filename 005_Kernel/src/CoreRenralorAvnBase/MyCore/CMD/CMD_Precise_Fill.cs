@@ -1,0 +1,51 @@
+using MyMath;
+
+namespace PtpComputation
+{
+    class PtpComputeState : MyCore.CMDComputeState
+    {
+        private readonly MyCore.ICMDFillState _current_cmd_filled;
+        private readonly MyMath.Frame _real_tcp_frame;
+        private readonly MyMath.Frame _RealRootFrame;
+        private readonly MyMath.Frame _RealWristFrame;
+        private readonly int _pose_id;
+        private readonly MyCore.Angle6Radian _ang6;
+        private readonly float _time_needed;
+        private readonly float _finished_time;
+
+        public PtpComputeState(PtpCommands.PtpFillState current_cmd_filled, Frame realtcpFrame, Frame rfr, Frame rwr, int poseId, MyCore.Angle6Radian ang6, float timeTakenMillSec, float exec_at_ms)
+        {
+            _current_cmd_filled = current_cmd_filled;
+            _real_tcp_frame = realtcpFrame;
+            _pose_id = poseId;
+            _ang6 = ang6;
+            _time_needed = timeTakenMillSec;
+            this._finished_time = exec_at_ms;
+            this._RealRootFrame = rfr;
+            this._RealWristFrame = rwr;
+        }
+
+        public override MyCore.ICMDFillState CommandFilled => this._current_cmd_filled;
+
+        public override Frame RealRootFrame => _RealRootFrame;
+
+        public override Frame RealTCPFrame => this._real_tcp_frame;
+
+        public override Frame RealWristFrame => _RealWristFrame;
+
+        public override int PoseId => this._pose_id;
+
+        public override MyCore.Angle6Radian Ang6 => this._ang6;
+
+        public override float TimeNeeded => this._time_needed;
+
+        public override float FinishedTime => this._finished_time;
+
+        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
+        {
+            float waitTime_sec = 0.5f;
+            float needed_time = waitTime_sec*1000;
+            return new MyCore.CurrentState(cmd_former.Ang6, cmd_former.RealRootFrame, cmd_former.RealTCPFrame, cmd_former.RealWristFrame, this.Ang6, this.RealRootFrame, this.RealWristFrame, needed_time, new MyCore.Angle6Radian(), cmd_former.CommandFilled.ExternalAxisValue, this.RealTCPFrame, cmd_former.FinishedTime + needed_time + (this._time_needed));
+        }
+    }
+}

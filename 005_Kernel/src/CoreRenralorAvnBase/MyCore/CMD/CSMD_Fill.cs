@@ -1,0 +1,69 @@
+using MyMath;
+
+namespace LineCommands
+{
+    class LineComputeState : MyCore.CMDComputeState
+    {
+        private readonly MyCore.ICMDFillState _current_cmd_filled;
+        private readonly MyMath.Frame _real_tcp_frame;
+        private readonly int _pose_id;
+        private readonly MyCore.Angle6Radian _ang6;
+        private readonly float _time_needed;
+        private readonly float _finished_time;
+
+        private readonly MyMath.Frame _RealRootFrame;
+        private readonly MyMath.Frame _RealWristFrame;
+
+        public LineComputeState(MyCore.CMD_Line_Fill current_cmd_filled, MyMath.Frame realtcpFrame, MyMath.Frame rfr, MyMath.Frame rwr, int poseId, MyCore.Angle6Radian ang6, float timeTakenMillSec, float exec_at_ms)
+        {
+            _current_cmd_filled = current_cmd_filled;
+            _real_tcp_frame = realtcpFrame;
+            _pose_id = poseId;
+            _ang6 = ang6;
+            _time_needed = timeTakenMillSec;
+            this._finished_time = exec_at_ms;
+            _RealRootFrame = rfr;
+            _RealWristFrame = rwr;
+        }
+
+        public override MyCore.ICMDFillState CommandFilled => this._current_cmd_filled;
+
+        public override Frame RealTCPFrame => this._real_tcp_frame;
+
+        public override int PoseId => this._pose_id;
+
+        public override MyCore.Angle6Radian Ang6 => this._ang6;
+
+        public override float TimeNeeded => this._time_needed;
+
+        public override float FinishedTime => this._finished_time;
+        public override Frame RealRootFrame => this._RealRootFrame;
+        public override Frame RealWristFrame => this._RealWristFrame;
+
+        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
+        {
+            MyMath.Frame diff_root = MyMath.Algebra.ApplyPOl2(Helfer(cmd_former, 0), MyMath.Algebra.InverseP(Helfer(this, 0)));
+            MyMath.Frame diff_wrist = MyMath.Algebra.ApplyPOl2(Helfer(cmd_former, 2000), MyMath.Algebra.InverseP(Helfer(this, 2000)));
+
+            float trans_lentgh = MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_root)) + MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_wrist));
+
+            float nun_deggre_trans = trans_lentgh * 2 * 0.1f * 0.5f;
+            return MyCore.CurrentState.Get_a_CurrentState(cmd_former, this, maximal_degree_per_time_sec, acceleration, nun_deggre_trans);
+        }
+
+        private Frame Helfer(MyCore.CMDComputeState finalpos, float delta_basis)
+        {
+            Frame finalrf = finalpos.RealRootFrame;
+            Frame finalwrist = finalpos.RealWristFrame;
+            Frame finaltcp = finalpos.RealTCPFrame;
+            Frame basis = finalpos.BasisFrame;
+
+            Frame ret = new Frame();
+
+            ret._basis = (finalrf._basis * finaltcp._basis * finalwrist._basis) * basis._basis;
+            ret._position = (finalrf._position + finaltcp._position + finalwrist._position + basis._position + delta_basis);
+
+            return ret;
+        }
+    }
+}

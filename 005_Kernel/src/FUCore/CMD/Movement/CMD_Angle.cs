@@ -1,0 +1,51 @@
+using MyMath;
+using MotionStates;
+using System.IO.Compression;
+
+namespace MyCore
+{
+    public class CMD_Angle : CMD_Movement
+    {
+        private Angle6Radian ang6;
+        public Angle6Radian JointAngle { get => ang6; set => ang6 = value; }
+        private float angv;
+        public float AngularVelocity { get => angv; set => angv = value; }
+
+        public CMD_Angle(Angle6Radian ang, float angv) : base()
+        {
+            this.ang6 = ang;
+            this.angv = angv;
+        }
+        public override JSON_CMD ConvertToJSONCMD(int id)
+        {
+            JSON_CMD cmd = new JSON_CMD();
+            cmd.id = id;
+            cmd.CMDType = "Angle";
+            cmd.angv = this.angv;
+            cmd.ang6 = this.ang6;
+            return cmd;
+        }
+
+        public override ICMDFillState GetFilledCMD(ICMDFillState prefillcmd)
+        {
+            CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, prefillcmd);
+            return ffill;
+        }
+        public virtual ICMDFillState GetFilledCMD(PureRobot robot, float movlinv, float zone, string turn, Frame wb, Frame tool, Frame rootfr)
+        {
+            CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, robot, movlinv, zone, turn, wb, tool, rootfr);
+            return ffill;
+        }
+
+
+        public override string ToString()
+        {
+            string tg = "";
+            tg += base.ToString() + "\r\n";
+            tg += this.ang6.ToString() + "\r\n";
+            tg += this.angv;
+            return tg;
+        }
+    }
+
+}

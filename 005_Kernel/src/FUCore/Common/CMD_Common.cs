@@ -1,0 +1,377 @@
+using MyMath;
+using MotionStates;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace MyCore
+{
+    public static class CMD_Common
+    {
+        public static float GetLineCommandTime(Frame startfrm, Frame finalfrm, float linevel)
+        {
+            float time = 0;
+            float dist = startfrm.ToRigidTransform().Td_rigid(finalfrm.ToRigidTransform()).v.Length();
+            time = dist / linevel;
+            return time;
+        }
+        public static Angle6Radian IKFromTFRigid(PureRobot Robot, RigidTransform M, int poseid)
+        {
+            Angle6Radian of = Robot.ComputeInverseKinematics(M);
+            Angle6Radian ARad = of;
+            return ARad;
+        }
+
+        public static string Unzip(byte[] bytes)
+        {
+            using (var msi = new MemoryStream(bytes))
+            using (var mso = new MemoryStream())
+            {
+                using (var gs = new GZipStream(msi, CompressionMode.Decompress))
+                {
+                    CopyTo(gs, mso);
+                }
+
+                return Encoding.Unicode.GetString(mso.ToArray());
+            }
+        }
+
+        public static async Task<string> UnZipAsync(byte[] bytes)
+        {
+            return await Task.Run(() =>
+            {
+                using (var msi = new MemoryStream(bytes))
+                using (var mso = new MemoryStream())
+                {
+                    using (var gs = new GZipStream(msi, CompressionMode.Decompress))
+                    {
+                        CopyTo(gs, mso);
+                    }
+
+                    return Encoding.Unicode.GetString(mso.ToArray());
+                }
+            });
+        }
+
+        public static async Task<string> UnzipAsync(byte[] bytes)
+        {
+            return await Task.Run(() => Unzip(bytes));
+        }
+
+        public static void CopyTo(Stream src, Stream dest)
+        {
+            byte[] bytes = new byte[4096];
+
+            int cnt;
+
+            while ((cnt = src.Read(bytes, 0, bytes.Length)) != 0)
+            {
+                dest.Write(bytes, 0, cnt);
+            }
+        }
+
+        /*
+         * @brief Zip by String.
+         * 
+         * @param str 
+         * @return byte[] 
+         */
+        public static byte[] Zip(string str)
+        {
+            var bytes = Encoding.Unicode.GetBytes(str);
+
+            using (var msi = new MemoryStream(bytes))
+            using (var mso = new MemoryStream())
+            {
+                using (var gs = new GZipStream(mso, CompressionMode.Compress))
+                {
+                    CopyTo(msi, gs);
+                }
+
+                return mso.ToArray();
+            }
+        }
+        /// <summary>
+        /// Can calculate Only When Tool is External. 
+        /// </summary>
+        public static Frame GetTCPFromAngle(PureRobot Robot, Angle6Radian ang, Frame toolframe, Frame realroot)
+        {
+            Frame tcpF, wristF;
+            GetTCPFromAngle(Robot, ang, toolframe, realroot, out tcpF, out wristF);
+
+            return tcpF;
+        }
+
+
+        /// <param name="toolframe">External Tool</param>
+        public static void GetTCPFromAngle(PureRobot Robot, Angle6Radian ang, Frame toolframe, Frame realroot, out Frame tcpF, out Frame wristF)
+        {
+            GetWristFromAngle(Robot, ang, realroot, out wristF);
+            Frame finaltcp = Frame.GetFrameFromNowBaseT(
+                                            wristF,
+                                            toolframe
+                                          );
+
+            tcpF = finaltcp;
+        }
+
+        public static void GetWristFromAngle(PureRobot Robot, Angle6Radian ang, Frame realroot, out Frame wristF)
+        {
+            ang.GetMinimumAng(0, out Angle6Radian a);
+            DHParamerterSet[] dps = Robot.ComputeDHParameters(a);
+            Frame[] zgs = Robot.ComputeJointFrames(dps);
+            wristF = realroot.Td_frame(zgs[ 5 ]);
+
+        }
+
+        public static Frame GetWristFromAngle(PureRobot Robot, Angle6Radian ang, Frame realroot)
+        {
+            GetWristFromAngle(Robot, ang, realroot, out Frame wristF);
+            return wristF;
+        }
+
+        public static Angle6Radian GetAngleByLocalPercent(Angle6Radian angle, CMDComputeState prevCMD, float localPercent)
+        {
+            float[] a1 = new float[6];
+            for (int i = 0; i < 6; i++)
+            {
+                a1[i] = prevCMD.Ang6.of[i] +
+                            (angle.of[i] - prevCMD.Ang6.of[i]) * localPercent;
+            }
+
+            return new Angle6Radian(a1);
+        }
+        public static int BSearchMin(this List<CMDComputeState> DataList, float key)
+        {
+            if (DataList.Count == 0) return -1;
+
+            // Handle the case where the requested time falls before the first konga timestamp
+            if (key < DataList[ 0 ].FinishedTime)
+                return 0;
+
+            int startIndex = 0;
+            int endIndex = DataList.Count - 1;
+            while (startIndex <= endIndex)
+            {
+                // Binary Search mid index
+                int midIndex = startIndex + endIndex >> 1;
+                var midValue = DataList[ midIndex ].FinishedTime;
+
+                if (midValue <= key)
+                {
+                    if (midIndex < DataList.Count - 1 &&
+                        DataList[ midIndex + 1 ].FinishedTime >= key)
+                    {
+                        midIndex++;
+                        return midIndex;
+                    }
+
+                    startIndex = midIndex + 1;
+                }
+                else
+                {
+                    if (midIndex > 0 &&
+                        DataList[ midIndex - 1 ].FinishedTime <= key)
+                    {
+                        return midIndex;
+                    }
+                    endIndex = midIndex - 1;
+                }
+            }
+
+            return Math.Min(startIndex, DataList.Count - 1);
+        }
+
+        public static Angle6Radian GetModifiedAng(Angle6Radian rawAng, Angle6Radian prevAng)
+        {
+            List<Angle6Radian> l0 = rawAng.GetMinimumAngs();
+            l0.Sort(new Angle6Radian.Ang6ARadLengthComparer(prevAng));
+            return l0[ 0 ];
+        }
+
+        public static float GetNearestAngle(float now, float prev)
+        {
+            if (now > 180)
+            {
+                now = now - 360;
+            }
+
+            else if (now < -180)
+            {
+                now = now + 360;
+            }
+
+            if ((now - prev) * (now - prev) > ((now + 360) - prev) * ((now + 360) - prev))
+            {
+                now = now + 360;
+            }
+
+            else if ((now - prev) * (now - prev) > ((now - 360) - prev) * ((now - 360) - prev))
+            {
+                now = now - 360;
+            }
+
+            return now;
+        }
+
+        public static float GetMaxDeltaAng(Angle6Radian prevAng, Angle6Radian Ang)
+        {
+            float maxdiff = 0;
+            for (int sj = 0; sj < 6; sj++)
+            {
+                float now = GetNearestAngle(Ang.of[ sj ], prevAng.of[ sj ]);
+                float diff = MathF.Abs(
+                                 now - prevAng.of[ sj ]
+                         );
+                maxdiff = Math.Max(maxdiff, diff);
+            }
+            return maxdiff;
+        }
+
+        public static Frame GetFrame(float x, float y, float z, float a, float b, float c)
+        {
+            return Frame.GetFrameFromWorldT(new Vector3(x, y, z),
+                    a,
+                    b,
+                    c);
+        }
+
+
+        public static List<ICMDFillState> GetFilledCommandList(List<CMD> cMDs, Frame tool, Frame rootfr)
+        {
+            List<ICMDFillState> FilledCMDs = new List<ICMDFillState>();
+            PureRobot robot = (PureRobot)Activator.CreateInstance(cMDs[ 0 ].robot.GetType());
+
+            for (int i = 0; i < cMDs.Count; i++)
+            {
+                ICMDFillState res1 = cMDs[ i ].GetFilledCMD(robot, 100, 0, "fine", Frame.I, tool, rootfr);
+                FilledCMDs.Add(res1);
+            }
+            return FilledCMDs;
+        }
+
+
+        public static List<CMDComputeState> GetComputeStateList(List<ICMDFillState> cmdFills)
+        {
+            List<CMDComputeState> cMDs = new List<CMDComputeState>();
+            for (int i = 0; i < cmdFills.Count; i++)
+            {
+                if (cmdFills[ i ].Command is CMD_Result)
+                {
+                    var ff = cmdFills[ i ].Command as CMD_Result;
+                    if (ff.ResultMode == CMD_Result.RESULTMODE.INITIAL)
+                    {
+                        CMD_Angle_Fill aa = ff.GetComputedCMD();
+                        ICMDFillState f1 = aa;
+                        var kk = f1.Command.GetCompStateFirst(f1.RootFrame, f1.Robot);
+                        cMDs.Add(kk);
+                    }
+                    else
+                    {
+                        CMDComputeState k = cmdFills[ i ].Command.GetCompState(cMDs[ cMDs.Count - 1 ],
+                                                                                           cmdFills[ i ].RootFrame,
+                                                                                           cmdFills[ i ].Robot);
+                        cMDs.Add(k);
+                    }
+                }
+                else
+                {
+                    CMDComputeState k = cmdFills[ i ].Command.GetCompState(cMDs[ cMDs.Count - 1 ],
+                                                                                       cmdFills[ i ].RootFrame,
+                                                                                       cmdFills[ i ].Robot);
+                    cMDs.Add(k);
+                }
+
+            }
+            return cMDs;
+        }
+        public static Queue<CMDComputeState> ConvertListToQueue(List<CMDComputeState> cMDs)
+        {
+            Queue<CMDComputeState> cmdQueue = new Queue<CMDComputeState>();
+            foreach (var item in cMDs)
+            {
+                cmdQueue.Enqueue(item);
+            }
+            return cmdQueue;
+        }
+
+
+        public static Frame GetLineCmdTCPByLocalPercent(CMDComputeState prevCMD, Frame targetFrame, float localPercent)
+        {
+            Frame localFrame;
+
+            localFrame = GetLineCmdTCPByLocalPercent(prevCMD.RealTCPFrame, targetFrame, localPercent);
+            return localFrame;
+        }
+        public static Frame GetLineCmdTCPByLocalPercent(Frame starttcpframe, Frame targetFrame, float localPercent)
+        {
+            Frame localFrame;
+
+            float[] xyzVal = new float[3];
+            for (int i = 0; i < 3; i++)
+            {
+                xyzVal[ i ] = starttcpframe.ToRigidTransform()[ i ] +
+                            (targetFrame.ToRigidTransform()[ i ] - starttcpframe.ToRigidTransform()[ i ]) * localPercent;
+            }
+
+            RigidTransform targetRigid = targetFrame.ToRigidTransform();
+            localFrame = GetFrame(xyzVal[ 0 ], xyzVal[ 1 ], xyzVal[ 2 ], targetRigid[ 3 ], targetRigid[ 4 ], targetRigid[ 5 ]);
+            return localFrame;
+        }
+        public static Angle6Radian GetAng(PureRobot robot, Angle6Radian angle, Frame realroot, Frame realtcp, int poseid)
+        {
+            Angle6Radian filledang = angle;
+            int makeposeid = robot.GetPoseIDFromAngle(angle, realroot);
+            if (poseid != makeposeid)
+            {
+                BasicRobotPoseType[] dg = robot.GetBasicRobotPoseTypes();
+                string str = dg[poseid];
+                var ang6s = filledang.GetMinimumAngs(robot.TargetRobotPoseType.AMinLimitShouldSatisfy);
+                var amms = ang6s.FindAll(x => x.GetPoseType() == str);
+
+                amms = amms.FindAll(x => x.IsInsideLimit(robot.TargetRobotPoseType.AMinLimitShouldSatisfy));
+                amms = amms.OrderBy(x => x.GetLength(filledang)).ToList();
+                if (amms.Count > 0)
+                {
+                    filledang = amms[0];
+                }
+                else
+                {
+                    filledang = robot.GetAngleRadFromTCP(realtcp, realroot);
+                }
+            }
+            return filledang;
+        }
+        public static Angle6Radian GetAngleRadFromTCP(PureRobot robot, Frame toolframe, Frame realroot, Frame realtcp, int poseid)
+        {
+            Frame invtool = toolframe.Calculate_INV();
+            Frame Twristzero = Frame.TBywFromR(realtcp, invtool);
+            return CMD_Common.IKFromTFRigid(robot, realroot.Td_frame(Twristzero).ToRigidTransform(), poseid);
+        }
+
+        public static int GetPoseIDFromWristAngle(PureRobot robot, Angle6Radian aRad, Frame wristframe)
+        {
+            DHParamerterSet[] dpss = robot.GetDHParams(aRad);
+            List<Frame> pframes = robot.GetDHParams(dpss, Frame.I);
+            int poseid = robot.TargetRobotPoseType.GetPoseIDFromWristFrame(pframes[5], wristframe);
+            return poseid;
+        }
+
+        public static int GetPoseIDFromAngle(PureRobot robot, Angle6Radian angle, Frame rootframe)
+        {
+            return robot.TargetRobotPoseType.GetPoseIDFromWristFrame(robot, angle, rootframe);
+        }
+
+        public static int GetPoseIDFromAngle(PureRobot robot, Angle6Degree angle, Frame rootframe)
+        {
+            return robot.TargetRobotPoseType.GetPoseIDFromWristFrame(robot, angle.ToRadian(), rootframe);
+        }
+    }
+
+}

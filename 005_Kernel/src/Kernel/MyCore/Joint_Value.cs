@@ -1,0 +1,78 @@
+using MyMath;
+using System;
+
+namespace MyCore
+{
+	public abstract class Joint_Value
+	{
+		public Joint_Value(double value_m_rad)
+		{
+
+		}
+
+		public virtual Joint_Value GetInterpolateJoint(Joint_Value prejoint, double localpercent)
+		{
+			throw new ArithmeticException("joint_value type can't match while interpolating");
+		}
+
+		public virtual double GetDifference(Joint_Value prejoint)
+		{
+			throw new ArithmeticException("joint_value type can't match while comparing");
+		}
+
+		/// <summary>
+		/// you can run automatic unit conversion here.
+		/// </summary>
+		/// <param name="value_deg_mm">value in deg or mm</param>
+		public abstract void SetValue(double value_deg_mm);
+		public abstract Joint_Value GetCopy();
+		public virtual double Value_m_rad
+		{
+			get
+			{
+				return 0;
+			}
+			set
+			{
+				return;
+			}
+		}
+
+		public abstract double Value_mm_deg
+		{
+			get;
+		}
+		double deltaval = 0.01f;
+		protected virtual void Scale(float s)
+		{
+			return;
+		}
+		protected virtual void Add(Joint_Value jv)
+		{
+
+			return;
+		}
+		protected virtual void Minus(Joint_Value jv)
+		{
+
+		}
+
+		public static Joint_Value operator *(float s, Joint_Value jointValue)
+		{
+			jointValue.Scale(s);
+			return jointValue;
+		}
+
+		public static Joint_Value operator +(Joint_Value jv1, Joint_Value jv2)
+		{
+			jv1.Add(jv2);
+			return jv1;
+		}
+		public static Joint_Value operator -(Joint_Value jv1, Joint_Value jv2)
+		{
+			jv1.Minus(jv2);
+			return jv1;
+		}
+
+	}
+}

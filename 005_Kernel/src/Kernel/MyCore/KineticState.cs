@@ -1,0 +1,60 @@
+using MyMath;
+using System;
+
+namespace MyCore
+{
+	public partial class KineticState
+	{
+		public Quat Rotate;
+		private Mat3x3 Iner;
+		private double Mass;
+		private double Te;
+		private double Cee;
+
+		public KineticState(Vec3f initv, Vec3f initpos, Vec3f initomg, Quat initq, double mass, Mat3x3 inerbody)
+		{
+			WorldPos = initpos;
+			Rotate = initq;
+			Translate = initv;
+			OmgState = initomg;
+			Mass = mass;
+			Iner = inerbody;
+		}
+		public RigidTransform GetTF()
+		{
+
+			RigidTransform r = new RigidTransform(this.WorldPos, initRot * Rotate);
+			return r;
+		}
+		/// <summary>
+		/// this will cause changing in TF
+		/// </summary>
+		/// <param name="dVel"></param>
+		/// <param name="dOmg"></param>
+		/// <param name="dt"></param>
+		public void Update(Vec3f dVel, Vec3f dOmg, double dt)
+		{
+			WorldPos += dVel * dt;
+			Rotate *= Quat.Euler(dOmg * dt);
+		}
+
+		public void UpdateTest(Vec3f force, Vec3f hitPoint, double dt)
+		{
+			Te = 0f; Cee = 0.6f;
+			double A = GlobalMath.π * Cee * (Te * Te + 0.03 * Te - 0.06),B = 2.2507f* Cee* (Te * Te - 0.02548 * Te - 0.0002096f);
+			Vec3f friction = new Vec3f(0.9923f*B,1.46137f*B,-2.887* B);
+			if(System.Math.Abs(Translate.Z) < 3.2f)
+			{
+				Update(force/this.Mass,
+					(Rotate.ToRotationMartix() * initRot.ToRotationMartix()).T()* hitPoint.Cross(force) / Iner,
+					dt);
+			}
+			else
+			{
+				Update(force / this.Mass,
+						A*(Rotate.ToRotationMartix() * initRot.ToRotationMartix()).T() * particle.Cross(friction) / Iner,
+						dt);
+			}
+		}
+	}
+}

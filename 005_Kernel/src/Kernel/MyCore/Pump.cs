@@ -1,0 +1,85 @@
+using MyMath;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace MyCore
+{
+    /// <summary>
+    /// this class defines the outlook of a type of point to point move
+    /// </summary>
+    public class LineMovePump
+    {
+        public PureRobot Robot;
+        public MyMath.Frame StartTCPFrame => StartAng_w.FlangeFrame * Robot.A6ToFlangeTFRigid * Robot.WristToTCPTF;
+        public MyMath.Frame RootFrame { get; }
+        readonly MyMath.Frame FinalTargetTCPFrame;
+        public Angle6Degree StartAngleDeg { get; }
+
+        /// <summary>
+        /// the start Angle of a calculate, which is from a continuous atan result
+        /// </summary>
+        Angle6Degree StartAng_w;
+        MyMath.Frame TargetFlange_s;
+        float localtimeMax_s;//for it is an interpolation, the time is not from 0->1 neccessarily
+
+        float localtime;
+
+        float tLocalPercent => localtime / localtimeMax_s;
+        public float LocalTime
+        {
+            get { return localtime; }
+            set { localtime = value; }
+        }
+
+        public float GetTime()
+        {
+            return localtimeMax_s;
+        }
+
+        int IKPoseId = 0;
+
+        public LineMovePump(PureRobot robot, Angle6Degree startangdeg, MyMath.Frame rootframe, MyMath.Frame finaltargettcp,float linv)
+        {
+            Robot = robot;
+            RootFrame = rootframe;
+            Angle6Radian StartAng_w_ = GetAngleRadFromTCP(Robot, Robot.ToolFrame, rootframe, RootFrame * startangdeg.FlangeFrame * Robot.A6ToFlangeTFRigid * Robot.WristToTCPTF, IKPoseId);
+            StartAng_w = (Angle6Degree)StartAng_w_;
+            StartAngleDeg = startangdeg;
+            FinalTargetTCPFrame = finaltargettcp;
+            
+            TargetFlange_s = StartAngleDeg.FlangeFrame.RelativeTransTo(FinalTargetTCPFrame * Robot.TCPToWristTF * Robot.FlangeInverse);
+            localtimeMax_s = Math.Max(Math.Max(Math.Max(TargetFlange_s.Trans.negY.Length * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length * 0.95f, TargetFlange_s.Trans.Length * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length * 0.95f),
+                TargetFlange_s.Rot.RotateAngleDeg() * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_angle),
+                TargetFlange_s.Trans.Length * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length) / (linv / 2.5f) + 0.015f;
+        }
+
+        public void UpdateTime()
+        {
+            LocalTime += GlobalParam.Time;
+        }
+
+        public Angle6Degree GetInterpolate()
+        {
+            return (Angle6Degree)GetAngleRadFromTCP(Robot, Robot.ToolFrame, RootFrame,
+                (StartTCPFrame.Trans * (1 - tLocalPercent) + 
+                FinalTargetTCPFrame.Trans * tLocalPercent) *
+                StartTCPFrame.Rot.Slerp
+                    (FinalTargetTCPFrame.Rot, tLocalPercent),IKPoseId);
+        }
+
+        public Angle6Radian GetAngleRadFromTCP(PureRobot robot, MyMath.Frame toolframe, MyMath.Frame realroot, MyMath.Frame realtcp, int poseid)
+        {
+            MyMath.Frame targetflange_w = realroot * realtcp * robot.TCPToWristTF * robot.FlangeInverse;
+            List<Joint_Value> ajsc = Angle6Radian.GetFourAng6ARadSolutions(targetflange_w, robot);
+            if (poseid < ajsc.Count)
+                return (Angle6Radian)ajsc[poseid];
+            int lagest_index = (int)((ajsc.Count - 1) * GlobalParam.speed);
+            if(lagest_index < 0)
+            {
+                lagest_index = -lagest_index;
+            }
+            return (Angle6Radian)ajsc[lagest_index];
+        }
+    }
+}

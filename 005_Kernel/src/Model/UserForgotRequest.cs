@@ -1,0 +1,7 @@
+namespace MyCore
+{
+    public class UserForgotRequest
+    {
+        public string Email { get; set; }
+    }
+}

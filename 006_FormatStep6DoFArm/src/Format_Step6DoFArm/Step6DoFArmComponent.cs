@@ -1,0 +1,237 @@
+using EltaFen;
+using Grasshopper.Kernel;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Format_Step6DoFArm
+{
+    public class Step6DoFArmComponent : FUROBOT_Component
+    {
+        protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
+        {
+            pManager.AddGenericParameter(
+                "OfflineOutputMode", 
+                "OfflineOutputMode", 
+                "The offline output mode for Step6DoFArm. 0: Write to JSON file; 1: Return as output.", 
+                GH_ParamAccess.item);
+            pManager.AddGenericParameter(
+                "OfflineOutputJsonPath", 
+                "OfflineOutputJsonPath", 
+                "Optional output path string for the JSON file (used when OfflineOutputMode is 0)", 
+                GH_ParamAccess.item);
+        }
+
+        protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
+        {
+            pManager.AddGenericParameter(
+                "ArmXDWrapperListTaskFormat", 
+                "ArmXDWrapperListTaskFormat", 
+                "Format Robot Package", 
+                GH_ParamAccess.item);
+            pManager.AddGenericParameter(
+                "OfflineOutputPathOrData", 
+                "OfflineOutputPathOrData", 
+                "Offline output result", 
+                GH_ParamAccess.item);
+        }
+
+        protected override void SolveInstance(IGH_DataAccess DA)
+        {
+            RobotPackage robotPackage = new RobotPackage();
+
+            if (!DA.GetData("RobotPackage", ref robotPackage))
+            {
+                ReportRuntimeIssue();
+                return;
+            }
+
+            List<X_CMD> x_CMDs = new List<X_CMD>();
+            foreach (object obj in X_CMDs_Inputs(DA))
+            {
+                X_CMD item = (X_CMD)obj;
+                x_CMDs.Add(item);
+            }
+            List<X_CMD_Computed> x_CMD_computeds = new List<X_CMD_Computed>();
+            foreach (object obj in X_CMD_Computeds_Inputs(DA))
+            {
+                X_CMD_Computed item2 = (X_CMD_Computed)obj;
+                x_CMD_computeds.Add(item2);
+            }
+            Dictionary<string, int> dictionary = new Dictionary<string, int>();
+
+            if (!DA.GetDataTree("DataFlowIndexProprety", out Grasshopper.Kernel.Data.GH_Structure<Grasshopper.Kernel.Types.IGH_Goo> dataFlowIndexPropertyTree))
+            {
+                ReportRuntimeIssue();
+                return;
+            }
+
+            foreach (List<Grasshopper.Kernel.Types.IGH_Goo> list in dataFlowIndexPropertyTree.Branches)
+            {
+                if (list.Count >= 2)
+                {
+                    dictionary.Add((string)list[0].ScriptVariable(), Convert.ToInt32(list[1].ScriptVariable()));
+                }
+            }
+            
+            object newTarget = null;
+            object newTarget2 = null;
+            if (!DA.GetData("TargetPos_Euler2_XYZ_AbsJSON", ref newTarget))
+            {
+                ReportRuntimeIssue();
+                return;
+            }
+            
+            if (!DA.GetData("TargetPos_Calculated", ref newTarget2))
+            {
+                ReportRuntimeIssue();
+                return;
+            }
+
+            if (newTarget == null || newTarget2 == null)
+            {
+                ReportRuntimeIssue();
+                return;
+            }
+
+            ArmXD armXD = robotPackage.Target as ArmXD;
+
+            if (armXD == null)
+            {
+                ReportRuntimeIssue();
+                return;
+            }
+
+            EltaFen.OffLineGenerator offLineGenerator = null;
+            try
+            {
+                offLineGenerator = this.CreateOffLineGenerator(
+                    armXD, 
+                    x_CMDs, 
+                    x_CMD_computeds, 
+                    dictionary);
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception.Message);
+                ReportRuntimeIssue();
+                return;
+            }
+
+            string jsonOutputMode = "";
+            string jsonFilePath = "";
+            DA.GetData("OfflineOutputMode", ref jsonOutputMode);
+            DA.GetData("OfflineOutputJsonPath", ref jsonFilePath);
+
+            bool writeJson = false;
+            int jsonOutputModeVal = 0;
+            if (jsonOutputMode == "0")
+            {
+                writeJson = true;
+                jsonOutputModeVal = 0;
+            }
+            else if (jsonOutputMode == "1")
+            {
+                writeJson = false;
+                jsonOutputModeVal = 1;
+            }
+
+            if (writeJson)
+            {
+                if (string.IsNullOrEmpty(jsonFilePath))
+                {
+                    base.Message = "OfflineOutputJsonPath is empty, ignoring JSON output mode 0";
+                }
+                else
+                {
+                    try
+                    {
+                        offLineGenerator.Generate(jsonFilePath, armXD.System);
+                        base.Message =
+                            $"Offline file is written to {jsonFilePath}\n duration: {offLineGenerator.ETA()} second(s)";
+                    }
+                    catch (Exception exception2)
+                    {
+                        ReportRuntimeIssue();
+                        Console.WriteLine(exception2.Message);
+                    }
+                    return;
+                }
+            }
+
+            if (jsonOutputModeVal == 1)
+            {
+                base.Message = "Outputting GH Dictionary format";
+            }
+
+            ArmXDWrapperListTaskFormat armXDWrapperListTaskFormat = this.BuildTaskFormat(
+                robotPackage, 
+                x_CMDs);
+            if (armXDWrapperListTaskFormat == null)
+            {
+                ReportRuntimeIssue();
+            }
+            DA.SetData("ArmXDWrapperListTaskFormat", armXDWrapperListTaskFormat);
+            DA.SetData("OfflineOutputPathOrData", offLineGenerator?.Content);
+        }
+
+        private ArmXDWrapperListTaskFormat BuildTaskFormat(
+            RobotPackage robotPackage,
+            List<X_CMD> X_CMDs)
+        {
+            ArmXDWrapperListTaskFormat result = null;
+            try
+            {
+                result = new ArmXDWrapperListTaskFormat(robotPackage, X_CMDs);
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception.Message);
+                ReportRuntimeIssue();
+            }
+            return result;
+        }
+
+        private EltaFen.OffLineGenerator CreateOffLineGenerator(
+            ArmXD armXD,
+            List<X_CMD> x_CMDs,
+            List<X_CMD_Computed> x_CMD_computeds,
+            Dictionary<string, int> dataAccess)
+        {
+            EltaFen.OffLineGenerator result = null;
+            try
+            {
+                result = new EltaFen.OffLineGenerator(
+                    armXD, 
+                    x_CMDs, 
+                    x_CMD_computeds, 
+                    dataAccess);
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception.Message);
+                ReportRuntimeIssue();
+            }
+            return result;
+        }
+
+        public override GH_Exposure Exposure
+        {
+            get
+            {
+                return GH_Exposure.quarternary;
+            }
+        }
+
+        protected override System.Drawing.Bitmap Icon
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+
+        public override Guid ComponentGuid => new Guid("e308f416-7421-4daf-960d-666cc2f039db");
+    }
+}

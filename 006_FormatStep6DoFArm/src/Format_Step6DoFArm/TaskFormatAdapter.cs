@@ -1,0 +1,8 @@
+using EltaFen;
+
+namespace Interop.Tasks
+{
+	internal class TaskFormatAdapter : ArmXDWrapperListTaskFormat
+	{
+	}
+}
