@@ -20,7 +20,16 @@ namespace MyMath
         Position_Norm,
 
         [Description("Just Position")]
-        Position
+        Position,
+
+        [Description("All axes")]
+        None,
+
+        [Description("Z-axis free")]
+        ZAxisUsage,
+
+        [Description("X-axis free")]
+        XAxisUsage
     }
 
 

@@ -41,10 +41,10 @@ namespace MyMath
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public Axis_Angle_rad(Quat q)
         {
-            float w = Math.Max(-1f, Math.Min(1f, q.w));
+            float w = Math.Max(-1f, Math.Min(1f, q.W));
             float angle_rad_ = 2 * (float)Math.Acos(w);
             float s = (float)Math.Sqrt(1 - w * w);
-            this._Axis = s < 1e-6f ? new Vec3f(1, 0, 0) : new Vec3f(q.x / s, q.y / s, q.z / s);
+            this._Axis = s < 1e-6f ? new Vec3f(1, 0, 0) : new Vec3f(q.X / s, q.Y / s, q.Z / s);
             this._Angle_rad = angle_rad_;
         }
 

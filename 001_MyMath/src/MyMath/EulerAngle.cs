@@ -70,17 +70,17 @@ namespace MyMath
 
                 if (this.Order == EulerAngleOrder.XYZ)
                 {
-                    rtf = new RigidTransform(
-                        RigidTransform.RotateZ_deg(this.C_deg), new Vec3f(),
-                        RigidTransform.RotateY_deg(this.B_deg), new Vec3f(),
-                        RigidTransform.RotateX_deg(this.A_deg), new Vec3f());
+                    rtf = (
+                        RigidTransform.FromPureRotZ(Math_Common.DegToRad(this.C_deg)) *
+                        RigidTransform.FromPureRotY(Math_Common.DegToRad(this.B_deg)) *
+                        RigidTransform.FromPureRotX(Math_Common.DegToRad(this.A_deg)));
                 }
                 else if (this.Order == EulerAngleOrder.ZYX)
                 {
-                    rtf = new RigidTransform(
-                        RigidTransform.RotateX_deg(this.C_deg), new Vec3f(),
-                        RigidTransform.RotateY_deg(this.B_deg), new Vec3f(),
-                        RigidTransform.RotateZ_deg(this.A_deg), new Vec3f());
+                    rtf = (
+                        RigidTransform.FromPureRotX(Math_Common.DegToRad(this.C_deg)) *
+                        RigidTransform.FromPureRotY(Math_Common.DegToRad(this.B_deg)) *
+                        RigidTransform.FromPureRotZ(Math_Common.DegToRad(this.A_deg)));
                 }
                 else
                 {

@@ -29,9 +29,9 @@ namespace MyMath
         public Euler_XYZ_deg(in RigidTransform rtf)
         {
             float a = 0, b = 0, c = 0;
-            Vec3f x = rtf.RotPart.X;
-            Vec3f y = rtf.RotPart.Y;
-            Vec3f z = rtf.RotPart.Z;
+            Vec3f x = rtf.GetFrame().XAxis;
+            Vec3f y = rtf.GetFrame().YAxis;
+            Vec3f z = rtf.GetFrame().ZAxis;
             a = (float)(Math.Atan2(y.Z, z.Z) * 180.0 / Math.PI);
             b = (float)(Math.Asin(Math.Max(-1.0, Math.Min(1.0, -x.Z))) * 180.0 / Math.PI);
             c = (float)(Math.Atan2(x.Y, x.X) * 180.0 / Math.PI);
@@ -47,10 +47,10 @@ namespace MyMath
             get
             {
                 // AX->Y->Z
-                RigidTransform rtf_XYZ = new RigidTransform(
-                    RigidTransform.RotateZ_deg(this.C_deg), new Vec3f(),
-                    RigidTransform.RotateY_deg(this.B_deg), new Vec3f(),
-                    RigidTransform.RotateX_deg(this.A_deg), new Vec3f());
+                RigidTransform rtf_XYZ = (
+                    RigidTransform.FromPureRotZ(Math_Common.DegToRad(this.C_deg)) *
+                    RigidTransform.FromPureRotY(Math_Common.DegToRad(this.B_deg)) *
+                    RigidTransform.FromPureRotX(Math_Common.DegToRad(this.A_deg)));
                 return rtf_XYZ;
             }
         }

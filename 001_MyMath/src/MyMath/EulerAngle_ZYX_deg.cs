@@ -29,9 +29,9 @@ namespace MyMath
         public Euler_ZYX_deg(in RigidTransform tf)
         {
             float a = 0, b = 0, c = 0;
-            Vec3f x = tf.RotPart.X;
-            Vec3f y = tf.RotPart.Y;
-            Vec3f z = tf.RotPart.Z;
+            Vec3f x = tf.GetFrame().XAxis;
+            Vec3f y = tf.GetFrame().YAxis;
+            Vec3f z = tf.GetFrame().ZAxis;
             a = (float)(Math.Atan2(-y.X, x.X) * 180.0 / Math.PI);
             b = (float)(Math.Asin(Math.Max(-1.0, Math.Min(1.0, z.X))) * 180.0 / Math.PI);
             c = (float)(Math.Atan2(-z.Y, z.Z) * 180.0 / Math.PI);
@@ -45,10 +45,10 @@ namespace MyMath
             [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
             get
             {
-                RigidTransform rtf_XYZ = new RigidTransform(
-                    RigidTransform.RotateX_deg(this.C_deg), new Vec3f(),
-                    RigidTransform.RotateY_deg(this.B_deg), new Vec3f(),
-                    RigidTransform.RotateZ_deg(this.A_deg), new Vec3f());
+                RigidTransform rtf_XYZ = (
+                    RigidTransform.FromPureRotX(Math_Common.DegToRad(this.C_deg)) *
+                    RigidTransform.FromPureRotY(Math_Common.DegToRad(this.B_deg)) *
+                    RigidTransform.FromPureRotZ(Math_Common.DegToRad(this.A_deg)));
                 return rtf_XYZ;
             }
         }

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using MathNet.Numerics.LinearAlgebra;
 
 namespace MyMath
 {
@@ -67,9 +68,9 @@ namespace MyMath
         /// 質量行列（慣性テンソル）を取得
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
-        public MatX GetInertiaMatrix()
+        public Matrix<double> GetInertiaMatrix()
         {
-            MatX mat = MatX.Zeros(4, 4);
+            Matrix<double> mat = Matrix<double>.Build.Dense(4, 4);
             mat[0, 0] = this.Ixx_kgm2;
             mat[1, 1] = this.Iyy_kgm2;
             mat[2, 2] = this.Izz_kgm2;
@@ -80,7 +81,7 @@ namespace MyMath
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public override string ToString()
         {
-            return "CenterOfMass [RPY(The parent link frame to the center of mass frame) " + _parentLinkFrameToMassCenterFrameTF.GetRPY_ZYX().ToString() + "deg, XYZ " + _parentLinkFrameToMassCenterFrameTF.TransPart.ToString() + "m], Mass " + Mass_kg.ToString() + "kg, Inertia[ IXX " + Ixx_kgm2.ToString() + "kg/m^2, IYY " + Iyy_kgm2.ToString() + "kg/m^2, Izz " + Izz_kgm2.ToString() + "kg/m^2]";
+            return "CenterOfMass [RPY(The parent link frame to the center of mass frame) " + new Euler_ZYX_deg(_parentLinkFrameToMassCenterFrameTF).ToString() + "deg, XYZ " + _parentLinkFrameToMassCenterFrameTF.TranslateVec3f.ToString() + "m], Mass " + Mass_kg.ToString() + "kg, Inertia[ IXX " + Ixx_kgm2.ToString() + "kg/m^2, IYY " + Iyy_kgm2.ToString() + "kg/m^2, Izz " + Izz_kgm2.ToString() + "kg/m^2]";
         }
     }
 }

@@ -13,9 +13,9 @@ namespace MyMath
 		public Mat3x3(Quat q)
 		{
 			this._ma = new float[,] {
-				{ q.w*q.w+q.x*q.x-q.y*q.y-q.z*q.z,      2*q.x*q.y-2*q.z*q.w,        2*q.x*q.z+2*q.y*q.w },
-				{ 2*q.x*q.y+2*q.z*q.w,      q.w*q.w+q.y*q.y-q.x*q.x-q.z*q.z,        2*q.y*q.z-2*q.x*q.w },
-				{2*q.x*q.z-2*q.y*q.w,       2*q.y*q.z+2*q.x*q.w,         q.w*q.w+q.z*q.z-q.x*q.x-q.y*q.y }
+				{ q.W*q.W+q.X*q.X-q.Y*q.Y-q.Z*q.Z,      2*q.X*q.Y-2*q.Z*q.W,        2*q.X*q.Z+2*q.Y*q.W },
+				{ 2*q.X*q.Y+2*q.Z*q.W,      q.W*q.W+q.Y*q.Y-q.X*q.X-q.Z*q.Z,        2*q.Y*q.Z-2*q.X*q.W },
+				{2*q.X*q.Z-2*q.Y*q.W,       2*q.Y*q.Z+2*q.X*q.W,         q.W*q.W+q.Z*q.Z-q.X*q.X-q.Y*q.Y }
 			};
 		}
 		[MethodImplAttribute(MethodImplOptions.AggressiveInlining)]

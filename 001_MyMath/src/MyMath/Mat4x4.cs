@@ -49,6 +49,28 @@ namespace MyMath
             get => _ma[i, j];
         }
 
+        public Mat3x3 ConvertToMat3x3()
+        {
+            return new Mat3x3(new float[,] { { _ma[0, 0], _ma[0, 1], _ma[0, 2] }, { _ma[1, 0], _ma[1, 1], _ma[1, 2] }, { _ma[2, 0], _ma[2, 1], _ma[2, 2] } });
+        }
+
+        public Vec3f TranslateVec3f => new Vec3f(_ma[0, 3], _ma[1, 3], _ma[2, 3]);
+
+        public Mat4x4 ToInverseMatrix()
+        {
+            return new Mat4x4(MathNet.Numerics.LinearAlgebra.Matrix<float>.Build.DenseOfArray(_ma).Inverse().ToArray());
+        }
+
+        public static Mat4x4 operator *(Mat4x4 a, Mat4x4 b)
+        {
+            var p = new float[4, 4];
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 4; j++)
+                    for (int k = 0; k < 4; k++)
+                        p[i, j] += a[i, k] * b[k, j];
+            return new Mat4x4(p);
+        }
+
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         IEnumerator IEnumerable.GetEnumerator()
         {

@@ -46,13 +46,38 @@ namespace MyMath
       return (float)Math.Sqrt(GetDot(this));
     }
 
-    public void Normalize()
+    public Quat Normalize()
     {
       var norm = GetNorm();
       W = W / norm;
       X = X / norm;
       Y = Y / norm;
       Z = Z / norm;
+      return this;
+    }
+
+    public static Quat Identity => new Quat(1, 0, 0, 0);
+
+    /// <summary>
+    /// 回転ベクトル(rad)から求める
+    /// </summary>
+    public static Quat Euler(Vec3f rotvec)
+    {
+      var angle = rotvec.Norm;
+      return angle == 0 ? Identity : new Axis_Angle_rad(rotvec * (1.0f / angle), angle).GetQuat();
+    }
+
+    public static Quat operator *(double s, Quat quat)
+    {
+      return (float)s * quat;
+    }
+
+    /// <summary>
+    /// q * (0, v)
+    /// </summary>
+    public static Quat operator *(Quat q, Vec3f v)
+    {
+      return q * new Quat(0, v.X, v.Y, v.Z);
     }
 
     public float GetDot(Quat q)
@@ -112,7 +137,7 @@ namespace MyMath
     public Frame GetRotation()
     {
       var result = new Frame();
-      var rot = result.Rotation;
+      var rot = new float[3, 3];
       var xx = X * X;
       var xy = X * Y;
       var xz = X * Z;
@@ -135,7 +160,7 @@ namespace MyMath
       rot[2, 1] = 2.0f * (yz + xw);
       rot[2, 2] = 1.0f - 2.0f * (xx + yy);
 
-      result.Rotation = rot;
+      result = new Frame(new Vec3f(), new Vec3f(rot[0, 0], rot[1, 0], rot[2, 0]), new Vec3f(rot[0, 1], rot[1, 1], rot[2, 1]));
       return result;
     }
 

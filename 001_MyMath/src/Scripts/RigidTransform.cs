@@ -16,7 +16,7 @@ namespace MyMath
     public RigidTransform GetScale(float scale)
     {
       var tmat = GetFrame();
-      return tmat.GetScale(scale);
+      return new RigidTransform(tmat.XAxis, tmat.YAxis, tmat.Origin * scale);
     }
 
     public static RigidTransform FromPureRotX(float t_rad)
@@ -69,10 +69,10 @@ namespace MyMath
     }
     public RigidTransform(Quat q)
     {
-      var tfq = new Quat(q.W, (float)Math.Sqrt(Math.Abs(q.X)) * Math.Sign(q.X), (float)Math.Sqrt(Math.Abs(q.Y)) * Math.Sign(q.Y), (float)Math.Sqrt(Math.Abs(q.Z)) * Math.Sign(q.Z));
+      var tfq = new Quat(q.W, q.X, q.Y, q.Z);
       tfq.Normalize();
       var tmp = tfq.GetRotation();
-      var rot = tmp.Rotation;
+      var rot = new RotationTransform(tmp.XAxis, tmp.YAxis);
       _mat = new float[,]
       {
         { rot[0, 0], rot[0, 1], rot[0, 2], 0 },
@@ -84,10 +84,10 @@ namespace MyMath
 
     public RigidTransform(Quat q, Vec3f pos)
     {
-      var tfq = new Quat(q.W, (float)Math.Sqrt(Math.Abs(q.X)) * Math.Sign(q.X), (float)Math.Sqrt(Math.Abs(q.Y)) * Math.Sign(q.Y), (float)Math.Sqrt(Math.Abs(q.Z)) * Math.Sign(q.Z));
+      var tfq = new Quat(q.W, q.X, q.Y, q.Z);
       tfq.Normalize();
       var tmp = tfq.GetRotation();
-      var rot = tmp.Rotation;
+      var rot = new RotationTransform(tmp.XAxis, tmp.YAxis);
       _mat = new float[,]
       {
         { rot[0, 0], rot[0, 1], rot[0, 2], pos.X },
@@ -228,9 +228,9 @@ namespace MyMath
     public RigidTransform(Pos_XYZ_Euler_ZYX xYZABC)
     {
       var cpos = xYZABC.ToCposVecMat();
-      var vx = cpos.Frame.Rotation.Column(0);
-      var vy = cpos.Frame.Rotation.Column(1);
-      var vp = cpos.Frame.Translate;
+      var vx = cpos.XAxis;
+      var vy = cpos.YAxis;
+      var vp = cpos.Origin;
 
       var xx = vx[0];
       var xy = vy[0];
@@ -343,14 +343,14 @@ namespace MyMath
       var vy = new Vec3f(xy, yy, zy);
       var vz = new Vec3f(xz, yz, zz);
       var vt = new Vec3f(xt, yt, zt);
-      var result = new Frame(vx, vy, vz, vt);
+      var result = new Frame(vt, vx, vy);
       return result;
     }
 
     public RigidTransform GetInverse()
     {
       var rtf = GetFrame().GetInverse();
-      var result = new RigidTransform(rtf.Rotation, rtf.Translate);
+      var result = new RigidTransform(rtf.XAxis, rtf.YAxis, rtf.Origin);
       return result;
     }
 

@@ -3,7 +3,7 @@ namespace MyMath
   /// <summary>
   /// ロボットの回転ジョイント構造
   /// </summary>
-  public abstract class RobotJoint
+  public class RobotJoint
   {
     /// <summary>
     /// ジョイント
@@ -97,6 +97,11 @@ namespace MyMath
     }
 
     // 座標変換
-    public abstract RobotJoint GetTransformed(RigidTransform rigidTF);
+    public virtual RobotJoint GetTransformed(RigidTransform rigidTF)
+    {
+      var p = rigidTF.TranslateVec3f;
+      var omg = rigidTF * AngularVelocity;
+      return new RobotJoint(omg, rigidTF * Zero_pt_m + p, rigidTF * LinearVelocity + p.CrossProduct(omg), _bottomlimit_mm_deg, _uplimit_mm_deg);
+    }
   }
 }

@@ -23,7 +23,7 @@ namespace MyMath
 
     public RotationTransform(Mat3x3 mat)
     {
-      var array = mat.Values;
+      var array = mat;
       _mat = new float[,]
       {
         {array[0,0],array[0,1],array[0,2]},

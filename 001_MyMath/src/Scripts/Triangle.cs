@@ -7,7 +7,7 @@ namespace MyMath
     private Point _vertex2;
     private Point _vertex3;
     private Point _vertex1;
-    private Vector3f _normal;
+    private Vec3f _normal;
 
     public Point Vertex1
     {
@@ -27,7 +27,7 @@ namespace MyMath
       private set { }
     }
 
-    public Vector3f Normal
+    public Vec3f Normal
     {
       get { return _normal; }
       private set { }
@@ -36,7 +36,7 @@ namespace MyMath
     /// <summary>
     /// コンストラクタ
     /// </summary>
-    public Triangle(Point v1, Point v2, Point v3, Vector3f n)
+    public Triangle(Point v1, Point v2, Point v3, Vec3f n)
     {
       _vertex1 = v1;
       _vertex2 = v2;

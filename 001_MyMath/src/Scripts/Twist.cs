@@ -68,7 +68,7 @@ namespace MyMath
     /// </summary>
     public Twist(RobotJoint rj, float t=1)
     {
-      var k = rj.AngularVelocity.Norm;
+      var k = rj.AngularVelocity.IsZero ? rj.LinearVelocity.Norm : rj.AngularVelocity.Norm;
       var omg = rj.AngularVelocity*(1/k);
       var vel = rj.LinearVelocity*(1/k);
 
@@ -76,8 +76,8 @@ namespace MyMath
       Unit_Vel_m_s = vel;
       Theta = t*k;
 
-      AngularVelocity = Unit_Omg_rad_s*t;
-      LinearVelocity = Unit_Vel_m_s*t;
+      AngularVelocity = Unit_Omg_rad_s*Theta;
+      LinearVelocity = Unit_Vel_m_s*Theta;
     }
 
     /// <summary>

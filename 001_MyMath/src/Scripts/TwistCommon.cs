@@ -52,19 +52,19 @@ namespace MyMath
       return omg;
     }
 
-    public static OmghatTheta AxisAng3(Vec3f expc3)
+    public static Axis_Angle_rad AxisAng3(Vec3f expc3)
     {
       var theta = expc3.Norm;
       var omghat = expc3 * (1.0f / theta);
 
-      var result = new OmghatTheta(omghat, theta);
+      var result = new Axis_Angle_rad(omghat, theta);
       return result;
     }
 
-    public static RotationTransform MatrixExp3(OmghatTheta omgtheta)
+    public static RotationTransform MatrixExp3(Axis_Angle_rad omgtheta)
     {
-      var omghat = omgtheta.Omganorm;
-      var theta = omgtheta.Theta;
+      var omghat = omgtheta.Axis;
+      var theta = omgtheta.Angle_rad;
       var omgmat = VecToso3(omghat);
       var st = System.Math.Sin(theta);
       var ct = System.Math.Cos(theta);
@@ -74,7 +74,7 @@ namespace MyMath
       return new RotationTransform(rot);
     }
 
-    public static OmghatTheta SO3ToOmghatTheta(RotationTransform R)
+    public static Axis_Angle_rad SO3ToOmghatTheta(RotationTransform R)
     {
       var trace = R.Trace;
       var tmp1 = R[2, 1] - R[1, 2];
@@ -88,10 +88,10 @@ namespace MyMath
         var tmp7 = (1 + R[2, 2]) * tmp4;
         var omghat = new Vec3f(tmp5, tmp6, tmp7);
         var theta = (float)Math.PI;
-        return new OmghatTheta(omghat, theta);
+        return new Axis_Angle_rad(omghat, theta);
       }
       
-      var calc = 0.5f * (trace - 1.0f);
+      var calc = Math.Max(-1.0f, Math.Min(1.0f, 0.5f * (trace - 1.0f)));
       var theta_ = (float)Math.Acos(calc);
       var omghat_ = new Vec3f(0, 0, 0);
       var sint = (float)Math.Sin(theta_);
@@ -101,13 +101,13 @@ namespace MyMath
         var oty = (1.0f/ (2 * sint)) * tmp2;
         var otz = (1.0f/ (2 * sint)) * tmp3;
         omghat_ = new Vec3f(otx, oty, otz);
-        return new OmghatTheta(omghat_, theta_);
+        return new Axis_Angle_rad(omghat_, theta_);
       }
 
-      return new OmghatTheta(omghat_, theta_);
+      return new Axis_Angle_rad(omghat_, theta_);
     }
 
-    public static OmghatTheta SO3ToOmghatTheta_No_Z_Axis(RotationTransform R)
+    public static Axis_Angle_rad SO3ToOmghatTheta_No_Z_Axis(RotationTransform R)
     {
       // Rotation about Z axis
       var rotArray = new float[,]
@@ -124,17 +124,17 @@ namespace MyMath
       var ret = SO3ToOmghatTheta(rotated);
 
       // Skew matrix of rotated axis
-      var omghatmat = VecToso3(ret.Omganorm);
+      var omghatmat = VecToso3(ret.Axis);
 
       // Calculate skrew axis
       var rotMat = new Mat3x3(rotArray);
-      var mat = rotMat * omghatmat * rotMat.ToInverseMatrix();
+      var mat = rotMat * omghatmat * rotMat.GetInverse();
       var omghat = so3ToVec(mat);
 
-      return new OmghatTheta(omghat, ret.Theta);
+      return new Axis_Angle_rad(omghat, ret.Angle_rad);
     }
 
-    public static OmghatTheta SO3ToOmghatTheta_No_X_Axis(RotationTransform R)
+    public static Axis_Angle_rad SO3ToOmghatTheta_No_X_Axis(RotationTransform R)
     {
       // Rotation about Y axis
       var rotArray = new float[,]
@@ -151,17 +151,17 @@ namespace MyMath
       var ret = SO3ToOmghatTheta(rotated);
 
       // Skew matrix of rotated axis
-      var omghatmat = VecToso3(ret.Omganorm);
+      var omghatmat = VecToso3(ret.Axis);
 
       // Calculate skrew axis
       var rotMat = new Mat3x3(rotArray);
-      var mat = rotMat * omghatmat * rotMat.ToInverseMatrix();
+      var mat = rotMat * omghatmat * rotMat.GetInverse();
       var omghat = so3ToVec(mat);
 
-      return new OmghatTheta(omghat, ret.Theta);
+      return new Axis_Angle_rad(omghat, ret.Angle_rad);
     }
 
-    public static OmghatTheta SO3ToOmghatTheta_No_Y_Axis(RotationTransform R)
+    public static Axis_Angle_rad SO3ToOmghatTheta_No_Y_Axis(RotationTransform R)
     {
       // Rotation about X axis
       var rotArray = new float[,]
@@ -178,14 +178,14 @@ namespace MyMath
       var ret = SO3ToOmghatTheta(rotated);
 
       // Skew matrix of rotated axis
-      var omghatmat = VecToso3(ret.Omganorm);
+      var omghatmat = VecToso3(ret.Axis);
 
       // Calculate skrew axis
       var rotMat = new Mat3x3(rotArray);
-      var mat = rotMat * omghatmat * rotMat.ToInverseMatrix();
+      var mat = rotMat * omghatmat * rotMat.GetInverse();
       var omghat = so3ToVec(mat);
 
-      return new OmghatTheta(omghat, ret.Theta);
+      return new Axis_Angle_rad(omghat, ret.Angle_rad);
     }
 
     public static Twist MatrixLog6(RigidTransform T, ToolUsage toolUsage)
@@ -203,19 +203,21 @@ namespace MyMath
     }
     public static Twist MatrixLog6(RigidTransform T)
     {
-      var R = T.GetFrame().Rotation;
+      var R = T.ConvertToMat3x3();
       var p = T.TranslateVec3f;
       var omgtheta = SO3ToOmghatTheta(new RotationTransform(R));
-      var omgmat = VecToso3(omgtheta.Omganorm);
-      var theta = omgtheta.Theta;
+      var omgmat = VecToso3(omgtheta.Axis);
+      var theta = omgtheta.Angle_rad;
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
+      if (theta == 0)
+        return new Twist(new Vec3f(0, 0, 0), p.IsZero ? p : p.Normalize(), p.Norm);
 
       var V_inv = (1.0f / theta) * I33 -
         0.5f * omgmat +
         (float)(1.0 / theta - 0.5 / Math.Tan(theta * 0.5)) * omgmat * omgmat;
       var norm_v = V_inv * p;
 
-      var result = new Twist(omgtheta.Omganorm, norm_v, omgtheta.Theta);
+      var result = new Twist(omgtheta.Axis, norm_v, omgtheta.Angle_rad);
       return result;
     }
 
@@ -273,10 +275,10 @@ namespace MyMath
       return new Twist(omghat, se3v, ret.Theta);
     }
 
-    public static Vec3f Ginv_p(OmghatTheta omt, Vec3f p)
+    public static Vec3f Ginv_p(Axis_Angle_rad omt, Vec3f p)
     {
-      var omghat_mat = VecToso3(omt.Omganorm);
-      var theta = omt.Theta;
+      var omghat_mat = VecToso3(omt.Axis);
+      var theta = omt.Angle_rad;
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
       var ret = (1.0f / theta) * I33 -
         0.5f * omghat_mat +
@@ -320,15 +322,15 @@ namespace MyMath
       {
         res = new RigidTransform(new float[,]
         {
-          { 1, 0, 0, tw.Unit_Vel_m_s.X },
-          { 0, 1, 0, tw.Unit_Vel_m_s.Y },
-          { 0, 0, 1, tw.Unit_Vel_m_s.Z },
+          { 1, 0, 0, tw.Unit_Vel_m_s.X * tw.Theta },
+          { 0, 1, 0, tw.Unit_Vel_m_s.Y * tw.Theta },
+          { 0, 0, 1, tw.Unit_Vel_m_s.Z * tw.Theta },
           { 0, 0, 0, 1 }
         });
       }
       else
       {
-        var fxt = MatrixExp3(new OmghatTheta(tw.Unit_Omg_rad_s, tw.AngularVelocity.Norm));
+        var fxt = MatrixExp3(new Axis_Angle_rad(tw.Unit_Omg_rad_s, tw.Theta));
         var p = Gmtv(omgmat, tw.Theta, tw.Unit_Vel_m_s);
 
         res = new RigidTransform(fxt, p);

@@ -18,38 +18,38 @@ namespace MyMath
             this._XAxis = xaxis;
             this._YAxis = yaxis;
 
-            this._ZAxis = Vec3f.Cross(this._XAxis, this._YAxis);
+            this._ZAxis = this._XAxis.CrossProduct(this._YAxis);
         }
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public Frame(RigidTransform rtf)
         {
-            this._Origin = rtf.TransPart;
-            this._XAxis = rtf.RotPart.X;
-            this._YAxis = rtf.RotPart.Y;
-            this._ZAxis = rtf.RotPart.Z;
+            this._Origin = rtf.TranslateVec3f;
+            this._XAxis = new Vec3f(rtf[0, 0], rtf[1, 0], rtf[2, 0]);
+            this._YAxis = new Vec3f(rtf[0, 1], rtf[1, 1], rtf[2, 1]);
+            this._ZAxis = new Vec3f(rtf[0, 2], rtf[1, 2], rtf[2, 2]);
         }
 
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public Frame(System.Numerics.Matrix4x4 mat)
         {
             this._Origin = new Vec3f(
-                mat.M14,
-                mat.M24,
-                mat.M34);
+                mat.M41,
+                mat.M42,
+                mat.M43);
 
             this._XAxis = new Vec3f(
                 mat.M11,
-                mat.M21,
-                mat.M31);
+                mat.M12,
+                mat.M13);
 
             this._YAxis = new Vec3f(
-                mat.M12,
+                mat.M21,
                 mat.M22,
-                mat.M32);
+                mat.M23);
 
             this._ZAxis = new Vec3f(
-                mat.M13,
-                mat.M23,
+                mat.M31,
+                mat.M32,
                 mat.M33);
         }
 
@@ -121,9 +121,9 @@ namespace MyMath
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public Frame Transform(RigidTransform tf)
         {
-            return new Frame(new Vec3f(this.Origin + tf.TransPart),
-                tf.RotPart.X,
-                tf.RotPart.Y);
+            return new Frame(new Vec3f(tf * this.Origin + tf.TranslateVec3f),
+                tf * this.XAxis,
+                tf * this.YAxis);
         }
 
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
@@ -135,8 +135,39 @@ namespace MyMath
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public RigidTransform GetTFRigid()
         {
-            RigidTransform tf = new RigidTransform(this._Origin, Quat.FromFrame(this.XAxis, this.YAxis, this.ZAxis));
+            RigidTransform tf = new RigidTransform(this.XAxis, this.YAxis, this._Origin);
             return tf;
+        }
+
+        /// <summary>
+        /// 逆変換の座標系
+        /// </summary>
+        public Frame GetInverse()
+        {
+            var o = this._Origin;
+            var x = this._XAxis;
+            var y = this._YAxis;
+            var z = this._ZAxis;
+            var p = new Vec3f(-(x.X * o.X + x.Y * o.Y + x.Z * o.Z), -(y.X * o.X + y.Y * o.Y + y.Z * o.Z), -(z.X * o.X + z.Y * o.Y + z.Z * o.Z));
+            return new Frame(p, new Vec3f(x.X, y.X, z.X), new Vec3f(x.Y, y.Y, z.Y));
+        }
+
+        /// <summary>
+        /// この座標系から見たotherの相対座標系 (this^-1 * other)
+        /// </summary>
+        public Frame RelativeTransTo(Frame other)
+        {
+            return this.GetInverse() * other;
+        }
+
+        public static Frame operator *(Frame a, Frame b)
+        {
+            return new Frame(a.GetTFRigid() * b.GetTFRigid());
+        }
+
+        public static Frame operator *(Frame a, RigidTransform b)
+        {
+            return new Frame(a.GetTFRigid() * b);
         }
 
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]

@@ -1,0 +1,10 @@
+namespace MyMath
+{
+  /// <summary>
+  /// 点
+  /// </summary>
+  public class Point
+  {
+    public float X, Y, Z;
+  }
+}
