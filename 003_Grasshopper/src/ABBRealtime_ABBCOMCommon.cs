@@ -16,16 +16,29 @@ namespace ABBRealtime
     {
         public static void SetSignalWithValueABB(Controller ctrl, Signal sig, int val)
         {
+            sig.Value = val;
         }
 
         public static Controller GetTheFirstController(NetworkScanner scanner, string ip, ControllerInfoCollection cc)
         {
+            scanner.Scan();
+            cc = scanner.Controllers;
+            foreach (ControllerInfo info in cc)
+            {
+                if (info.IPAddress.ToString() == ip)
+                    return ControllerFactory.CreateFrom(info);
+            }
             return null;
         }
 
         public static List<Controller> GetTheFirstControllers(NetworkScanner scanner, ControllerInfoCollection cc)
         {
-            return null;
+            scanner.Scan();
+            cc = scanner.Controllers;
+            List<Controller> controllers = new List<Controller>();
+            foreach (ControllerInfo info in cc)
+                controllers.Add(ControllerFactory.CreateFrom(info));
+            return controllers;
         }
 
         public static Plane getPlane(RobTarget target)

@@ -1,4 +1,3 @@
-using FURoboticsCore;
 using ABB.Robotics.Controllers;
 using ABB.Robotics.Controllers.ConfigurationDomain;
 using ABB.Robotics.Controllers.Discovery;

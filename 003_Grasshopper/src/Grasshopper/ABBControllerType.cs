@@ -1,4 +1,3 @@
-using FURoboticsCore;
 using ABB.Robotics.Controllers;
 using ABB.Robotics.Controllers.ConfigurationDomain;
 using ABB.Robotics.Controllers.Discovery;
@@ -60,12 +59,15 @@ namespace ABBRealtime
 
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
         {
+            writer.SetString("IPAddress", Value.Controller.IPAddress.ToString());
             return true;
         }
 
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
-            return true;
+            NetworkScanner scanner = new NetworkScanner();
+            Value = new ABBController(ABBCOMCommon.GetTheFirstController(scanner, reader.GetString("IPAddress"), scanner.Controllers));
+            return Value.Controller != null;
         }
 
         public override object ScriptVariable()
@@ -80,12 +82,22 @@ namespace ABBRealtime
             if (CastToClassExtension.CastToClass(this, ref target))
                 return true;
 
-            return true;
+            return false;
         }
 
         public override bool CastFrom(object source)
         {
-            return true;
+            if (source is ABBController controller)
+            {
+                Value = controller;
+                return true;
+            }
+            if (source is Controller ctrl)
+            {
+                Value = new ABBController(ctrl);
+                return true;
+            }
+            return false;
         }
     }
 }

@@ -621,7 +621,7 @@ namespace abb.egm
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return Egm.internal__static_abb_egm_EgmFeedBack__Descriptor;
+				return Egm.FeedBackDescriptor;
 			}
 		}
 
@@ -630,7 +630,7 @@ namespace abb.egm
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return Egm.internal__static_abb_egm_EgmFeedBack__FieldAccessorTable;
+				return Egm.FeedBackFieldAccessors;
 			}
 		}
 
@@ -872,7 +872,7 @@ namespace abb.egm
 		static EgmFeedBack()
 		{
 			defaultInstance = new EgmFeedBack().MakeReadOnly();
-			egmFeedBackFieldNames = new string[4] { StringTable.StringLookup.Get(6818), StringTable.StringLookup.Get(6840), StringTable.StringLookup.Get(6802), StringTable.StringLookup.Get(6872) };
+			egmFeedBackFieldNames = new string[4] { StringTable.StringLookup.GetString(6818), StringTable.StringLookup.GetString(6840), StringTable.StringLookup.GetString(6802), StringTable.StringLookup.GetString(6872) };
 			egmFeedBackFieldTags = new uint[4] { 18u, 26u, 10u, 34u };
 			_ = Egm.Descriptor;
 		}

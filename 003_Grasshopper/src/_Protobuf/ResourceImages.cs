@@ -11,6 +11,9 @@ namespace Resources {
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Resources.ResourceImages", typeof(ResourceImages).Assembly);
+                }
                 return resourceMan;
             }
         }

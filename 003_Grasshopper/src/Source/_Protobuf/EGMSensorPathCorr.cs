@@ -29,99 +29,117 @@ namespace abb.egm {
 
     protected override EgmSensorPathCorr ThisMessage => this;
 
-    public static pbd::MessageDescriptor Descriptor => Egm.internal__static_wfc_EgmSensorPathCorr__Descriptor;
+    public static pbd::MessageDescriptor Descriptor => Egm.SensorPathCorrDescriptor;
 
-    protected override pb::FieldAccess.FieldAccessorTable<EgmSensorPathCorr, Builder> InternalFieldAccessors => Egm.internal__static_wfc_EgmSensorPathCorr__FieldAccessorTable;
+    protected override pb::FieldAccess.FieldAccessorTable<EgmSensorPathCorr, Builder> InternalFieldAccessors => Egm.SensorPathCorrFieldAccessors;
 
     public const int HeaderFieldNumber = 1;
     private bool hasHeader;
     private EgmHeader header_;
 
-    public bool HasHeader => true;
+    public bool HasHeader => hasHeader;
 
-    public EgmHeader Header => header_;
+    public EgmHeader Header => header_ ?? EgmHeader.DefaultInstance;
 
     public const int PathCorrFieldNumber = 2;
     private bool hasPathCorr;
     private EgmPathCorr pathCorr_;
 
-    public bool HasPathCorr => true;
+    public bool HasPathCorr => hasPathCorr;
 
-    public EgmPathCorr PathCorr => pathCorr_;
+    public EgmPathCorr PathCorr => pathCorr_ ?? EgmPathCorr.DefaultInstance;
 
-    private int memoizedSerializedSize;
+    private int memoizedSerializedSize = -1;
 
     public override bool IsInitialized => true;
 
     public override void WriteTo(pb::ICodedOutputStream output) {
+      string[] field_names = _egmSensorPathCorrFieldNames;
+      if (hasHeader) {
+        output.WriteMessage(HeaderFieldNumber, field_names[0], Header);
+      }
+      if (hasPathCorr) {
+        output.WriteMessage(PathCorrFieldNumber, field_names[1], PathCorr);
+      }
+      UnknownFields.WriteTo(output);
     }
 
     public override int SerializedSize {
-      get;
+      get {
+        if (memoizedSerializedSize == -1) memoizedSerializedSize = ComputeSerializedSize();
+        return memoizedSerializedSize;
+      }
     }
 
     private int ComputeSerializedSize() {
-      return 0;
+      int size = 0;
+      if (hasHeader) {
+        size += pb::CodedOutputStream.ComputeMessageSize(HeaderFieldNumber, Header);
+      }
+      if (hasPathCorr) {
+        size += pb::CodedOutputStream.ComputeMessageSize(PathCorrFieldNumber, PathCorr);
+      }
+      return size + UnknownFields.SerializedSize;
     }
 
     public static EgmSensorPathCorr ParseFrom(pb::ByteString data) {
-      return null;
+      return CreateBuilder().MergeFrom(data).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return null;
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseFrom(byte[] data) {
-      return null;
+      return CreateBuilder().MergeFrom(data).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return null;
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseFrom(global::System.IO.Stream input) {
-      return null;
+      return CreateBuilder().MergeFrom(input).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return null;
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseDelimitedFrom(global::System.IO.Stream input) {
-      return null;
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return null;
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseFrom(pb::ICodedInputStream input) {
-      return null;
+      return CreateBuilder().MergeFrom(input).BuildParsed();
     }
 
     public static EgmSensorPathCorr ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return null;
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
 
     private EgmSensorPathCorr MakeReadOnly() {
-      return null;
+      return this;
     }
 
     public static Builder CreateBuilder() {
-      return null;
+      return new Builder();
     }
 
     public override Builder ToBuilder() {
-      return default(Builder);
+      return CreateBuilder(this);
     }
 
     public override Builder CreateBuilderForType() {
-      return null;
+      return new Builder();
     }
 
     public static Builder CreateBuilder(EgmSensorPathCorr prototype) {
-      return null;
+      return new Builder().MergeFrom(prototype);
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -132,13 +150,23 @@ namespace abb.egm {
       protected override Builder ThisBuilder => this;
 
       public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
       }
 
       internal Builder(EgmSensorPathCorr cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
       }
 
       private EgmSensorPathCorr PrepareBuilder() {
-        return null;
+        if (resultIsReadOnly) {
+          EgmSensorPathCorr original = result;
+          result = new EgmSensorPathCorr();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
       }
 
       public override bool IsInitialized => true;
@@ -146,11 +174,13 @@ namespace abb.egm {
       protected override EgmSensorPathCorr MessageBeingBuilt => PrepareBuilder();
 
       public override Builder Clear() {
-        return null;
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
       }
 
       public override Builder Clone() {
-        return null;
+        return resultIsReadOnly ? new Builder(result) : new Builder().MergeFrom(result);
       }
 
       public override pbd::MessageDescriptor DescriptorForType => EgmSensorPathCorr.Descriptor;
@@ -158,26 +188,93 @@ namespace abb.egm {
       public override EgmSensorPathCorr DefaultInstanceForType => EgmSensorPathCorr.DefaultInstance;
 
       public override EgmSensorPathCorr BuildPartial() {
-        return null;
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
       }
 
       public override Builder MergeFrom(pb::IMessage other) {
-        return null;
+        if (other is EgmSensorPathCorr) {
+          return MergeFrom((EgmSensorPathCorr) other);
+        }
+        base.MergeFrom(other);
+        return this;
       }
 
       public override Builder MergeFrom(EgmSensorPathCorr other) {
-        return null;
+        if (other == DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasHeader) {
+          MergeHeader(other.Header);
+        }
+        if (other.HasPathCorr) {
+          MergePathCorr(other.PathCorr);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
       }
 
       public override Builder MergeFrom(pb::ICodedInputStream input) {
-        return null;
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
       }
 
       public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-        return null;
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if (tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_egmSensorPathCorrFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if (field_ordinal >= 0) {
+              tag = _egmSensorPathCorrFieldTags[field_ordinal];
+            } else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0:
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            case 10: {
+              EgmHeader.Builder subBuilder = result.hasHeader ? EgmHeader.CreateBuilder(result.Header) : EgmHeader.CreateBuilder();
+              input.ReadMessage(subBuilder, extensionRegistry);
+              SetHeader(subBuilder.BuildPartial());
+              break;
+            }
+            case 18: {
+              EgmPathCorr.Builder subBuilder = result.hasPathCorr ? EgmPathCorr.CreateBuilder(result.PathCorr) : EgmPathCorr.CreateBuilder();
+              input.ReadMessage(subBuilder, extensionRegistry);
+              SetPathCorr(subBuilder.BuildPartial());
+              break;
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          }
+        }
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
       }
 
-      public bool HasHeader => true;
+      public bool HasHeader => result.hasHeader;
 
       public EgmHeader Header {
         get => result.hasHeader ? result.header_ : null;
@@ -186,6 +283,7 @@ namespace abb.egm {
 
       public Builder SetHeader(EgmHeader value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
         result.hasHeader = true;
         result.header_ = value;
         return this;
@@ -193,6 +291,7 @@ namespace abb.egm {
 
       public Builder SetHeader(EgmHeader.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
         result.hasHeader = true;
         result.header_ = builderForValue.Build();
         return this;
@@ -200,6 +299,7 @@ namespace abb.egm {
 
       public Builder MergeHeader(EgmHeader value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
         if (result.hasHeader && result.header_ != EgmHeader.DefaultInstance) {
           result.header_ = EgmHeader.CreateBuilder(result.header_).MergeFrom(value).BuildPartial();
         } else {
@@ -210,12 +310,13 @@ namespace abb.egm {
       }
 
       public Builder ClearHeader() {
+        PrepareBuilder();
         result.header_ = null;
         result.hasHeader = false;
         return this;
       }
 
-      public bool HasPathCorr => true;
+      public bool HasPathCorr => result.hasPathCorr;
 
       public EgmPathCorr PathCorr {
         get => result.hasPathCorr ? result.pathCorr_ : null;
@@ -224,6 +325,7 @@ namespace abb.egm {
 
       public Builder SetPathCorr(EgmPathCorr value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
         result.hasPathCorr = true;
         result.pathCorr_ = value;
         return this;
@@ -231,6 +333,7 @@ namespace abb.egm {
 
       public Builder SetPathCorr(EgmPathCorr.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
         result.hasPathCorr = true;
         result.pathCorr_ = builderForValue.Build();
         return this;
@@ -238,6 +341,7 @@ namespace abb.egm {
 
       public Builder MergePathCorr(EgmPathCorr value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
         if (result.hasPathCorr && result.pathCorr_ != EgmPathCorr.DefaultInstance) {
           result.pathCorr_ = EgmPathCorr.CreateBuilder(result.pathCorr_).MergeFrom(value).BuildPartial();
         } else {
@@ -248,6 +352,7 @@ namespace abb.egm {
       }
 
       public Builder ClearPathCorr() {
+        PrepareBuilder();
         result.pathCorr_ = null;
         result.hasPathCorr = false;
         return this;

@@ -284,11 +284,11 @@ namespace abb.egm {
               break;
             }
             case 8: {
-              SetSeqno(input.ReadUInt32());
+              result.hasSeqno = input.ReadUInt32(ref result.seqno_);
               break;
             }
             case 16: {
-              SetTm(input.ReadUInt32());
+              result.hasTm = input.ReadUInt32(ref result.tm_);
               break;
             }
             case 24: {

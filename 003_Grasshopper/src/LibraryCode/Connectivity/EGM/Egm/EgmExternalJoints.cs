@@ -43,7 +43,7 @@ namespace abb
             {
                 get
                 {
-                    return Egm.internal__static_abb_egm_EgmExternalJoints__Descriptor;
+                    return Egm.ExternalJointsDescriptor;
                 }
             }
 
@@ -51,7 +51,7 @@ namespace abb
             {
                 get
                 {
-                    return Egm.internal__static_abb_egm_EgmExternalJoints__FieldAccessorTable;
+                    return Egm.ExternalJointsFieldAccessors;
                 }
             }
 

@@ -43,7 +43,7 @@ namespace abb
             {
                 get
                 {
-                    return Egm.internal__static_abb_egm_EgmJoints__Descriptor;
+                    return Egm.JointsDescriptor;
                 }
             }
 
@@ -51,7 +51,7 @@ namespace abb
             {
                 get
                 {
-                    return Egm.internal__static_abb_egm_EgmJoints__FieldAccessorTable;
+                    return Egm.JointsFieldAccessors;
                 }
             }
 

@@ -1,0 +1,34 @@
+// Stand-in for Grasshopper's Grasshopper.Kernel.GH_ComponentServer (reached as Instances.ComponentServer): the
+// host's registry of tab categories (icon, symbol, short name) that plug-ins fill while loading.
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Grasshopper.Kernel
+{
+    public class GH_ComponentServer
+    {
+        readonly Dictionary<string, Bitmap> m_icons = new Dictionary<string, Bitmap>();
+        readonly Dictionary<string, char> m_symbols = new Dictionary<string, char>();
+        readonly Dictionary<string, string> m_shortNames = new Dictionary<string, string>();
+
+        public void AddCategoryIcon(string category, Bitmap icon) { m_icons[category] = icon; }
+        public void AddCategorySymbolName(string category, char symbol) { m_symbols[category] = symbol; }
+        public void AddCategoryShortName(string category, string shortName) { m_shortNames[category] = shortName; }
+
+        public Bitmap GetCategoryIcon(string category) => m_icons.TryGetValue(category, out Bitmap b) ? b : null;
+        public char GetCategorySymbolName(string category) => m_symbols.TryGetValue(category, out char c) ? c : '\0';
+        public string GetCategoryShortName(string category) => m_shortNames.TryGetValue(category, out string s) ? s : null;
+
+        /// <summary>Every category that was given an icon, symbol or short name.</summary>
+        public IEnumerable<string> Categories
+        {
+            get
+            {
+                var all = new SortedSet<string>(m_icons.Keys);
+                all.UnionWith(m_symbols.Keys);
+                all.UnionWith(m_shortNames.Keys);
+                return all;
+            }
+        }
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for RhinoCommon's Rhino.Geometry.Mesh and MeshFace: a polygon mesh (vertices and triangle/quad faces).
+using System;
+using Rhino.Geometry.Collections;
+
+namespace Rhino.Geometry
+{
+    [Serializable]
+    public class Mesh
+    {
+        public Mesh()
+        {
+            Vertices = new MeshVertexList();
+            Faces = new MeshFaceList();
+        }
+
+        public MeshVertexList Vertices { get; }
+        public MeshFaceList Faces { get; }
+        public bool IsValid => Vertices.Count > 0 && Faces.Count > 0;
+
+        public Mesh DuplicateMesh()
+        {
+            var m = new Mesh();
+            m.Append(this);
+            return m;
+        }
+
+        public Mesh Duplicate() => DuplicateMesh();
+
+        /// <summary>Adds the other mesh's vertices and faces (face indices shifted).</summary>
+        public void Append(Mesh other)
+        {
+            int offset = Vertices.Count;
+            for (int i = 0; i < other.Vertices.Count; i++) Vertices.Add(other.Vertices.Point3dAt(i));
+            for (int i = 0; i < other.Faces.Count; i++)
+            {
+                MeshFace f = other.Faces[i];
+                Faces.AddFace(new MeshFace(f.A + offset, f.B + offset, f.C + offset, f.D + offset));
+            }
+        }
+
+        public bool Transform(Transform xform)
+        {
+            for (int i = 0; i < Vertices.Count; i++)
+            {
+                Point3d p = Vertices.Point3dAt(i);
+                p.Transform(xform);
+                Vertices.SetVertex(i, p);
+            }
+            return true;
+        }
+
+        public BoundingBox GetBoundingBox(bool accurate)
+        {
+            BoundingBox box = BoundingBox.Empty;
+            for (int i = 0; i < Vertices.Count; i++) box.Union(Vertices.Point3dAt(i));
+            return box;
+        }
+    }
+
+    [Serializable]
+    public struct MeshFace
+    {
+        public MeshFace(int a, int b, int c) : this(a, b, c, c) { }
+        public MeshFace(int a, int b, int c, int d) { A = a; B = b; C = c; D = d; }
+
+        public int A { get; set; }
+        public int B { get; set; }
+        public int C { get; set; }
+        public int D { get; set; }
+        public bool IsTriangle => C == D;
+        public bool IsQuad => C != D;
+    }
+}
