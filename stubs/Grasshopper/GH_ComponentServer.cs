@@ -15,6 +15,7 @@ namespace Grasshopper.Kernel
         public void AddCategorySymbolName(string category, char symbol) { m_symbols[category] = symbol; }
         public void AddCategoryShortName(string category, string shortName) { m_shortNames[category] = shortName; }
 
+        // Read side of this stand-in, so a host can show what plug-ins registered.
         public Bitmap GetCategoryIcon(string category) => m_icons.TryGetValue(category, out Bitmap b) ? b : null;
         public char GetCategorySymbolName(string category) => m_symbols.TryGetValue(category, out char c) ? c : '\0';
         public string GetCategoryShortName(string category) => m_shortNames.TryGetValue(category, out string s) ? s : null;

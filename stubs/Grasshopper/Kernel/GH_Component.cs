@@ -100,12 +100,8 @@ namespace Grasshopper.Kernel
 
             public int AddTextParameter(string name, string nickname, string description, GH_ParamAccess access) =>
                 AddParameter(new Param_String(), name, nickname, description, access);
-            public int AddTextParameter(string name, string nickname, string description, GH_ParamAccess access, string @default) =>
-                WithDefault(new Param_String(), name, nickname, description, access, @default);
             public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access) =>
                 AddParameter(new Param_Integer(), name, nickname, description, access);
-            public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access, int @default) =>
-                WithDefault(new Param_Integer(), name, nickname, description, access, @default);
             public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access) =>
                 AddParameter(new Param_Number(), name, nickname, description, access);
             public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access, double @default) =>
@@ -146,12 +142,6 @@ namespace Grasshopper.Kernel
 
             public void AddTextParameter(string name, string nickname, string description, GH_ParamAccess access) =>
                 AddParameter(new Param_String(), name, nickname, description, access);
-            public void AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access) =>
-                AddParameter(new Param_Integer(), name, nickname, description, access);
-            public void AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access) =>
-                AddParameter(new Param_Number(), name, nickname, description, access);
-            public void AddPointParameter(string name, string nickname, string description, GH_ParamAccess access) =>
-                AddParameter(new Param_Point(), name, nickname, description, access);
             public void AddGenericParameter(string name, string nickname, string description, GH_ParamAccess access) =>
                 AddParameter(new Param_GenericObject(), name, nickname, description, access);
         }

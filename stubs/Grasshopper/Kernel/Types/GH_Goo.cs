@@ -9,7 +9,7 @@ namespace Grasshopper.Kernel.Types
 
         protected GH_Goo() { }
         protected GH_Goo(T internal_data) { m_value = internal_data; }
-        protected GH_Goo(GH_Goo<T> other) { if (other != null) m_value = other.m_value; }
+        protected GH_Goo(GH_Goo<T> other) { m_value = other.m_value; }
 
         public virtual T Value
         {
