@@ -29,7 +29,10 @@ namespace MyMath
         ZAxisUsage,
 
         [Description("X-axis free")]
-        XAxisUsage
+        XAxisUsage,
+
+        [Description("Auto adjust")]
+        AutoAdjust
     }
 
 

@@ -78,6 +78,14 @@ namespace MyMath
             return mat;
         }
 
+        /// <summary>
+        /// 複製
+        /// </summary>
+        public MassProperty DeepCopy()
+        {
+            return new MassProperty(_Mass, _Ixx, _Iyy, _Izz, new RigidTransform(_parentLinkFrameToMassCenterFrameTF.Values4x4));
+        }
+
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public override string ToString()
         {

@@ -6,7 +6,7 @@ namespace MyCore
     public class Toolcore
     {
         public string Name { get; set; }
-        public PosEuler Pose { get; set; }
+        public Pos_XYZ_Euler_ZYX Pose { get; set; }
         public byte[] ToolGeo { get; set; }
     }
 }

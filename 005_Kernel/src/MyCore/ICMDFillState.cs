@@ -9,6 +9,8 @@ namespace MyCore
 	{
 		PureRobot Robot { get; }
 
+		CMD Command { get; }
+
 		EAValue ExternalAxisValue { get; }
 
 		MyMath.Frame RootFrame { get; }

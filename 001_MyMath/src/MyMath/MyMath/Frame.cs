@@ -170,6 +170,24 @@ namespace MyMath
             return new Frame(a.GetTFRigid() * b);
         }
 
+        /// <summary>
+        /// origin, x-axis and y-axis as 9 comma-separated values (invariant culture)
+        /// </summary>
+        public string ToValueArrayString()
+        {
+            var v = new[] { _Origin.X, _Origin.Y, _Origin.Z, _XAxis.X, _XAxis.Y, _XAxis.Z, _YAxis.X, _YAxis.Y, _YAxis.Z };
+            return string.Join(",", Array.ConvertAll(v, f => f.ToString("R", System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>
+        /// the frame ToValueArrayString wrote
+        /// </summary>
+        public static Frame FromValueArrayString(string s)
+        {
+            var v = Array.ConvertAll(s.Split(','), t => float.Parse(t, System.Globalization.CultureInfo.InvariantCulture));
+            return new Frame(new Vec3f(v[0], v[1], v[2]), new Vec3f(v[3], v[4], v[5]), new Vec3f(v[6], v[7], v[8]));
+        }
+
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public bool Equals(Frame other)
         {

@@ -21,14 +21,14 @@ namespace MyCore
         {
             JSON_CMD cmd = new JSON_CMD();
             cmd.id = id;
-            cmd.CMDType = "CUSTOM";
+            cmd.cmd_name = "CUSTOM";
             cmd.movcmdstring = this.cmdString;
             return cmd;
         }
 
         public override ICMDFillState GetFilledCMD(ICMDFillState prefillcmd)
         {
-            return null;
+            return new CustomCommand.CustomCommandFill(this, prefillcmd);
         }
 
         public override string ToString()

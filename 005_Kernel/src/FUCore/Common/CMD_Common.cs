@@ -17,13 +17,13 @@ namespace MyCore
         public static float GetLineCommandTime(Frame startfrm, Frame finalfrm, float linevel)
         {
             float time = 0;
-            float dist = startfrm.ToRigidTransform().Td_rigid(finalfrm.ToRigidTransform()).v.Length();
+            float dist = startfrm.RelativeTransTo(finalfrm).Origin.Norm;
             time = dist / linevel;
             return time;
         }
         public static Angle6Radian IKFromTFRigid(PureRobot Robot, RigidTransform M, int poseid)
         {
-            Angle6Radian of = Robot.ComputeInverseKinematics(M);
+            Angle6Radian of = Robot.GetIKFromTF(M, poseid);
             Angle6Radian ARad = of;
             return ARad;
         }
@@ -100,7 +100,7 @@ namespace MyCore
         /// <summary>
         /// Can calculate Only When Tool is External. 
         /// </summary>
-        public static Frame GetTCPFromAngle(PureRobot Robot, Angle6Radian ang, Frame toolframe, Frame realroot)
+        public static Frame GetTCPFromAngle(this PureRobot Robot, Angle6Radian ang, Frame toolframe, Frame realroot)
         {
             Frame tcpF, wristF;
             GetTCPFromAngle(Robot, ang, toolframe, realroot, out tcpF, out wristF);
@@ -113,10 +113,7 @@ namespace MyCore
         public static void GetTCPFromAngle(PureRobot Robot, Angle6Radian ang, Frame toolframe, Frame realroot, out Frame tcpF, out Frame wristF)
         {
             GetWristFromAngle(Robot, ang, realroot, out wristF);
-            Frame finaltcp = Frame.GetFrameFromNowBaseT(
-                                            wristF,
-                                            toolframe
-                                          );
+            Frame finaltcp = wristF * toolframe;
 
             tcpF = finaltcp;
         }
@@ -126,11 +123,11 @@ namespace MyCore
             ang.GetMinimumAng(0, out Angle6Radian a);
             DHParamerterSet[] dps = Robot.ComputeDHParameters(a);
             Frame[] zgs = Robot.ComputeJointFrames(dps);
-            wristF = realroot.Td_frame(zgs[ 5 ]);
+            wristF = realroot * zgs[ 5 ];
 
         }
 
-        public static Frame GetWristFromAngle(PureRobot Robot, Angle6Radian ang, Frame realroot)
+        public static Frame GetWristFromAngle(this PureRobot Robot, Angle6Radian ang, Frame realroot)
         {
             GetWristFromAngle(Robot, ang, realroot, out Frame wristF);
             return wristF;
@@ -226,7 +223,7 @@ namespace MyCore
             for (int sj = 0; sj < 6; sj++)
             {
                 float now = GetNearestAngle(Ang.of[ sj ], prevAng.of[ sj ]);
-                float diff = MathF.Abs(
+                float diff = Math.Abs(
                                  now - prevAng.of[ sj ]
                          );
                 maxdiff = Math.Max(maxdiff, diff);
@@ -236,21 +233,21 @@ namespace MyCore
 
         public static Frame GetFrame(float x, float y, float z, float a, float b, float c)
         {
-            return Frame.GetFrameFromWorldT(new Vector3(x, y, z),
+            return new Pos_XYZ_Euler_ZYX(x, y, z,
                     a,
                     b,
-                    c);
+                    c).ToCposVecMat();
         }
 
 
         public static List<ICMDFillState> GetFilledCommandList(List<CMD> cMDs, Frame tool, Frame rootfr)
         {
             List<ICMDFillState> FilledCMDs = new List<ICMDFillState>();
-            PureRobot robot = (PureRobot)Activator.CreateInstance(cMDs[ 0 ].robot.GetType());
+            PureRobot robot = cMDs[ 0 ].robot;
 
             for (int i = 0; i < cMDs.Count; i++)
             {
-                ICMDFillState res1 = cMDs[ i ].GetFilledCMD(robot, 100, 0, "fine", Frame.I, tool, rootfr);
+                ICMDFillState res1 = cMDs[ i ].GetFilledCMD(robot, 100, 0, "fine", Frame.WorldXY, tool, rootfr);
                 FilledCMDs.Add(res1);
             }
             return FilledCMDs;
@@ -274,17 +271,17 @@ namespace MyCore
                     }
                     else
                     {
-                        CMDComputeState k = cmdFills[ i ].Command.GetCompState(cMDs[ cMDs.Count - 1 ],
-                                                                                           cmdFills[ i ].RootFrame,
-                                                                                           cmdFills[ i ].Robot);
+                        CMDComputeState k = cmdFills[ i ].GetComputedCMD(cMDs[ cMDs.Count - 1 ]);
                         cMDs.Add(k);
                     }
                 }
+                else if (cMDs.Count == 0)
+                {
+                    cMDs.Add(cmdFills[ i ].Command.GetCompStateFirst(cmdFills[ i ].RootFrame, cmdFills[ i ].Robot));
+                }
                 else
                 {
-                    CMDComputeState k = cmdFills[ i ].Command.GetCompState(cMDs[ cMDs.Count - 1 ],
-                                                                                       cmdFills[ i ].RootFrame,
-                                                                                       cmdFills[ i ].Robot);
+                    CMDComputeState k = cmdFills[ i ].GetComputedCMD(cMDs[ cMDs.Count - 1 ]);
                     cMDs.Add(k);
                 }
 
@@ -316,12 +313,12 @@ namespace MyCore
             float[] xyzVal = new float[3];
             for (int i = 0; i < 3; i++)
             {
-                xyzVal[ i ] = starttcpframe.ToRigidTransform()[ i ] +
-                            (targetFrame.ToRigidTransform()[ i ] - starttcpframe.ToRigidTransform()[ i ]) * localPercent;
+                xyzVal[ i ] = starttcpframe.Origin[ i ] +
+                            (targetFrame.Origin[ i ] - starttcpframe.Origin[ i ]) * localPercent;
             }
 
-            RigidTransform targetRigid = targetFrame.ToRigidTransform();
-            localFrame = GetFrame(xyzVal[ 0 ], xyzVal[ 1 ], xyzVal[ 2 ], targetRigid[ 3 ], targetRigid[ 4 ], targetRigid[ 5 ]);
+            Euler_ZYX_deg targetRigid = new Euler_ZYX_deg(targetFrame.GetTFRigid());
+            localFrame = GetFrame(xyzVal[ 0 ], xyzVal[ 1 ], xyzVal[ 2 ], targetRigid.A_deg, targetRigid.B_deg, targetRigid.C_deg);
             return localFrame;
         }
         public static Angle6Radian GetAng(PureRobot robot, Angle6Radian angle, Frame realroot, Frame realtcp, int poseid)
@@ -350,27 +347,25 @@ namespace MyCore
         }
         public static Angle6Radian GetAngleRadFromTCP(PureRobot robot, Frame toolframe, Frame realroot, Frame realtcp, int poseid)
         {
-            Frame invtool = toolframe.Calculate_INV();
-            Frame Twristzero = Frame.TBywFromR(realtcp, invtool);
-            return CMD_Common.IKFromTFRigid(robot, realroot.Td_frame(Twristzero).ToRigidTransform(), poseid);
+            Frame invtool = toolframe.GetInverse();
+            Frame Twristzero = realtcp * invtool;
+            return CMD_Common.IKFromTFRigid(robot, realroot.RelativeTransTo(Twristzero).GetTFRigid(), poseid);
         }
 
-        public static int GetPoseIDFromWristAngle(PureRobot robot, Angle6Radian aRad, Frame wristframe)
+        public static int GetPoseIDFromWristAngle(this PureRobot robot, Angle6Radian aRad, Frame wristframe)
         {
-            DHParamerterSet[] dpss = robot.GetDHParams(aRad);
-            List<Frame> pframes = robot.GetDHParams(dpss, Frame.I);
-            int poseid = robot.TargetRobotPoseType.GetPoseIDFromWristFrame(pframes[5], wristframe);
+            int poseid = robot.CalcPoseConfig(aRad);
             return poseid;
         }
 
-        public static int GetPoseIDFromAngle(PureRobot robot, Angle6Radian angle, Frame rootframe)
+        public static int GetPoseIDFromAngle(this PureRobot robot, Angle6Radian angle, Frame rootframe)
         {
-            return robot.TargetRobotPoseType.GetPoseIDFromWristFrame(robot, angle, rootframe);
+            return robot.CalcPoseConfig(angle);
         }
 
         public static int GetPoseIDFromAngle(PureRobot robot, Angle6Degree angle, Frame rootframe)
         {
-            return robot.TargetRobotPoseType.GetPoseIDFromWristFrame(robot, angle.ToRadian(), rootframe);
+            return robot.CalcPoseConfig(angle.ToRadian());
         }
     }
 

@@ -70,7 +70,7 @@ namespace MyCore
 
 				for(int i = 0; i < bytesRead; i++)
 				{
-					if(buffer[i] <= ((byte)'Z') && buffer[i] >= ((byte)' '))
+					if(buffer[i] <= ((byte)'~') && buffer[i] >= ((byte)' '))
 					{
 						sw.Write((char)buffer[i]);
 					}
@@ -90,6 +90,7 @@ namespace MyCore
 
 		void TriggerProgressChanged(long? totalDownloadSize, long totalBytesRead)
 		{
+			ProgressChanged?.Invoke(this, new ProgressChangedEventArgs(totalDownloadSize, totalBytesRead, receivedstr));
 		}
 
 

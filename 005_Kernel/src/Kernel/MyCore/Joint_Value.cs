@@ -7,8 +7,9 @@ namespace MyCore
 	{
 		public Joint_Value(double value_m_rad)
 		{
-
+			this.value_m_rad = value_m_rad;
 		}
+		private double value_m_rad;
 
 		public virtual Joint_Value GetInterpolateJoint(Joint_Value prejoint, double localpercent)
 		{
@@ -30,11 +31,11 @@ namespace MyCore
 		{
 			get
 			{
-				return 0;
+				return value_m_rad;
 			}
 			set
 			{
-				return;
+				value_m_rad = value;
 			}
 		}
 
@@ -45,16 +46,15 @@ namespace MyCore
 		double deltaval = 0.01f;
 		protected virtual void Scale(float s)
 		{
-			return;
+			Value_m_rad *= s;
 		}
 		protected virtual void Add(Joint_Value jv)
 		{
-
-			return;
+			Value_m_rad += jv.Value_m_rad;
 		}
 		protected virtual void Minus(Joint_Value jv)
 		{
-
+			Value_m_rad -= jv.Value_m_rad;
 		}
 
 		public static Joint_Value operator *(float s, Joint_Value jointValue)

@@ -23,7 +23,7 @@ namespace MyCore
 		public RigidTransform GetTF()
 		{
 
-			RigidTransform r = new RigidTransform(this.WorldPos, initRot * Rotate);
+			RigidTransform r = new RigidTransform(initRot * Rotate, this.WorldPos);
 			return r;
 		}
 		/// <summary>
@@ -46,13 +46,13 @@ namespace MyCore
 			if(System.Math.Abs(Translate.Z) < 3.2f)
 			{
 				Update(force/this.Mass,
-					(Rotate.ToRotationMartix() * initRot.ToRotationMartix()).T()* hitPoint.Cross(force) / Iner,
+					(new Mat3x3(Rotate) * new Mat3x3(initRot)).GetTranspose()* hitPoint.CrossProduct(force) / Iner,
 					dt);
 			}
 			else
 			{
 				Update(force / this.Mass,
-						A*(Rotate.ToRotationMartix() * initRot.ToRotationMartix()).T() * particle.Cross(friction) / Iner,
+						A*(new Mat3x3(Rotate) * new Mat3x3(initRot)).GetTranspose() * hitPoint.CrossProduct(friction) / Iner,
 						dt);
 			}
 		}

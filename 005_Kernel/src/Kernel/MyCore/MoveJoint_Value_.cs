@@ -4,6 +4,10 @@ namespace MyCore
 {
 	public partial class MoveJoint_Value : Joint_Value
 	{
+		public MoveJoint_Value(double value_m) : base(value_m)
+		{
+		}
+
 		public override void SetValue(double value_mm)
 		{
 			this.Value_m = value_mm* GlobalParam.mm2m;

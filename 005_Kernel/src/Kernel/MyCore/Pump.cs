@@ -25,7 +25,7 @@ namespace MyCore
 
         float localtime;
 
-        float tLocalPercent => localtime / localtimeMax_s;
+        float tLocalPercent => Math.Min(localtime / localtimeMax_s, 1);
         public float LocalTime
         {
             get { return localtime; }
@@ -43,15 +43,15 @@ namespace MyCore
         {
             Robot = robot;
             RootFrame = rootframe;
-            Angle6Radian StartAng_w_ = GetAngleRadFromTCP(Robot, Robot.ToolFrame, rootframe, RootFrame * startangdeg.FlangeFrame * Robot.A6ToFlangeTFRigid * Robot.WristToTCPTF, IKPoseId);
+            Angle6Radian StartAng_w_ = GetAngleRadFromTCP(Robot, Robot.ToolFrame, rootframe, startangdeg.FlangeFrame * Robot.A6ToFlangeTFRigid * Robot.WristToTCPTF, IKPoseId);
             StartAng_w = (Angle6Degree)StartAng_w_;
             StartAngleDeg = startangdeg;
             FinalTargetTCPFrame = finaltargettcp;
             
             TargetFlange_s = StartAngleDeg.FlangeFrame.RelativeTransTo(FinalTargetTCPFrame * Robot.TCPToWristTF * Robot.FlangeInverse);
-            localtimeMax_s = Math.Max(Math.Max(Math.Max(TargetFlange_s.Trans.negY.Length * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length * 0.95f, TargetFlange_s.Trans.Length * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length * 0.95f),
-                TargetFlange_s.Rot.RotateAngleDeg() * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_angle),
-                TargetFlange_s.Trans.Length * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length) / (linv / 2.5f) + 0.015f;
+            localtimeMax_s = Math.Max(Math.Max(Math.Max(TargetFlange_s.Origin.Norm * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length * 0.95f, TargetFlange_s.Origin.Norm * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length * 0.95f),
+                new Axis_Angle_rad(TargetFlange_s.GetTFRigid().GetQuat()).Angle_rad * 180 / GlobalMath.π * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_angle),
+                TargetFlange_s.Origin.Norm * GlobalParam.EngineScale.RelativeSpeedMax.prol_feature_length) / (linv / 2.5f) + 0.015f;
         }
 
         public void UpdateTime()
@@ -62,16 +62,16 @@ namespace MyCore
         public Angle6Degree GetInterpolate()
         {
             return (Angle6Degree)GetAngleRadFromTCP(Robot, Robot.ToolFrame, RootFrame,
-                (StartTCPFrame.Trans * (1 - tLocalPercent) + 
-                FinalTargetTCPFrame.Trans * tLocalPercent) *
-                StartTCPFrame.Rot.Slerp
-                    (FinalTargetTCPFrame.Rot, tLocalPercent),IKPoseId);
+                new MyMath.Frame(new RigidTransform(Quat.Slerp
+                    (StartTCPFrame.GetTFRigid().GetQuat(), FinalTargetTCPFrame.GetTFRigid().GetQuat(), tLocalPercent),
+                (StartTCPFrame.Origin * (1 - tLocalPercent) + 
+                FinalTargetTCPFrame.Origin * tLocalPercent))),IKPoseId);
         }
 
         public Angle6Radian GetAngleRadFromTCP(PureRobot robot, MyMath.Frame toolframe, MyMath.Frame realroot, MyMath.Frame realtcp, int poseid)
         {
-            MyMath.Frame targetflange_w = realroot * realtcp * robot.TCPToWristTF * robot.FlangeInverse;
-            List<Joint_Value> ajsc = Angle6Radian.GetFourAng6ARadSolutions(targetflange_w, robot);
+            MyMath.Frame targetflange_w = realtcp * robot.TCPToWristTF * robot.FlangeInverse;
+            List<Angle6Radian> ajsc = Angle6Radian.GetFourAng6ARadSolutions(targetflange_w, robot);
             if (poseid < ajsc.Count)
                 return (Angle6Radian)ajsc[poseid];
             int lagest_index = (int)((ajsc.Count - 1) * GlobalParam.speed);

@@ -25,21 +25,21 @@ namespace RobotMotion
         #endregion
 
         #region Property  =============================================
-        public override ICMDFillState CommandFilled { get => null; }
+        public override ICMDFillState CommandFilled { get => commandFilled; }
         
-        public override Frame RealRootFrame { get => default(Frame); }
+        public override Frame RealRootFrame { get => realRootFrame; }
 
-        public override Frame RealTCPFrame { get => default(Frame); }
+        public override Frame RealTCPFrame { get => realTCPFrame; }
 
-        public override Frame RealWristFrame { get => default(Frame); }
+        public override Frame RealWristFrame { get => currentFrame; }
 
-        public override int PoseId { get => 0; }
+        public override int PoseId { get => poseId; }
 
-        public override Angle6Radian Ang6 { get => null; }
+        public override Angle6Radian Ang6 { get => ang6; }
 
-        public override float TimeNeeded { get => 0; }
+        public override float TimeNeeded { get => timeNeeded; }
 
-        public override float FinishedTime { get => 0; }
+        public override float FinishedTime { get => finishedTime; }
 
         private readonly ICMDFillState commandFilled;
         private readonly Frame realRootFrame;

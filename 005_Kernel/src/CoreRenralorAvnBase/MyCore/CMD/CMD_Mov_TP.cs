@@ -12,10 +12,28 @@ namespace MyCore
             set => poseArgument = value;
         }
 
+        protected string _turn;
+
+        public string Turn
+        {
+            get => _turn;
+            set => _turn = value;
+        }
+
+        protected CMD_Mov_TP()
+        {
+        }
+
+        protected CMD_Mov_TP(EAValue eav, Pose pose)
+        {
+            ExternalAxis = eav;
+            TargetPose = pose;
+        }
+
         public virtual Angle6Radian GetAngleInRadiusElementFromTCP(PureRobot Robot, Frame ToolFrame, Frame realroot, Frame realtcp, int poseid)
         {
-            var trans = realroot * ToolFrame;
-            var M = ((Frame)trans).RigidInverse * realtcp;
+            var trans = realroot.GetInverse() * realtcp;
+            var M = (trans * ToolFrame.GetInverse()).GetTFRigid();
             return IKFromTFRigid(Robot, M, poseid);
         }
 

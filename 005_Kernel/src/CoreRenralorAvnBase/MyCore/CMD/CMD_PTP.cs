@@ -8,7 +8,6 @@ namespace MyCore
     {
         private float _angv;
         private int _poseId;
-        private string _turn;
 
         public CMD_PTP(EAValue eav, Pose pose, float angv, int poseid, string turn)
         {
@@ -29,12 +28,6 @@ namespace MyCore
         {
             get => _poseId;
             set => _poseId = value;
-        }
-
-        public string Turn
-        {
-            get => _turn;
-            set => _turn = value;
         }
 
         public override JSON_CMD ConvertToJSONCMD(int id)

@@ -41,11 +41,9 @@ namespace PtpComputation
 
         public override float FinishedTime => this._finished_time;
 
-        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
+        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float time, float ot)
         {
-            float waitTime_sec = 0.5f;
-            float needed_time = waitTime_sec*1000;
-            return new MyCore.CurrentState(cmd_former.Ang6, cmd_former.RealRootFrame, cmd_former.RealTCPFrame, cmd_former.RealWristFrame, this.Ang6, this.RealRootFrame, this.RealWristFrame, needed_time, new MyCore.Angle6Radian(), cmd_former.CommandFilled.ExternalAxisValue, this.RealTCPFrame, cmd_former.FinishedTime + needed_time + (this._time_needed));
+            return base.GetSimulateStateRobotCmd(cmd_former, time, ot);
         }
     }
 }

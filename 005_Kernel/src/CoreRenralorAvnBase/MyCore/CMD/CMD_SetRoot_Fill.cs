@@ -11,18 +11,20 @@ namespace SetRootCommands
         private readonly string _turn;
         private readonly MyMath.Frame _root;
         private readonly MyMath.Frame _Tool;
+        private readonly MyMath.Frame _wb;
 
         public SetRootFillState(MyCore.CMD_SetRoot cmd_setRoot, MyCore.ICMDFillState prev_cmdfill)
         {
             this._cmd_setRoot = cmd_setRoot;
             _ang_v = prev_cmdfill.AngularVelocity;
             _turn = prev_cmdfill.Turn;
-            _lin_v = 0;
+            _lin_v = prev_cmdfill.LinearVelocity;
             _zone = prev_cmdfill.Zone;
             _pureRobot = prev_cmdfill.Robot;
             _eav = prev_cmdfill.ExternalAxisValue;
             _root = prev_cmdfill.RootFrame;
             _Tool = prev_cmdfill.ToolFrame;
+            _wb = prev_cmdfill.WorkBaseFrame;
         }
 
         public SetRootFillState(MyCore.CMD_SetRoot cmd_setRoot, MyCore.PureRobot pureRobot, MyCore.EAValue eav, float ang_v, float lin_v, float zone, string turn, MyMath.Frame root, MyMath.Frame toolc)
@@ -45,6 +47,8 @@ namespace SetRootCommands
 
         public MyCore.PureRobot Robot => this._pureRobot;
 
+        public MyCore.CMD Command => this._cmd_setRoot;
+
         public MyCore.EAValue ExternalAxisValue => this._eav;
 
         public float AngularVelocity => this._ang_v;
@@ -55,9 +59,9 @@ namespace SetRootCommands
 
         public string Turn => this._turn;
 
-        public MyMath.Frame RootFrame => this._root;
+        public MyMath.Frame RootFrame => this._cmd_setRoot.RootFrame;
 
-        public MyMath.Frame WorkBaseFrame => _eav.EaxArrayDefault.NotationF;
+        public MyMath.Frame WorkBaseFrame => _wb;
 
         public MyMath.Frame ToolFrame => _Tool;
 
@@ -76,8 +80,8 @@ namespace SetRootCommands
 
         public void ComputeFrames(MyCore.CMDComputeState prefilled_cmd, MyMath.Frame root_frame, out MyMath.Frame real_tcp, out MyMath.Frame real_wrist)
         {
-            real_tcp = prefilled_cmd.RealTCPFrame;
-            real_wrist = prefilled_cmd.RealWristFrame;
+            real_wrist = MyCore.CMD_Common.GetWristFromAngle(Robot, prefilled_cmd.Ang6, root_frame);
+            real_tcp = real_wrist * ToolFrame;
         }
 
         public int ComputePoseId(MyCore.CMDComputeState prefilled_cmd)

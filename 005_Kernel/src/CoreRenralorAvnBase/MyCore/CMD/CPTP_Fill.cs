@@ -19,7 +19,7 @@ namespace PtpCommands
             _wobj = prev_cmdfill.WorkBaseFrame;
             _cmd_PTP = cmd_PTP;
             _robot = prev_cmdfill.Robot;
-            _AngV = prev_cmdfill.AngularVelocity;
+            _AngV = cmd_PTP.AngV;
             _Zone = prev_cmdfill.Zone;
         }
 
@@ -40,6 +40,8 @@ namespace PtpCommands
         }
 
         public MyCore.PureRobot Robot => _robot;
+
+        public MyCore.CMD Command => _cmd_PTP;
 
         public float LinearVelocity => 0;
 
@@ -65,13 +67,13 @@ namespace PtpCommands
 
         public MyCore.CMDComputeState GetComputedCMD(MyCore.CMDComputeState prefilled_cmd)
         {
-            Frame p_tcp = ComputeFrame(prefilled_cmd) * _cmd_PTP.TargetPose.TargetFrame;
+            Frame p_tcp = ComputeFrame(prefilled_cmd) * _cmd_PTP.TargetPose.ToFrame();
             Frame rootf;
             Frame wrist;
             ComputeFrames(prefilled_cmd, p_tcp, out rootf, out wrist);
             MyCore.Angle6Radian ik;
             int poseId;
-            ComputeAngleAndPose(prefilled_cmd, RootFrame, p_tcp, out ik, out poseId);
+            ComputeAngleAndPose(prefilled_cmd, prefilled_cmd.RealRootFrame, p_tcp, out ik, out poseId);
             float time_needed = ComputeTime(prefilled_cmd, MyCore.Angle6Radian.GetMaximalAngleDelta(prefilled_cmd.Ang6, ik));
             return new PtpComputation.PtpComputeState(this, p_tcp, rootf, wrist, poseId, ik, time_needed, ComputeFinishedTime(prefilled_cmd, ik));
         }
@@ -79,7 +81,7 @@ namespace PtpCommands
         public float ComputeTime(MyCore.CMDComputeState prefilled_cmd, float maximal_angle_delta)
         {
             float timeNeeded = 0;
-            timeNeeded = 3000f * maximal_angle_delta * (1 / AngularVelocity);
+            timeNeeded = maximal_angle_delta * (1 / AngularVelocity);
             return timeNeeded;
         }
 
@@ -90,10 +92,9 @@ namespace PtpCommands
 
         public void ComputeFrames(MyCore.CMDComputeState prefilled_cmd, Frame p_tcp, out Frame rootf, out Frame wrist)
         {
-            var ik = _cmd_PTP.GetAngleInRadiusElementFromTCP(Robot, ToolFrame, RootFrame, p_tcp, _cmd_PTP.PoseId);
-            var fk = Robot.GetFK(ik);
-            rootf = fk.RootFrame;
-            wrist = fk.WristFrame;
+            var ik = _cmd_PTP.GetAngleInRadiusElementFromTCP(Robot, ToolFrame, prefilled_cmd.RealRootFrame, p_tcp, _cmd_PTP.PoseId);
+            rootf = prefilled_cmd.RealRootFrame;
+            wrist = MyCore.CMD_Common.GetWristFromAngle(Robot, ik, rootf);
         }
 
         public float ComputeFinishedTime(MyCore.CMDComputeState prefilled_cmd, MyCore.Angle6Radian ang)

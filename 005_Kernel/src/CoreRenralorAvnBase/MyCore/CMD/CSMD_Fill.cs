@@ -42,28 +42,13 @@ namespace LineCommands
 
         public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
         {
-            MyMath.Frame diff_root = MyMath.Algebra.ApplyPOl2(Helfer(cmd_former, 0), MyMath.Algebra.InverseP(Helfer(this, 0)));
-            MyMath.Frame diff_wrist = MyMath.Algebra.ApplyPOl2(Helfer(cmd_former, 2000), MyMath.Algebra.InverseP(Helfer(this, 2000)));
+            MyMath.Frame diff_root = MyMath.Algebra.ApplyPOl2(cmd_former.RealRootFrame, MyMath.Algebra.InverseP(this.RealRootFrame));
+            MyMath.Frame diff_wrist = MyMath.Algebra.ApplyPOl2(cmd_former.RealWristFrame, MyMath.Algebra.InverseP(this.RealWristFrame));
 
             float trans_lentgh = MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_root)) + MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_wrist));
 
             float nun_deggre_trans = trans_lentgh * 2 * 0.1f * 0.5f;
             return MyCore.CurrentState.Get_a_CurrentState(cmd_former, this, maximal_degree_per_time_sec, acceleration, nun_deggre_trans);
-        }
-
-        private Frame Helfer(MyCore.CMDComputeState finalpos, float delta_basis)
-        {
-            Frame finalrf = finalpos.RealRootFrame;
-            Frame finalwrist = finalpos.RealWristFrame;
-            Frame finaltcp = finalpos.RealTCPFrame;
-            Frame basis = finalpos.BasisFrame;
-
-            Frame ret = new Frame();
-
-            ret._basis = (finalrf._basis * finaltcp._basis * finalwrist._basis) * basis._basis;
-            ret._position = (finalrf._position + finaltcp._position + finalwrist._position + basis._position + delta_basis);
-
-            return ret;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace MyCore
         {
             JSON_CMD cmd = new JSON_CMD();
             cmd.id = id;
-            cmd.CMDType = "Angle";
+            cmd.cmd_name = "Angle";
             cmd.angv = this.angv;
             cmd.ang6 = this.ang6;
             return cmd;
@@ -31,10 +31,20 @@ namespace MyCore
             CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, prefillcmd);
             return ffill;
         }
-        public virtual ICMDFillState GetFilledCMD(PureRobot robot, float movlinv, float zone, string turn, Frame wb, Frame tool, Frame rootfr)
+        public override ICMDFillState GetFilledCMD(PureRobot robot, float movlinv, float zone, string turn, Frame wb, Frame tool, Frame rootfr)
         {
             CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, robot, movlinv, zone, turn, wb, tool, rootfr);
             return ffill;
+        }
+
+        /// <summary>
+        /// the robot standing at these angles with its own tool
+        /// </summary>
+        public override CMDComputeState GetCompStateFirst(Frame rootfr, PureRobot robot)
+        {
+            CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, robot, 0, 0, null, Common_Value.InitialDefaultWorkBase, robot.ToolFrame, rootfr);
+            Frame wrist = robot.GetWristFromAngle(ang6, rootfr);
+            return new FilledComputeState(ffill, rootfr, wrist * robot.ToolFrame, wrist, robot.GetPoseIDFromWristAngle(ang6, wrist), 0, 0);
         }
 
 

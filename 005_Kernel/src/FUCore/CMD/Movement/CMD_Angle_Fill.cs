@@ -15,14 +15,16 @@ namespace MyCore
         private Frame wb;
         private Frame toolframe;
         private Frame rootfr;
+        private EAValue eav;
         public CMD_Angle Command { get => cmd; }
+        CMD ICMDFillState.Command => cmd;
         public PureRobot Robot { get => robot; set => robot = value; }
         public float LinearVelocity { get => linv; set => linv = value; }
         public float Zone { get => zone; set => zone = value; }
         public string Turn { get => turn; set => turn = value; }
         public Frame WorkBaseFrame { get => wb; set => wb = value; }
         public Frame ToolFrame { get => toolframe; set => toolframe = value; }
-        public EAValue ExternalAxisValue => new EAValue(this.LinearVelocity, AngularVelocity);
+        public EAValue ExternalAxisValue => this.eav;
 
         public Frame RootFrame { get => rootfr; set => rootfr = value; }
 
@@ -38,6 +40,7 @@ namespace MyCore
             this.wb = pcmd.WorkBaseFrame;
             this.toolframe = pcmd.ToolFrame;
             this.rootfr = pcmd.RootFrame;
+            this.eav = pcmd.ExternalAxisValue;
         }
         public CMD_Angle_Fill(CMD_Angle cmd, PureRobot robot, float movlinv, float zone, string turn, Frame wb, Frame tool, Frame rootfr)
         {
@@ -61,7 +64,7 @@ namespace MyCore
             Angle6Radian ang6B = this.cmd.JointAngle;
             Angle6Radian ang6A = Prev_CMDComputeState.Ang6;
             float time = 0;
-            float diff = CMD_Common.GetMaxDeltaAng(ang6A, ang6B) * MathF.PI / 180;
+            float diff = CMD_Common.GetMaxDeltaAng(ang6A, ang6B);
             time = diff / this.AngularVelocity;
             return time;
         }
@@ -77,15 +80,12 @@ namespace MyCore
         public CMDComputeState GetComputedCMD(CMDComputeState Prev_CMDComputeState)
         {
             GetMotionTime(Prev_CMDComputeState, Prev_CMDComputeState.FinishedTime);
-            Frame realbaseframe = ComputeWorkBaseFrame();
+            Frame realbaseframe = Prev_CMDComputeState.RealRootFrame;
             int nearestposeid = GetNearestPoseId(realbaseframe);
             Angle6Radian ang6rad = this.cmd.JointAngle;
             Frame finalwristf = this.robot.GetWristFromAngle(this.cmd.JointAngle, realbaseframe);
-            Frame finaltcp = Frame.GetFrameFromNowBaseT(
-                                                 finalwristf,
-                                                 this.toolframe
-                                               );
-            float diff = CMD_Common.GetMaxDeltaAng(Prev_CMDComputeState.Ang6, ang6rad) * MathF.PI / 180;
+            Frame finaltcp = finalwristf * this.toolframe;
+            float diff = CMD_Common.GetMaxDeltaAng(Prev_CMDComputeState.Ang6, ang6rad);
             float time = diff / this.AngularVelocity;
             FilledComputeState cac_cmdstate = new FilledComputeState(this,
                 realbaseframe,

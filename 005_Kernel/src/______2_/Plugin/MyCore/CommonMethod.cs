@@ -14,7 +14,15 @@ namespace MyCore
         }
         public static bool IsInsideTriangle(this Vec3f p, Face triface)
         {
-            return true; //defalt return true
+            // p projected on the face's plane lies on the inner side of all three edges
+            for (int i = 0; i < 3; i++)
+            {
+                Vec3f a = triface.Vertices[i], b = triface.Vertices[(i + 1) % 3];
+                Vec3f c = (b - a).CrossProduct(p - a);
+                if (c.X * triface.Normal.X + c.Y * triface.Normal.Y + c.Z * triface.Normal.Z < 0)
+                    return false;
+            }
+            return true;
         }
         public static bool IsInsideTriangle(this Vec3f p, List<Face> faces)
         {

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using MyMath;
 
 namespace MyCore
@@ -18,19 +19,27 @@ namespace MyCore
         /// <param name="e3"></param>
         /// <param name="e4"></param>
         public EAValue(float e1, float e2, float e3, float e4) : this()
-        { }
+        { this.e1 = e1; this.e2 = e2; this.e3 = e3; this.e4 = e4; }
         #endregion
 
         #region Property  =============================================
-        public float E1 { get => 0; set { } }
-        public float E2 { get => 0; set { } }
-        public float E3 { get => 0; set { } }
-        public float E4 { get => 0; set { } }
+        public float E1 { get => e1; set => e1 = value; }
+        public float E2 { get => e2; set => e2 = value; }
+        public float E3 { get => e3; set => e3 = value; }
+        public float E4 { get => e4; set => e4 = value; }
         /// <summary>
         /// 
         /// </summary>
         private float e1, e2, e3, e4;
         #endregion
+
+        public float[] ToData() => new[] { e1, e2, e3, e4 };
+
+        public JToken ToJSON() => JArray.FromObject(ToData());
+
+        public string ToVectorString() => e1 + "," + e2 + "," + e3 + "," + e4;
+
+        public string ToString(string prefix) => prefix + " (" + ToVectorString() + ")";
     }
 
     public class EAValueRoot

@@ -9,8 +9,8 @@ namespace MyCore
 	public class GeneralLimit
 	{
         #region Property  =============================================
-        public float BottomLimit { get => 0; private set { } }
-        public float TopLimit { get => 0; private set { } }
+        public float BottomLimit { get => bottomLimit; private set => bottomLimit = value; }
+        public float TopLimit { get => topLimit; private set => topLimit = value; }
         
         private float bottomLimit, topLimit;
         #endregion
@@ -23,6 +23,7 @@ namespace MyCore
         /// <param name="topLimit"></param>
         public GeneralLimit(float bottomLimit = float.NaN, float topLimit = float.NaN)
         {
+            BottomLimit = bottomLimit; TopLimit = topLimit;
         }
         #endregion
 

@@ -52,6 +52,8 @@ namespace CustomCommand
             this.rootframe  = rootfr;
         }
 
+        public CMD Command => this.cmd_custom;
+
         public CMD_Custom GetCommand()
         {
             return this.cmd_custom;
@@ -106,8 +108,8 @@ namespace CustomCommand
         
         public CMDComputeState GetComputedCMD(CMDComputeState Prev_CMDComputeState)
         {
-            Frame wristFrame = null; 
-            Frame tcpFrame = null;
+            Frame wristFrame; 
+            Frame tcpFrame;
 
             Angle6Radian rad = GetAng(Prev_CMDComputeState);
             Frame realROOT = Prev_CMDComputeState.RealRootFrame;

@@ -31,7 +31,7 @@ namespace MyCore
 
         public override JSON_CMD ConvertToJSONCMD(int id)
         {
-            return null;
+            return new JSON_CMD(id, "CMD_Rx_WriteDO", new { port = this.portname, value = this.portvalue });
         }
 
         public override ICMDFillState GetFilledCMD(ICMDFillState prefillcmd)
@@ -95,6 +95,7 @@ namespace MyCore
         }
 
         public CMD_DigOut Command =>  this.cmd;
+        CMD ICMDFillState.Command => this.cmd;
 
         public PureRobot Robot => this.robot;
 
@@ -121,8 +122,8 @@ namespace MyCore
         
         public CMDComputeState GetComputedCMD(CMDComputeState Prev_CMDComputeState)
         {
-            Frame wristFrame = null; 
-            Frame tcpFrame = null;
+            Frame wristFrame; 
+            Frame tcpFrame;
 
             Angle6Radian rad = GetAng(Prev_CMDComputeState);
             int poseid = GetPoseId(Prev_CMDComputeState);

@@ -33,8 +33,8 @@ namespace MyCore
 
         public override JSON_CMD ConvertToJSONCMD(int id)
         {
-            object[] pose = new object[] { this.pose.P.x, this.pose.P.y, this.pose.P.z, this.pose.Ang.U, this.pose.Ang.V, this.pose.Ang.W };
-            return new JSON_CMD(id, "MoveL", new { pose = pose, ea = this.ea_value.ToData(), linv = this.linv, zone = this.zone, turn = this.turn });
+            object[] pose = new object[] { this.TargetPose.P.X, this.TargetPose.P.Y, this.TargetPose.P.Z, this.TargetPose.Ang.A_deg, this.TargetPose.Ang.B_deg, this.TargetPose.Ang.C_deg };
+            return new JSON_CMD(id, "MoveL", new { pose = pose, ea = this.ExternalAxis.ToData(), linv = this.linv, zone = this.zone, turn = this.Turn });
         }
 
 
@@ -45,11 +45,11 @@ namespace MyCore
 
         public override string ToString()
         {
-            return string.Format("O_MovL[{0},({1}),{2} ,{3},{4}]", this.pose.ToArrayString(), 
-                                                                 this.ea_value.ToVectorString(), 
+            return string.Format("O_MovL[{0},({1}),{2} ,{3},{4}]", this.TargetPose.ToArrayString(), 
+                                                                 this.ExternalAxis.ToVectorString(), 
                                                                  this.linv, 
                                                                  this.zone, 
-                                                                 this.turn);
+                                                                 this.Turn);
         }
     } //end of class
 
@@ -98,13 +98,14 @@ namespace MyCore
         {                                                                               
             get { return this.cmd_line; }                                               
         }                                                                               
+        CMD ICMDFillState.Command => this.cmd_line;
         public PureRobot Robot                                                          
         {                                                                               
             get { return this.robot; }                                                  
         }                                                                               
         public EAValue ExternalAxisValue                                                
         {                                                                               
-            get { return this.cmd_line.EaValue; }                                       
+            get { return this.cmd_line.ExternalAxis; }                                       
         }                                                                               
                                                                                         
         public float AngularVelocity                                                    
@@ -155,7 +156,7 @@ namespace MyCore
         {
             Ang6EC eps = new Ang6EC(0, 0, 0, 0, 0, 0);
             Angle6Radian res = prevcmd.Ang6;
-            bool sloveable = this.robot.MOT_SLVDIR_Elmo(wristframe, realRoot.Inv(), _poseid, prevcmd.Ang6, eps, ref res);
+            bool sloveable = this.robot.MOT_SLVDIR_Elmo(wristframe, realRoot.GetInverse(), _poseid, prevcmd.Ang6, eps, ref res);
             if (!sloveable)
             {
                 throw new Exception();
@@ -172,20 +173,20 @@ namespace MyCore
         //------------------------------------------------
         protected void GetRealTCPFrame(Frame realroot, out Frame tcpframe)
         {
-            tcpframe = realroot * cmd_line.Pose.ToFrame();
+            tcpframe = realroot * cmd_line.TargetPose.ToFrame();
         }
 
         //------------------------------------------------
         protected void GetRealWristFrame(Frame tcpframe, out Frame wristframe)
         {
-            wristframe = tcpframe * this.tool.Inv();
+            wristframe = tcpframe * this.tool.GetInverse();
         }
 
 
         //------------------------------------------------
         protected float GetTimeNeeded(CMDComputeState prevcmd, Frame realtcp)
         {
-            float len = (prevcmd.RealTCPFrame.P - realtcp.P).Len();
+            float len = (prevcmd.RealTCPFrame.Origin - realtcp.Origin).Norm;
             if (len < 1) len = 1;
             return  len / this.cmd_line.LinV;
         }
@@ -236,7 +237,7 @@ namespace MyCore
 
             turnz = this.robot.PrintOut2_getTurnZ(realTCPFrame, prevZ: zeta);
 
-            return new CMDComputeState_Line(this, realWristFrame, realTCPFrame, realRootFrame, poseid, ang6, timeneeded, finishedtime);
+            return new LineCommands.LineComputeState(this, realTCPFrame, realRootFrame, realWristFrame, poseid, ang6, timeneeded, finishedtime);
 
         }
     } //end of class
