@@ -12,10 +12,15 @@ namespace Format_UR6DoFArm
 {
 	public class Format_UR6DoFArmComponent : FU_Component
 	{
+		public Format_UR6DoFArmComponent()
+			: base("Format_UR6DoFArm", "UR6DoFArm", "Writes the UR program of the commands solved on a robot of the robot package", CommonValues.XCatalog, CommonValues.X_02_CMD_subCatalogCMD)
+		{
+		}
+
 		protected override void RegisterInputParams(GH_InputParamManager pManager)
 		{
-			pManager.AddTextParameter("CommandListID", "CL", "", GH_ParamAccess.item);
-			pManager.AddTextParameter("ArmXDWrapperListID", "ArmXDWrapperListID", "", GH_ParamAccess.item);
+			pManager.AddGenericParameter("CommandListID", "CL", "", GH_ParamAccess.list);
+			pManager.AddGenericParameter("ArmXDWrapperListID", "ArmXDWrapperListID", "", GH_ParamAccess.item);
 			pManager.AddTextParameter("OutputFile", "F", "", GH_ParamAccess.item);
 			pManager.AddIntegerParameter("ArmXDWrapperID", "RobID", "", GH_ParamAccess.item);
 			pManager.AddNumberParameter("Sim_Coeff", "Sim_Coeff", "", GH_ParamAccess.item, 1);
@@ -34,17 +39,18 @@ namespace Format_UR6DoFArm
 		protected override void SolveInstance(IGH_DataAccess DA)
 		{
 			int num = 1;
-			List<RobotPackage> element = FUUtil.GetElement<RobotPackage>(DA, 1);
-			List<X_CMD> element2 = FUUtil.GetElement<X_CMD>(DA, 0);
+			List<RobotPackage> element = FUUtil.GetElement<List<RobotPackage>>(DA, 1);
+			List<X_CMD> element2 = FUUtil.GetElement<List<X_CMD>>(DA, 0);
 			List<X_CMD_Computed> list = new List<X_CMD_Computed>();
 			int element3 = FUUtil.GetElement<int>(DA, 3);
 			string resultFileName = FUUtil.GetElement<string>(DA, 2);
 			double element4 = FUUtil.GetElement<double>(DA, 4);
 			ArmXDWrapperListTaskFormat armXDWrapperListTaskFormat = null;
-			armXDWrapperListTaskFormat = ((element != null) ? CreateTaskFormat(element[0], element2) : new ArmXDTaskFormat());
+			armXDWrapperListTaskFormat = ((element != null) ? CreateTaskFormat(element[0], element2) : CreateTaskFormat(null, element2));
+			List<TimerJVG> timer_jvgs = new List<TimerJVG>();
 			foreach (X_CMD item in element2)
 			{
-				list.Add(new X_CMD_Computed(item));
+				list.Add(item.GetComputedCMD(armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot, list.LastOrDefault(), ref timer_jvgs));
 			}
 			DA.DisableGapLogic();
 			X_CMD.ComputeConfig(element2, element2.Count);
@@ -55,12 +61,12 @@ namespace Format_UR6DoFArm
 					item2.ConfiguredTo_Sim(element3, element4, false);
 				}
 			}
-			OffLineGenerator offLineGenerator = CreateGenerator(armXDWrapperListTaskFormat.ArmXDWrapper[element3].RobotConfigs, element2, list, armXDWrapperListTaskFormat.Map);
+			OffLineGenerator offLineGenerator = CreateGenerator(armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot, element2, list, armXDWrapperListTaskFormat.Map);
 			offLineGenerator.ArmXDWrapperListID = 0;
 			offLineGenerator.ArmXDWrapperID = element3;
-			for (int j = 0; j < armXDWrapperListTaskFormat.ArmXDWrapper[element3].RobotConfigs.IEs.Count; j++)
+			for (int j = 0; j < armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot.IEs.Count; j++)
 			{
-				X_CMD_Computed.PostToArmXD(list, armXDWrapperListTaskFormat.ArmXDWrapper[element3].RobotConfigs.IEs[j], j);
+				X_CMD_Computed.PostToArmXD(list, armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot.IEs[j], j);
 			}
 			if (!FUUtil.isUint_toleranceCheck("Format_UR6DoFArmComponent", element3, FUUtil.GetIDinDictionary(armXDWrapperListTaskFormat.Map, 1)))
 			{
@@ -73,7 +79,7 @@ namespace Format_UR6DoFArm
 
 		private ArmXDWrapperListTaskFormat CreateTaskFormat(RobotPackage package, List<X_CMD> commands)
 		{
-			return new ArmXDTaskFormat();
+			throw new NotImplementedException();
 		}
 
 		private OffLineGenerator CreateGenerator(ArmXD arm, List<X_CMD> commands, List<X_CMD_Computed> computed, Dictionary<string, int> map)
@@ -81,8 +87,8 @@ namespace Format_UR6DoFArm
 			return new RobotProgramWriter(arm, commands, computed, map);
 		}
 
-		protected override Bitmap Icon => null;
+		protected override Bitmap Icon => EltaFen.Properties.Resources.Icon_Format_UR6DoFArm;
 
-		public override Guid ComponentGuid => default(Guid);
+		public override Guid ComponentGuid => new Guid("3967e65f-9425-49a0-8f45-87eeb991f354");
 	}
 }

@@ -50,10 +50,12 @@ namespace EltaFen
 
     public class Default_task_format_no_offline : ArmTaskFormat
     {
+        public Default_task_format_no_offline(ArmXD arm, List<X_CMD> xCMDs, Dictionary<string, int> jnt_name_id, GetOffLineGenerator getog) : base(arm, xCMDs, jnt_name_id, getog) { }
     }
 
     public class Default_armxdwrapperlist_task_format_no_offline : ArmXDWrapperListTaskFormat
     {
+        public Default_armxdwrapperlist_task_format_no_offline(RobotPackage arm, List<X_CMD> xCMDs, Dictionary<string, int> jnt_name_id, GetOffLineGenerator getog) : base(arm, xCMDs, jnt_name_id, getog) { }
     }
 
     public class ArmXDWrapperListTaskFormat
@@ -67,6 +69,11 @@ namespace EltaFen
         public RobotPackage ArmXDWrapper { get { return ArmXDWrapper1; } }
         private readonly RobotPackage ArmXDWrapper1;
         public List<X_CMD_Computed> ComputedCMDs { get; private set; }
+
+        /// <summary>
+        /// The joint name to joint id map of the task
+        /// </summary>
+        public Dictionary<string, int> Map { get; private set; }
 
         /// <summary>
         /// Offline programming, other types of robot can inheritance this 
@@ -96,11 +103,12 @@ namespace EltaFen
         public ArmXDWrapperListTaskFormat(RobotPackage arm, List<X_CMD> xCMDs, Dictionary<string, int> jnt_name_id, GetOffLineGenerator getog)
         {
             ArmXDWrapper1 = arm;
+            Map = jnt_name_id;
             //Initial arm need shift the program in order to connect the base
             offLineGenerator = getog(arm);
 
             //Shift the tcp to world
-            var NewXCMDs = xCMDs.ConvertAll(z => new X_CMD(z));
+            var NewXCMDs = xCMDs.ConvertAll(z => z.Copy());
             ArmXDWrapper1.ShiftTasks(NewXCMDs, ArmXDWrapper1.ZeroOffset_inv);
             //Self addition for RobotArmAxisInfo
             CalcSelfAddition(NewXCMDs);
@@ -254,7 +262,7 @@ namespace EltaFen
                 var homs_1st = this.ArmXDWrapper.JointValueGroup_To_state(TransitionTimerJVGs_1stCopy, this.ArmXDWrapper.ControllerFrequency, 0, tra_state).Item1;
                 var accumulatedZeroToRootToEE_m = ArmXDWrapper1.ArmTransform(homs_1st, TransitionTimerJVGs_1stCopy);
                 homs_1st.Accumulate_ZeroToRootToTool_m = accumulatedZeroToRootToEE_m[accumulatedZeroToRootToEE_m.Length - 1][accumulatedZeroToRootToEE_m[0].Length - 1];
-                offLineGenerator.GetState(_curr_arm_state, TransitionTimerJVGs_1stCopy, Path.GetFileNameWithoutExtension(mainfilename), accumulatedZeroToRootToEE_m.Reverse().ToArray(), Path.GetDirectoryName(filedir) + "\\");
+                offLineGenerator.GetState(_curr_arm_state, TransitionTimerJVGs_1stCopy, Path.GetFileNameWithoutExtension(mainfilename), Enumerable.Reverse(accumulatedZeroToRootToEE_m).ToArray(), Path.GetDirectoryName(filedir) + "\\");
                 offLineGenerator.GetState(homs_1st, TransitionTimerJVGs_1stCopy, Path.GetFileNameWithoutExtension(mainfilename), accumulatedZeroToRootToEE_m.ToArray(), Path.GetDirectoryName(filedir) + "\\");
             }
             var _workTasks = ComputedCMDs;
@@ -298,11 +306,15 @@ namespace EltaFen
         public MyMath.RigidTransform TCP_Pose_m { get => _tool_pose_m; set => _tool_pose_m = value; }
         public MyMath.Vec3f TCP_Norm { get => _localVec; set => _localVec = value; }
         public MyMath.ToolUsage Usage { get => _usage; set => _usage = value; }
-        public Transform TCP_Pose_TF_m { get => _tool_pose_m.Transform; }
+        public Transform TCP_Pose_TF_m { get => _tool_pose_m.ToTransform(); }
+        /// <summary>
+        /// Flange to TCP transform [m]; identity when no TCP pose is set
+        /// </summary>
+        public Transform EEDHM { get => _tool_pose_m.Equals(default(MyMath.RigidTransform)) ? Transform.Identity : _tool_pose_m.ToTransform(); }
 
-        public float Pose_X_m { get => (float)_tool_pose_m.Transform.M03; }
-        public float Pose_Y_m { get => (float)_tool_pose_m.Transform.M13; }
-        public float Pose_Z_m { get => (float)_tool_pose_m.Transform.M23; }
+        public float Pose_X_m { get => (float)_tool_pose_m.ToTransform().M03; }
+        public float Pose_Y_m { get => (float)_tool_pose_m.ToTransform().M13; }
+        public float Pose_Z_m { get => (float)_tool_pose_m.ToTransform().M23; }
 
         public virtual LinkGroup ToolMeshes_mm { get => _robot_links_group; set => _robot_links_group = value; }
 
@@ -326,17 +338,34 @@ namespace EltaFen
 
         public EndEffector GetCopy()
         {
-            return new EndEffector(_tool_pose_m.GetCopy(), _localVec.GetCopy(), _robot_links_group.GetCopy(), _usage);
+            return new EndEffector(new MyMath.RigidTransform(_tool_pose_m.Values4x4), new MyMath.Vec3f(_localVec), _robot_links_group.DeepCopy(), _usage);
         }
 
         public override string ToString()
         {
-            return $"{_tool_pose_m}, {_localVec} with{ToolMeshes_mm.Count} links.";
+            return $"{_tool_pose_m}, {_localVec} with{ToolMeshes_mm.LinkList_mm.Count} links.";
         }
 
         public LinkGroup GetRobotMeshGroupCopy()
         {
-            return new LinkGroup(_robot_links_group);
+            return _robot_links_group.DeepCopy();
+        }
+
+        /// <summary>
+        /// Sets the TCP pose to <paramref name="tcp_pose_m"/>
+        /// </summary>
+        public void Step(MyMath.RigidTransform tcp_pose_m)
+        {
+            _tool_pose_m = tcp_pose_m;
+        }
+
+        /// <summary>
+        /// Adds a step to the TCP pose in its own frame: translation X, Y, Z [m] then rotations about X, Y, Z [rad]
+        /// </summary>
+        public void Step(double[] step_m_rad)
+        {
+            _tool_pose_m = _tool_pose_m * MyMath.RigidTransform.Translate(new MyMath.Vec3f(step_m_rad[0], step_m_rad[1], step_m_rad[2]))
+                * MyMath.RigidTransform.FromPureRotX((float)step_m_rad[3]) * MyMath.RigidTransform.FromPureRotY((float)step_m_rad[4]) * MyMath.RigidTransform.FromPureRotZ((float)step_m_rad[5]);
         }
     }
 
@@ -368,7 +397,7 @@ namespace EltaFen
         //This two function will be called if someone want to see the members content
         public override string ToString()
         {
-            return Value.GetType().Name + ": with " + Value.ToolMeshes_mm.Count + " meshes...";
+            return Value.GetType().Name + ": with " + Value.ToolMeshes_mm.LinkList_mm.Count + " meshes...";
         }
 
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
@@ -427,11 +456,11 @@ namespace EltaFen
         public MyMath.RigidTransform TCP_Pose_m { get => _tool_pose_m; set => _tool_pose_m = value; }
         public MyMath.Vec3f TCP_Norm { get => _localVec; set => _localVec = value; }
         public MyMath.ToolUsage Usage { get => _usage; set => _usage = value; }
-        public Transform TCP_Pose_TF_m { get => _tool_pose_m.Transform; }
+        public Transform TCP_Pose_TF_m { get => _tool_pose_m.ToTransform(); }
 
-        public float Pose_X_m { get => (float)_tool_pose_m.Transform.M03; }
-        public float Pose_Y_m { get => (float)_tool_pose_m.Transform.M13; }
-        public float Pose_Z_m { get => (float)_tool_pose_m.Transform.M23; }
+        public float Pose_X_m { get => (float)_tool_pose_m.ToTransform().M03; }
+        public float Pose_Y_m { get => (float)_tool_pose_m.ToTransform().M13; }
+        public float Pose_Z_m { get => (float)_tool_pose_m.ToTransform().M23; }
 
         public virtual List<SingleLink> ToolMeshes_mm { get => _robot_links_group; set => _robot_links_group = value; }
 
@@ -446,7 +475,7 @@ namespace EltaFen
 
         public EndEffector GetCopy()
         {
-            return new EndEffector(_tool_pose_m.GetCopy(), _localVec.GetCopy(), _usage, _robot_links_group);
+            return new EndEffector(new MyMath.RigidTransform(_tool_pose_m.Values4x4), new MyMath.Vec3f(_localVec), _usage, _robot_links_group);
         }
 
         public override string ToString()
@@ -461,7 +490,7 @@ namespace EltaFen
 
         public List<SingleLink> GetRobotMeshListCopy()
         {
-            return SingleLink.CopyList(_robot_links_group);
+            return _robot_links_group.Select(i => new SingleLink(i)).ToList();
         }
     }
 

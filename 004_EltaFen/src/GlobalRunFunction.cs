@@ -7,7 +7,7 @@ using System.Windows;
 
 using Rhino.Geometry;
 using System.Security.Cryptography;
-using static MyMath.Mathtool;
+using static MyMath.MathTool;
 using System.Security.Policy;
 using Newtonsoft.Json;
 using MyMath;

@@ -4,8 +4,6 @@ using MyCore;
 using MyMath;
 using NoticeCenter;
 using Robot;
-using RoboDK.API;
-using RoboDK.API.Exceptions;
 using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
@@ -16,6 +14,14 @@ namespace EltaFen
     public class PTPCommand : MoveCommand
     {
         public  List<Mesh> Obstacles;
+        public string action;
+        public object JSON;
+        public string string_command;
+        public Plane flange;
+        public MathCommon.Angleof6Axis TargetAngleof6Axis;
+        public Pose_mm_AndId TargetPose;
+        public Point3d TargetPoint3d;
+        public int AcceSpeedJLevel;
 
 
         public override RobotCmd DeepCopy()
@@ -27,7 +33,7 @@ namespace EltaFen
                 JSON = this.JSON,
                 string_command = this.string_command,
                 flange = this.flange,
-                TargetAngleof6Axis = this.TargetAngleof6Axis,
+                TargetAngleof6Axis = this.TargetAngleof6Axis?.DeepCopy(),
                 TargetPose = this.TargetPose,
                 TargetPoint3d = this.TargetPoint3d,
                 AcceSpeedJLevel = this.AcceSpeedJLevel
@@ -36,10 +42,6 @@ namespace EltaFen
             {
                     temptCmd.Obstacles = ls;
             }
-            for (int i = 0; i < 6; i++)
-            {
-                temptCmd.TargetAngleof6Axis.SetAxis(i, this.TargetAngleof6Axis.GetAxis(i));
-            }
             if (this.TargetPose == null)
             {
                 temptCmd.TargetPose = null;
@@ -47,8 +49,8 @@ namespace EltaFen
             }
             else
             {
-                temptCmd.TargetPose = (Pose_mm)this.TargetPose.Clone();
-                temptCmd.TargetPoint3d = temptCmd.TargetPose.Position;
+                temptCmd.TargetPose = this.TargetPose.Duplicate();
+                temptCmd.TargetPoint3d = new Point3d(temptCmd.TargetPose.X_mm, temptCmd.TargetPose.Y_mm, temptCmd.TargetPose.Z_mm);
             }
 
             return temptCmd;
@@ -59,15 +61,15 @@ namespace EltaFen
         }
         public override Point3d GetTCPOriginRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot)
         {
-            return GetSimulateStateRobotCmd(previousCmd, localPercent, robot, 0.0).TCP_position;
+            return GetSimulateStateRobotCmd(previousCmd, localPercent, robot, 0.0).RealTCP.Origin;
         }
 
         public override double GetNeededTimeInSeconds(RobotCmd previousCmd)
         {
             //LIN指令时间计算，通过查表得到线速度，并根据线速度和从上个状态到本指令TCP坐标的线距离计算出花费时间
             double needTimeInSeconds = 12.0;
-            Plane eeInGlobalCoordinate_StartState = previousCmd.GetSimulateStateRobotCmd(0.0).robot6DModel.Get6DofRobotEndTransformInGlobalCoordinateFromPlane();
-            Plane eeInGlobalCoordinate_EndState = this.GetSimulateStateRobotCmd(1.0).robot6DModel.Get6DofRobotEndTransformInGlobalCoordinateFromPlane();
+            Plane eeInGlobalCoordinate_StartState = previousCmd.GetSimulateStateRobotCmd(null, 1.0, previousCmd.FromRobot, 0.0).RealTCP;
+            Plane eeInGlobalCoordinate_EndState = this.GetSimulateStateRobotCmd(previousCmd, 1.0, this.FromRobot, 0.0).RealTCP;
             double distance = Math.Round(eeInGlobalCoordinate_StartState.Origin.DistanceTo(eeInGlobalCoordinate_EndState.Origin), 2);
             foreach (AccModeToSpeed accModeToSpeed in AccModeToSpeed.LINModeTable)
             {

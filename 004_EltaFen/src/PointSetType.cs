@@ -11,25 +11,25 @@ namespace EltaFen
     {
         public PointSetType()
         {
-            this.value = null;
+            this.m_value = null;
         }
 
 
         public PointSetType(PointSet pset)
         {
-            this.value = pset;
+            this.m_value = pset;
         }
 
         public PointSetType(PointSetType psetType)
         {
-            this.value = new PointSet(psetType.Value.Radius);
+            this.m_value = new PointSet(psetType.Value.Radius);
             psetType.Value.Points.ForEach(x => this.Value.Points.Add(x));
         }
 
         public override PointSet Value
         {
-            get { return this.value; }
-            set { this.value = value; }
+            get { return this.m_value; }
+            set { this.m_value = value; }
         }
 
         public override bool IsValid
@@ -73,14 +73,14 @@ namespace EltaFen
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
             double radius = reader.GetDouble(nameof(Value.Radius));
-            value = new PointSet(radius);
+            m_value = new PointSet(radius);
 
             int count = 0;
             reader.TryGetInt32("PointCount", ref count);
             for (int i = 0; i < count; i++)
             {
                 GH_IO.Types.GH_Point3D p = reader.GetPoint3D($"Pt_{i}");
-                value.Points.Add(new Point3d(p.x, p.y, p.z));
+                m_value.Points.Add(new Point3d(p.x, p.y, p.z));
             }
             return base.Read(reader);
         }
@@ -129,7 +129,7 @@ namespace EltaFen
                 {
                     pt.Value.Points.Add((source as GH_Goo<List<ActionPoint>>).Value[i].point);
                 }
-                value = pt.Value;
+                m_value = pt.Value;
                 return true;
             }
             if(GH_Convert.ToPoint(source,out Point3d p, GH_Conversion.Both))

@@ -13,18 +13,18 @@ namespace EltaFen
 
         public PoseAndIdType()
         {
-            this.value = null;
+            this.m_value = null;
         }
 
 
         public PoseAndIdType(Pose_mm_AndId c)
         {
-            this.value = c;
+            this.m_value = c;
         }
 
         public PoseAndIdType(PoseAndIdType ct)
         {
-            this.value = new Pose_mm_AndId(ct.value.X_mm, ct.value.Y_mm, ct.value.Z_mm, ct.value.A, ct.value.B, ct.value.C,ct.value.Index);
+            this.m_value = new Pose_mm_AndId(ct.m_value.X_mm, ct.m_value.Y_mm, ct.m_value.Z_mm, ct.m_value.A, ct.m_value.B, ct.m_value.C,ct.m_value.Index);
         }
 
         /// <summary>
@@ -32,8 +32,8 @@ namespace EltaFen
         /// </summary>
         public override Pose_mm_AndId Value
         {
-            get { return value; }
-            set { this.value = value; }
+            get { return m_value; }
+            set { this.m_value = value; }
 
 
         }
@@ -51,7 +51,7 @@ namespace EltaFen
 
         public override string TypeDescription
         {
-            get { return "value.X_mm" + this.Value.X_mm + "; value.Y_mm:" + this.Value.Y_mm + "; value.Z:" + this.Value.Z_mm + "; value.A:" + this.value.A + "; value.B:" + this.value.B + "; value.C:" + this.value.C; }
+            get { return "value.X_mm" + this.Value.X_mm + "; value.Y_mm:" + this.Value.Y_mm + "; value.Z:" + this.Value.Z_mm + "; value.A:" + this.m_value.A + "; value.B:" + this.m_value.B + "; value.C:" + this.m_value.C; }
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace EltaFen
 
         public override string ToString()
         {
-            return "Value.X_mm" + this.Value.X_mm + "; value.Y_mm:" + this.Value.Y_mm + "; value.Z:" + this.Value.Z_mm + "; value.A:" + this.value.A + "; value.B:" + this.value.B + "; value.C:" + this.value.C; ;
+            return "Value.X_mm" + this.Value.X_mm + "; value.Y_mm:" + this.Value.Y_mm + "; value.Z:" + this.Value.Z_mm + "; value.A:" + this.m_value.A + "; value.B:" + this.m_value.B + "; value.C:" + this.m_value.C; ;
         }
 
 
@@ -90,7 +90,7 @@ namespace EltaFen
             double a = reader.GetDouble("A_rx");
             double b = reader.GetDouble("B_ry");
             double c = reader.GetDouble("C_rz");
-            value = new Pose_mm_AndId(x_mm, y_mm, z_mm, a, b, c,-1);
+            m_value = new Pose_mm_AndId(x_mm, y_mm, z_mm, a, b, c,-1);
             return base.Read(reader);
         }
 

@@ -203,7 +203,6 @@ namespace EltaFen
                         this.isMouseAbove = false;
                     }
 
-                    sender.SetDocumentLocation(e.CanvasLocation, false);
                     sender.Refresh();
 
                 }
@@ -218,7 +217,6 @@ namespace EltaFen
             if (this.RecF.Contains(e.CanvasLocation))
             {
                 this.owner.RecordUndoEvent("Set Setting");
-                sender.SetDocumentLocation(e.CanvasLocation, false);
                 sender.Refresh();
             }
         }
@@ -232,7 +230,6 @@ namespace EltaFen
         {
 
             this.isMouseDown = false;
-            sender.SetDocumentLocation(e.CanvasLocation, false);
             sender.Refresh();
         }
         public virtual void MouseDown(GH_Canvas sender, GH_CanvasMouseEvent e)
@@ -244,7 +241,6 @@ namespace EltaFen
             if (!this.RecF.Contains(e.CanvasLocation))
             {
                 this.IsMouseDown = false;
-                sender.SetDocumentLocation(e.CanvasLocation, false);
                 sender.Refresh();
             }
             else
@@ -252,9 +248,8 @@ namespace EltaFen
                 this.isMouseDown = true; //鼠标按下
                 if (this.owner.OnPingDocument() != null)
                 {
-                    this.owner.OnPingDocument().UndoUtil.RecordModifyEvent("Set Setting");
+                    this.owner.RecordUndoEvent("Set Setting");
                 }
-                sender.SetDocumentLocation(e.CanvasLocation, false);
                 sender.Refresh();
             }
 

@@ -30,6 +30,6 @@ namespace EltaFen
 
         protected override Bitmap Icon => Resources.Icon_LiveMon;
 
-        public override GH_Exposure Exposure => GH_Exposure.esoteric;
+        public override GH_Exposure Exposure => GH_Exposure.obscure;
     }
 }

@@ -73,5 +73,25 @@ namespace EltaFen.Properties
         {
             get { return (Bitmap)ResourceManager.GetObject("Image6", resourceCulture); }
         }
+
+        internal static Bitmap Icon_LiveMon
+        {
+            get { return (Bitmap)ResourceManager.GetObject("Icon_LiveMon", resourceCulture); }
+        }
+
+        internal static Bitmap Icon_ArmXDTypeParam
+        {
+            get { return (Bitmap)ResourceManager.GetObject("Icon_ArmXDTypeParam", resourceCulture); }
+        }
+
+        internal static Bitmap Icon_Format_UR6DoFArm
+        {
+            get { return (Bitmap)ResourceManager.GetObject("Icon_Format_UR6DoFArm", resourceCulture); }
+        }
+
+        internal static Bitmap Icon_Step6DoFArm
+        {
+            get { return (Bitmap)ResourceManager.GetObject("Icon_Step6DoFArm", resourceCulture); }
+        }
     }
 }

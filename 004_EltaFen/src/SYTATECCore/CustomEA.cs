@@ -369,6 +369,8 @@ namespace EltaFen
     /// </summary>
     public class CustomEA : ExternalDevice
     {
+        public CustomEA(CustomEAPartGroup rootEAGp, CustomEAPartGroup tcpEAGp) : base(rootEAGp, tcpEAGp) { }
+
         /// <summary>
         /// 设置外轴
         /// </summary>
@@ -380,7 +382,7 @@ namespace EltaFen
         /// <summary>
         /// 构建
         /// </summary>
-        internal override Plane E1ZSzyGJ3S(EAValue e)
+        internal override Plane GetPlaneByEAxisValue(EAValue e)
         {
             Plane ps = Plane.WorldXY;
             return ps;

@@ -86,6 +86,31 @@ namespace EltaFen
         }
 
         /// <summary>
+        /// No external axis values
+        /// </summary>
+        public static EAValue Unset => new EAValue(double.NaN, double.NaN, double.NaN, double.NaN);
+
+        public double E1Val => e1;
+        public double E2Val => e2;
+
+        /// <summary>Whether the external axis has a value</summary>
+        public bool HasE1 => !double.IsNaN(e1);
+        public bool HasE2 => !double.IsNaN(e2);
+
+        /// <summary>Values in m: the axes are kept in mm</summary>
+        public double Ax1 => e1 / 1000.0;
+        public double Ax2 => e2 / 1000.0;
+        public double Ax3 => e3 / 1000.0;
+        public double Ax4 => e4 / 1000.0;
+
+        /// <summary>Largest of Ax1..Ax4</summary>
+        public double Max => Math.Max(Math.Max(Ax1, Ax2), Math.Max(Ax3, Ax4));
+
+        public EAValue Copy() => new EAValue(e1, e2, e3, e4);
+
+        public string ToStringSpace_m_ext_rad() => Ax1 + " " + Ax2 + " " + Ax3 + " " + Ax4;
+
+        /// <summary>
         /// ToString()
         /// </summary>
         /// <returns>输出</returns>

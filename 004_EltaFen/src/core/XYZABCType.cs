@@ -12,16 +12,35 @@ namespace EltaFen
     [Serializable]
     public class Pos_XYZ_Euler_ZYX_KUKA
     {
-        public double X;
-        public double Y;
-        public double Z;
+        public double X_mm;
+        public double Y_mm;
+        public double Z_mm;
+        // KUKA A (about Z), B (about Y), C (about X), degrees
+        public double A;
+        public double B;
+        public double C;
 
         public Pos_XYZ_Euler_ZYX_KUKA(double x, double y, double z, double a_deg, double b_deg, double c_deg)
         {
-            this.X=x;
-            this.Y=y;
-            this.Z=z;
+            this.X_mm=x;
+            this.Y_mm=y;
+            this.Z_mm=z;
+            this.A=a_deg;
+            this.B=b_deg;
+            this.C=c_deg;
            
+        }
+        public Pos_XYZ_Euler_ZYX_KUKA()
+        {
+        }
+
+        // the KUKA pose (mm, ZYX Euler A B C in degrees) of a transform in mm
+        public static Pos_XYZ_Euler_ZYX_KUKA TransfromToXYZABC_KUKA(Transform m)
+        {
+            double a = Math.Atan2(m.M10, m.M00);
+            double b = Math.Atan2(-m.M20, Math.Sqrt(m.M21 * m.M21 + m.M22 * m.M22));
+            double c = Math.Atan2(m.M21, m.M22);
+            return new Pos_XYZ_Euler_ZYX_KUKA(m.M03, m.M13, m.M23, a * 180.0 / Math.PI, b * 180.0 / Math.PI, c * 180.0 / Math.PI);
         }
         public Pos_XYZ_Euler_ZYX_KUKA(Transform m)
         {
@@ -106,7 +125,7 @@ namespace EltaFen
             if (Value == null)
                 return "Null XYZABC";
             else
-                return string.Format("X = {0},Y = {1},Z = {2}", Value.X, Value.Y, Value.Z);
+                return string.Format("X = {0},Y = {1},Z = {2}", Value.X_mm, Value.Y_mm, Value.Z_mm);
         }
 
 

@@ -58,9 +58,9 @@ namespace EltaFen
                 this.ComputedCMDs.Add(c);
                 foreach(TimerJVG t in eachtimerjvgs)
                 {
-                    if (Math.Abs(t.JointGroup.Position(arm).Item1.Value(arm.RobeToolFrameState.Root)) > 0.001
-                        || Math.Abs(t.JointGroup.Position(arm).Item1.Y)>0.001
-                        ||Math.Abs(t.JointGroup.Position(arm).Item1.Z)>0.001)
+                    if (Math.Abs(t.JVG.Position(arm).Item1.X) > 0.001
+                        || Math.Abs(t.JVG.Position(arm).Item1.Y)>0.001
+                        ||Math.Abs(t.JVG.Position(arm).Item1.Z)>0.001)
                     {
                         this.ErrorInfo = "The Joint Values Command Cannot Achive tcp Cmd";
                     }
@@ -93,8 +93,8 @@ namespace EltaFen
                     if (i == ComputedCMDs.Count - 1 && j == steps - 1) break;
                     X_Arm_State state_pre = GetState((double)(i * steps + j) / (ComputedCMDs.Count * steps));
                     X_Arm_State state_next = GetState((double)(i * steps + j + 1) / (ComputedCMDs.Count * steps));
-                    Point3d p_pre = state_pre.RealTarget.Pos.ToVector3D();
-                    Point3d p_next = state_next.RealTarget.Pos.ToVector3D();
+                    Point3d p_pre = state_pre.RealTCP_mm.Origin;
+                    Point3d p_next = state_next.RealTCP_mm.Origin;
                     l.Add(new Line(p_pre, p_next));
                 }
             }

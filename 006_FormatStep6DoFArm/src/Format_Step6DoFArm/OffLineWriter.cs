@@ -6,6 +6,11 @@ namespace Generation.Output
 {
 	internal class OffLineWriter : OffLineGenerator
 	{
+		public OffLineWriter(ArmXD arm, List<X_CMD> commands, List<X_CMD_Computed> computed, Dictionary<string, int> map)
+			: base(arm, commands, computed, map)
+		{
+		}
+
 		private string FormatStep(Pos_XYZ_Euler_XYZ_Step step, int index)
 		{
 			return null;

@@ -8,8 +8,20 @@ namespace Format_Step6DoFArm
 {
     public class Step6DoFArmComponent : FUROBOT_Component
     {
+        public Step6DoFArmComponent()
+            : base("Step6DoFArm", "Step6DoFArm", "Writes the Step offline program of the commands solved on the robot package", CommonValues.XCatalog, CommonValues.X_02_CMD_subCatalogCMD)
+        {
+        }
+
         protected override void RegisterInputParams(GH_Component.GH_InputParamManager pManager)
         {
+            pManager.AddGenericParameter("RobotPackage", "RobotPackage", "The robot package whose main robot solves the commands", GH_ParamAccess.item);
+            pManager.AddGenericParameter("X_CMDs", "X_CMDs", "The commands", GH_ParamAccess.list);
+            pManager.AddGenericParameter("X_CMD_Computeds", "X_CMD_Computeds", "The commands already solved", GH_ParamAccess.list);
+            pManager[2].Optional = true;
+            pManager.AddGenericParameter("DataFlowIndexProprety", "DataFlowIndexProprety", "Branches of (name, index) pairs", GH_ParamAccess.tree);
+            pManager.AddGenericParameter("TargetPos_Euler2_XYZ_AbsJSON", "TargetPos_Euler2_XYZ_AbsJSON", "The target poses, Euler XYZ, absolute", GH_ParamAccess.item);
+            pManager.AddGenericParameter("TargetPos_Calculated", "TargetPos_Calculated", "The calculated target poses", GH_ParamAccess.item);
             pManager.AddGenericParameter(
                 "OfflineOutputMode", 
                 "OfflineOutputMode", 
@@ -94,7 +106,7 @@ namespace Format_Step6DoFArm
                 return;
             }
 
-            ArmXD armXD = robotPackage.Target as ArmXD;
+            ArmXD armXD = robotPackage.MainRobot as ArmXD;
 
             if (armXD == null)
             {
@@ -166,7 +178,7 @@ namespace Format_Step6DoFArm
 
             ArmXDWrapperListTaskFormat armXDWrapperListTaskFormat = this.BuildTaskFormat(
                 robotPackage, 
-                x_CMDs);
+                x_CMDs, dictionary, offLineGenerator);
             if (armXDWrapperListTaskFormat == null)
             {
                 ReportRuntimeIssue();
@@ -175,14 +187,33 @@ namespace Format_Step6DoFArm
             DA.SetData("OfflineOutputPathOrData", offLineGenerator?.Content);
         }
 
+        private List<X_CMD> X_CMDs_Inputs(IGH_DataAccess DA)
+        {
+            List<X_CMD> x_CMDs = new List<X_CMD>();
+            DA.GetDataList("X_CMDs", x_CMDs);
+            return x_CMDs;
+        }
+
+        private List<X_CMD_Computed> X_CMD_Computeds_Inputs(IGH_DataAccess DA)
+        {
+            List<X_CMD_Computed> x_CMD_computeds = new List<X_CMD_Computed>();
+            DA.GetDataList("X_CMD_Computeds", x_CMD_computeds);
+            return x_CMD_computeds;
+        }
+
+        private void ReportRuntimeIssue()
+        {
+            AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Step6DoFArm: an input is missing or the commands could not be written");
+        }
+
         private ArmXDWrapperListTaskFormat BuildTaskFormat(
             RobotPackage robotPackage,
-            List<X_CMD> X_CMDs)
+            List<X_CMD> X_CMDs, Dictionary<string, int> dataAccess, EltaFen.OffLineGenerator offLineGenerator)
         {
             ArmXDWrapperListTaskFormat result = null;
             try
             {
-                result = new ArmXDWrapperListTaskFormat(robotPackage, X_CMDs);
+                result = new ArmXDWrapperListTaskFormat(robotPackage, X_CMDs, dataAccess, (task, map) => offLineGenerator);
             }
             catch (Exception exception)
             {
@@ -201,7 +232,7 @@ namespace Format_Step6DoFArm
             EltaFen.OffLineGenerator result = null;
             try
             {
-                result = new EltaFen.OffLineGenerator(
+                result = new Generation.Output.OffLineWriter(
                     armXD, 
                     x_CMDs, 
                     x_CMD_computeds, 
@@ -227,7 +258,7 @@ namespace Format_Step6DoFArm
         {
             get
             {
-                return null;
+                return EltaFen.Properties.Resources.Icon_Step6DoFArm;
             }
         }
 

@@ -1220,7 +1220,7 @@ namespace EltaFen
         public abstract Plane GetTCPFromAngle(MathCommon.Angleof6Axis angleof6, Plane finalRootPlane, Transform TFtool);
         public abstract Plane[] GetTCPFromAngles(MathCommon.Angleof6Axis angleof6, Plane finalRootPlane, Transform TFtool);
         public abstract Plane[] GetTCPFromAngles(MathCommon.Angleof6Axis angleof6, Plane finalRootPlane);
-        internal abstract Plane jaaJ4dG4IF(MathCommon.Angleof6Axis angleof6, Plane finalRootPlane);
+        internal abstract Plane GetFlangeFromAngle(MathCommon.Angleof6Axis angleof6, Plane finalRootPlane);
         public abstract RobotCmd ConvertToCmd(RobotCmd rc, Robot6D robot);
         public abstract Matrix AutoTCPTransform(bool isPro);
 
@@ -1308,6 +1308,26 @@ namespace EltaFen
         public Robot6D()
         {
             return;
+        }
+
+        public Robot6D(List<SingleLink> G0, List<SingleLink> G1, List<SingleLink> G2, List<SingleLink> G3, List<SingleLink> G4, List<SingleLink> G5, List<SingleLink> G6, Dictionary<string, double> robotPartLength, Dictionary<string, Interval> AngleLimit)
+        {
+            geoLinks0 = G0; geoLinks1 = G1; geoLinks2 = G2; geoLinks3 = G3; geoLinks4 = G4; geoLinks5 = G5; geoLinks6 = G6;
+        }
+
+        public Robot6D(List<SingleLink> G0, List<SingleLink> G1, List<SingleLink> G2, List<SingleLink> G3, List<SingleLink> G4, List<SingleLink> G5, List<SingleLink> G6, Dictionary<string, double> robotPartLength, Dictionary<string, Interval> AngleLimit, Matrix m01, Matrix m12, Matrix m23, Matrix m34, Matrix m45, Matrix m56, Matrix m6f, List<double> gim1, List<double> gim2, List<double> gim3, List<double> gim4, List<double> gim5, List<double> gim6)
+            : this(G0, G1, G2, G3, G4, G5, G6, robotPartLength, AngleLimit)
+        {
+        }
+
+        public virtual RobotRoot Root { get; set; }
+
+        /// <summary>
+        /// Position of the flange for the axis angles, in the robot's own root frame without tool
+        /// </summary>
+        public virtual void ForwardPosition(MathCommon.Angleof6Axis angleof6, out Point3d position)
+        {
+            position = GetTCPPositionFromAngle(angleof6, Plane.WorldXY, Transform.Identity);
         }
     }
 }

@@ -111,6 +111,18 @@ namespace EltaFen
 
         private SingleLink toolCollideProxy;
 
+        /// <summary>
+        /// Tool of the TCP pose <paramref name="tcp_m"/> [m], stored in mm, and the TCP normal
+        /// </summary>
+        public RobotTool(RigidTransform tcp_m, Vec3f tcp_norm) : base(0, 0, 0, 0, 0, 0, -1)
+        {
+            this.TargetMatrix_mm = tcp_m.ToTransform();
+            this.X_mm *= 1000.0;
+            this.Y_mm *= 1000.0;
+            this.Z_mm *= 1000.0;
+            this.TCP_Norm = tcp_norm;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
@@ -640,6 +652,8 @@ namespace EltaFen
 
     public class WaitCommandKUKA : WaitCommand
     {
+        public WaitCommandKUKA(double t) : base(t) { }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
@@ -649,6 +663,8 @@ namespace EltaFen
 
     public class WaitCommandABB : WaitCommand
     {
+        public WaitCommandABB(double t) : base(t) { }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
@@ -658,6 +674,8 @@ namespace EltaFen
 
     public class WaitCommandUR : WaitCommand
     {
+        public WaitCommandUR(double t) : base(t) { }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
@@ -667,6 +685,13 @@ namespace EltaFen
 
     public class WorkBase : Pose_mm_AndId
     {
+        /// <summary>
+        /// Work base at <paramref name="origin"/> with the Z axis <paramref name="z"/> and the X axis <paramref name="x"/>
+        /// </summary>
+        public WorkBase(Point3d origin, Vector3d z, Vector3d x) : base(0, 0, 0, 0, 0, 0, -1)
+        {
+            this.TargetMatrix_mm = Transform.PlaneToPlane(Plane.WorldXY, new Plane(origin, x, Vector3d.CrossProduct(z, x)));
+        }
     }
 
     public class WorkBaseType : GH_Goo<WorkBase>
@@ -872,6 +897,61 @@ namespace EltaFen
 
 
         public bool IsConverged;
+
+        /// <summary>
+        /// Error of the arm's calculated plane <paramref name="calPlane"/> against the target <paramref name="target"/>; <paramref name="armCalPlane"/> is the arm's plane before the move
+        /// </summary>
+        public CMD_cmp_error_info(Plane target, Plane calPlane, Plane armCalPlane)
+        {
+            this.CalPlane = target;
+            this.targetPln_swing = calPlane;
+            this.targetPln_arm = armCalPlane;
+            this.CurError = target.Origin - calPlane.Origin;
+        }
+
+        /// <summary>
+        /// The plane the next joint step aims at
+        /// </summary>
+        public Plane CalPlane;
+
+        /// <summary>
+        /// The arm's plane after the move
+        /// </summary>
+        public Plane targetPln_swing;
+
+        /// <summary>
+        /// The arm's plane before the move
+        /// </summary>
+        public Plane targetPln_arm;
+
+        /// <summary>
+        /// Position error left: target origin less the calculated origin
+        /// </summary>
+        public Vector3d CurError;
+
+        /// <summary>
+        /// The error bounds the calculated plane is checked against
+        /// </summary>
+        public List<object> ErrorBounds
+        {
+            get
+            {
+                throw new NotImplementedException();
+            }
+        }
+
+        /// <summary>
+        /// True when the error is within all bounds
+        /// </summary>
+        public bool IsErrorPasses()
+        {
+            throw new NotImplementedException();
+        }
+    }
+
+    public class CMD_cmp_error_bound_dynamic
+    {
+        public double Error_Diagonal;
     }
 
     public class XDofUserLogin
@@ -934,6 +1014,49 @@ namespace EltaFen
 
     public class X_Arm_State
     {
+        public X_Arm_State()
+        {
+        }
+
+        public X_Arm_State(X_Arm_Kinematic_State kinState, JointValueGroup jointGroup, Plane realTCP_mm, Vector3d curError)
+        {
+            this.KinState = kinState;
+            this.JointGroup = jointGroup;
+            this.RealTCP_mm = realTCP_mm;
+            this.CurError = curError;
+        }
+
+        /// <summary>
+        /// State of the kinematic pose <paramref name="kinState"/>, whose joint values are still those of the joint value index <paramref name="jointValIndex"/>
+        /// </summary>
+        public X_Arm_State(int jointValIndex, X_Arm_Kinematic_State kinState)
+        {
+            this.KinState = kinState;
+            this.KinState.Joint_Val_Index = jointValIndex;
+        }
+
+        public X_Arm_Kinematic_State KinState;
+
+        public Vector3d CurError;
+
+        public Transform Accumulate_ZeroToRootToTool_m;
+
+        /// <summary>
+        /// The 4x4 matrix of a transform
+        /// </summary>
+        public static Matrix GetKukaMatrix_4x4(Transform tf)
+        {
+            return new Matrix(tf);
+        }
+
+        /// <summary>
+        /// Updates the joint values from the kinematic pose by the package's inverse kinematics
+        /// </summary>
+        public void JointValUpdateFromPose(RobotPackage package, object tra_state)
+        {
+            throw new NotImplementedException();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public X_Arm_State(JointValueGroup jointGroup, Plane calcuRealTCP_m, double currentTime)
         {

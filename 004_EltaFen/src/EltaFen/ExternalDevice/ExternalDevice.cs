@@ -20,7 +20,7 @@ namespace EltaFen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                var res = this.rootEAGroups.PartGroup.First().ParentPlane;
+                var res = this.rootEAGroups.ZeroPlane;
                 return res;
             }
 
@@ -30,7 +30,7 @@ namespace EltaFen
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                Plane res = this.TCPEAGroups.PartGroup.First().ParentPlane;
+                Plane res = this.TCPEAGroups.ZeroPlane;
                 return res; 
             }
         }

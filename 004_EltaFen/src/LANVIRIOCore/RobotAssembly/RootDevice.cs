@@ -17,7 +17,9 @@ namespace EltaFen
 {
     public class RootDevice : ExternalDevice
     {
-        internal override Plane GetDevicePlane(EAValue e)
+        public RootDevice(CustomEAPartGroup rootEAGp, CustomEAPartGroup tcpEAGp) : base(rootEAGp, tcpEAGp) { }
+
+        internal override Plane GetPlaneByEAxisValue(EAValue e)
         {
             return Plane.Unset;
         }

@@ -15,6 +15,37 @@ namespace EltaFen
         // Direct Move 명령어이기 때문에 이 추상 메소드는 다른 브랜치와 상관없이 Direct Move 1개에 대한 명령어를 구성합니다.
         public abstract X_CMD_Computed GetComputedCMD(ArmXD robot, X_CMD_Computed preCMD_CPT, ref List<TimerJVG> timer_jvgs);
 
+        // 명령어의 이름 (X_CMD_type 의 TypeName)
+        public virtual string Name
+        {
+            get { return this.GetType().Name; }
+        }
+
+        // 작업 형식 (ArmXDWrapperListTaskFormat) 이 읽는 명령의 정보: 움직임 종류, 목표, 외부축, 표시, 말단 장치, 메시지, 변수
+        public CommandType Command { get; set; }
+        public Robtarget Robtarget { get; set; }
+        public Transform[] ExtAxes { get; set; }
+        public object Tag { get; set; }
+        public EE_Type EndEffector { get; set; }
+        public string Message { get; set; }
+        public List<Tuple<string, double>> CommandVariable { get; set; } = new List<Tuple<string, double>>();
+
+        public virtual X_CMD Copy()
+        {
+            throw new NotImplementedException();
+        }
+
+        public TimerJVG ToTimerJVG()
+        {
+            throw new NotImplementedException();
+        }
+
+        // 명령 목록의 설정(configuration)을 미리 계산합니다.
+        public static void ComputeConfig(List<X_CMD> cmds, int count)
+        {
+            throw new NotImplementedException();
+        }
+
         public override string ToString()
         {
             // it's abstract... 각 하위 구현 클래스에서 오버라이딩 해서 사용해야 합니다.
@@ -79,6 +110,18 @@ namespace EltaFen
     // 이 "팔다리가 없는" abs class 는 Joint 계산 CMD 계열 안에서, JvgSeq 연산을 태웠을 때, 채워질 정보들을 정의한 클래스 입니다.
     public abstract class X_CMD_JointType_Computed : X_CMD_Computed
     {
+        protected X_CMD_JointType_Computed()
+        {
+        }
+
+        protected X_CMD_JointType_Computed(ArmXD arm, Plane realtcp_mm, double rotvel_deg_s, double linevel_mm_s, X_CMD_Computed preCMD_CPT)
+        {
+            this.Prev_CMD_Computed = preCMD_CPT ?? this;
+            this.Space_Target_m = realtcp_mm;
+            this.Joint_Vel_Rot_rad_s = rotvel_deg_s * Math.PI / 180.0;
+            this.Joint_Vel_Line_m_s = linevel_mm_s * 0.001;
+        }
+
         private double _Joint_Vel_Rot_rad_s;
         // Ang Vel rad/s
         public virtual double Joint_Vel_Rot_rad_s
@@ -168,7 +211,7 @@ namespace EltaFen
         public override X_CMD_Computed GetComputedCMD(ArmXD robot, X_CMD_Computed pre_cmp_cmd, ref List<TimerJVG> timer_jvgs)
         {
             // CPT 계산 이후, CPT의 Joint_Ang_Vel_Spd_deg_s, Joint_Line_Vel_mm_s 관절 각속도, 선형속도를 명시해주면 된다.            
-            return new X_CMD_Joint_Computed(robot, new JointValueGroup(this.RawJointValue_mm_deg, robot.ArmOpt.CalPlane), this.Joint_Ang_Vel_deg_s, this.Joint_Line_Vel_mm_s, pre_cmp_cmd);
+            return new X_CMD_Joint_Computed(robot, robot.GetJointValueGroup(this.RawJointValue_mm_deg), this.Joint_Ang_Vel_deg_s, this.Joint_Line_Vel_mm_s, pre_cmp_cmd);
         }
         public override string ToString()
         {
@@ -181,6 +224,10 @@ namespace EltaFen
     public class X_CMD_LINE_Fixed_Value : X_CMD_LINE
     {
         public List<double> Raw_FixedValues_mm_deg;
+
+        public X_CMD_LINE_Fixed_Value(Plane plane_mm, double lineVel_mm_s = 100) : base(plane_mm, lineVel_mm_s)
+        {
+        }
 
         // Make DefaultSet FixedValues from ArmCore
         public void MakeDefaultSetFixedValues(ArmXD robot)
@@ -209,7 +256,7 @@ namespace EltaFen
 
         public JointValueGroup GetNewPrevJointGroup(JointValueGroup prev_joints, List<double> fixed_values_mm_deg)
         {
-            JointValueGroup fake_jvg = new JointValueGroup(fixed_values_mm_deg, prev_joints.ManipulatorJVs.SelfAxises);
+            JointValueGroup fake_jvg = prev_joints.WithFixedValues(fixed_values_mm_deg);
             // Fixed 된  Value와 동일한 JVG를 둠으로써 보간된 값을 합산시켜 줌으로써 계산이 진행된다.
             JointValueGroup temp = prev_joints + fake_jvg;
             return temp;
@@ -309,13 +356,13 @@ namespace EltaFen
         public JointValueGroup GetNewPrevJointGroup(JointValueGroup prevCmd_jointgroup, JointValueGroup prevPJV_jointgroup, double localpercent, List<double> fixed_values_mm_deg)
         {
             // 역기구학 연산으로 인해 생성된 값과는 다르게 이전 joint와 합연산을 수행한 이후에 이전 보간 값을 리턴함으로써 joint 값의 유지가 발생된다.
-            JointValueGroup fake_jvg = new JointValueGroup(fixed_values_mm_deg, prevCmd_jointgroup.ManipulatorJVs.SelfAxises);
+            JointValueGroup fake_jvg = prevCmd_jointgroup.WithFixedValues(fixed_values_mm_deg);
             return (UtilityF.InterpolationJointValueGroup(prevCmd_jointgroup, prevPJV_jointgroup, localpercent) + fake_jvg) - fake_jvg;
         }
 
         public JointValueGroup GetNewPrevJointGroup(JointValueGroup prev_joints, List<double> fixed_values_mm_deg)
         {
-            JointValueGroup fake_jvg = new JointValueGroup(fixed_values_mm_deg, prev_joints.ManipulatorJVs.SelfAxises);
+            JointValueGroup fake_jvg = prev_joints.WithFixedValues(fixed_values_mm_deg);
             // Fixed 된  Value와 동일한 JVG를 둠으로써 보간된 값을 합산시켜 줌으로써 계산이 진행된다.
             JointValueGroup temp = prev_joints + fake_jvg;
             return temp;
@@ -349,12 +396,12 @@ namespace EltaFen
                 if (fixed_values_mm_deg.Count == 0)
                 {
                     // No input fix values
-                    pre_jvg = new JointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg);
+                    pre_jvg = preArm.GetJointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg);
                 }
                 else
                 {
                     // With input fix values
-                    pre_jvg = GetNewPrevJointGroup(new JointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg), fixed_values_mm_deg);
+                    pre_jvg = GetNewPrevJointGroup(preArm.GetJointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg), fixed_values_mm_deg);
                 }
             }
             // Object copy
@@ -554,7 +601,7 @@ namespace EltaFen
                 preCMD = this;
 
                 // Set prev jvg
-                pre_jvg = new JointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg);
+                pre_jvg = preArm.GetJointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg);
             }
             // Object copy
             else
@@ -577,7 +624,7 @@ namespace EltaFen
             while (!error_info.IsErrorPasses())
             {
                 JointValueGroup temp = current_jv + newArm.GetJointValueSecond(error_info.CalPlane);
-                newArm.GetArmTrfmSequence(new JointValueGroup(temp.UnifiedAxesValues, temp.ManipulatorJVs.SelfAxises));
+                newArm.GetArmTrfmSequence(temp.Clone());
                 current_jv = temp;
 
                 error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane);
@@ -827,6 +874,16 @@ namespace EltaFen
 
     public class TimerJVG
     {
+        public TimerJVG()
+        {
+        }
+
+        // 이전 관절 상태 번호에서 새 관절 상태 번호로 가는 움직임 (축 설정 번호, 움직임 종류)
+        public TimerJVG(int prevJointValIndex, int newJointValIndex, int axisConfigIndex, MotionType motion, int a, int b)
+        {
+            throw new NotImplementedException();
+        }
+
         private double _finishedTime_s;
 
         // Relative time finished calcating JVG
@@ -854,7 +911,7 @@ namespace EltaFen
             {
                 if (this.JVG != null)
                 {
-                    this._jvg = new JointValueGroup(value.UnifiedAxesValues, this._jvg.ManipulatorJVs.SelfAxises);
+                    this._jvg = value.Clone();
                 }
                 else
                 {
@@ -866,6 +923,48 @@ namespace EltaFen
 
     public abstract class X_CMD_Computed : TimerJVG
     {
+        protected X_CMD_Computed()
+        {
+        }
+
+        // 이전 CMD 의 관절 상태에서 움직이지 않는 CMD (Wait 등)
+        protected X_CMD_Computed(ArmXD arm, X_CMD_Computed preCMD_CPT)
+        {
+            this.Prev_CMD_Computed = preCMD_CPT ?? this;
+            if (preCMD_CPT != null)
+            {
+                this.JVG = preCMD_CPT.JVG;
+                this.Space_Target_m = preCMD_CPT.Space_Target_m;
+            }
+        }
+
+        // 이 계산의 원래 CMD 와 그 세계 축 설정
+        public X_CMD cmd { get; set; }
+        public ArmAxisConfig WorldAxisConfig { get; set; }
+
+        // Task 안에서 이 CMD 가 끝나는 누적 시간 (s)
+        public double EndTotalTime { get; set; }
+
+        public X_Arm_State GetState(double real_current_time)
+        {
+            throw new NotImplementedException();
+        }
+
+        public X_Arm_State GetState(double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ConfiguredTo_Sim(int armID, double sim_coeff, bool isRealTime)
+        {
+            throw new NotImplementedException();
+        }
+
+        public static void PostToArmXD(List<X_CMD_Computed> cmds, object ie, int ieID)
+        {
+            throw new NotImplementedException();
+        }
+
         private CMD_cmp_error_info _Error_Info;
         public CMD_cmp_error_info Error_Info
         {
@@ -934,6 +1033,10 @@ namespace EltaFen
     {
         // Converter 이전에 사용
         public List<double> SetFixedValues_mm_deg;
+
+        public X_CMD_PTJoint_FixedValue(Plane plane, double joint_ang_vel_deg_s = 10, double joint_line_vel_mm_s = 100) : base(plane, joint_ang_vel_deg_s, joint_line_vel_mm_s)
+        {
+        }
 
         // Make DefaultSet FixedValues from ArmCore
         public void MakeDefaultSetFixedValues(ArmXD robot)

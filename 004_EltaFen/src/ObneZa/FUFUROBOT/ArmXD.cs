@@ -18,13 +18,48 @@ namespace EltaFen
     /// </summary>
     public class ArmXD : Arm
     {
+        #region Fields
+        private const double Rad2Deg = 180.0 / Math.PI;
+        private Plane rootPlane_m { get => Root_m; set => Root_m = value; }
+        private RobotPackage robotPackage;
+        private RobotJointGroup jointGroup { get => Joints_space_m_rad; set => Joints_space_m_rad = value.List; }
+        private List<Transform> mmat_m;
+        private List<LinkGroup> linkGroup { get => LinkGroupList; set => LinkGroupList = value; }
+        private EndEffector Tool_m { get => Tool; set => Tool = value; }
+        public bool IsOutOfLimit;
+        public int ErrorJointID;
+        public JointValueGroup PrevJoint;
+        private RobotStaticMass previewRobotStaticMass;
+        private ToolPreview IndigoTool_flastic = new ToolPreview();
+
+        /// <summary>Index of the joint with id J in the joint group</summary>
+        private int CTOR_ASSTACT_Value(int J) => jointGroup.IndexOf(J);
+
+        /// <summary>True when a solver result is not usable</summary>
+        private bool IsExcelOKOr(int iterations, int errorCode) => errorCode != 0;
+
+        /// <summary>The arm's construction data and the TCP [mm] of its last transform sequence</summary>
+        public ArmOpt ArmOpt { get; private set; }
+
+        /// <summary>The arm moved by a command (for the command's inner preview)</summary>
+        public ArmXD MovedArm { get; set; }
+
+        public RobeToolFrame RobeToolFrameState => new RobeToolFrame(Root_m);
+
+        /// <summary>The robot system (CommonValues.RobotUR etc.) the programs are written for</summary>
+        public string System { get => ArmOpt.System; set => ArmOpt.System = value; }
+
+        /// <summary>The equipment the arm's commands are posted to</summary>
+        public List<object> IEs { get; } = new List<object>();
+        #endregion
+
         #region Constructor
         /// <param name="robot_joint_space_m_rad"> 机器人参数 弧度 m 单位</param>
         /// <param name="mmat_m">初始化的时候有1组变换矩阵（矩阵）MMat</param>
         /// <param name="tool_m">工具 距离末端法兰盘的距离 m 单位</param>
         /// <param name="root_m">基座坐标 初始化为一个默认的机器人基座坐标系 原点 全局坐标零点 向量 z哦轴方向 平面坐标系，t机座与零点的关系T矩阵</param>
         /// <param name="geolist">机器人几何文件Geo</param>
-        public ArmXD(List<RobotJoint> robot_joint_space_m_rad, Transform mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist)
+        public ArmXD(List<RobotJoint> robot_joint_space_m_rad, List<Transform> mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist)
         {
             #region 基础赋值
             this.rootPlane_m = root_m;
@@ -36,6 +71,7 @@ namespace EltaFen
             this.Tool_m = tool_m;
             this.IsOutOfLimit = false;
             this.ErrorJointID = -1;
+            this.ArmOpt = new ArmOpt(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist);
             #endregion
             #region 计算基座拥 旋转轴 铰接点到机器人零点得到归位矩阵
             this.robotPackage.RobotZeroToRoot_TF_m = this.robotPackage.Tsw_m * this.robotPackage.Pr2s;
@@ -43,22 +79,44 @@ namespace EltaFen
             #endregion
         }
         //ref机座与零点的关系矩阵， m单位， 初始化的时候有1组变换矩阵（矩阵）MMat,初始化的时候有1组关节数据,m单位, 一组DH参数,机器人参数正负限制
-        public ArmXD(List<RobotJoint> robot_joint_space_m_rad, Transform mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist, List<double> default_initial_joint_value_mm_deg) : this(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist)
+        public ArmXD(List<RobotJoint> robot_joint_space_m_rad, List<Transform> mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist, List<double> default_initial_joint_value_mm_deg) : this(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist)
         {
             this.PrevJoint = GetJointValueGroup(default_initial_joint_value_mm_deg);
+            this.Default_Initial_Joint_Values_deg_mm = this.ArmOpt.Default_Focus_mm_deg = default_initial_joint_value_mm_deg;
         }
 
-        public ArmXD(List<RobotJoint> robot_joint_space_m_rad, Transform mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist, List<Matrix> Masscenter, List<Matrix> GIMlist, List<double> default_initial_joint_deg_mm) : this(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist)
+        public ArmXD(List<RobotJoint> robot_joint_space_m_rad, List<Transform> mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist, List<Matrix> Masscenter, List<Matrix> GIMlist, List<double> default_initial_joint_deg_mm) : this(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist)
         {
             this.PrevJoint = GetJointValueGroup(default_initial_joint_deg_mm);
+            this.Default_Initial_Joint_Values_deg_mm = this.ArmOpt.Default_Focus_mm_deg = default_initial_joint_deg_mm;
             this.previewRobotStaticMass = new RobotStaticMass();
+            this.MassCenterList_m = Masscenter;
+            this.GMassList_kg_m = GIMlist;
+        }
+
+        /// <summary>A new arm from the construction data, at the default joint values</summary>
+        public ArmXD(ArmOpt armOpt, bool calcTransformSequence)
+            : this(armOpt.Joints.Select(j => j.Copy()).ToList(), armOpt.Mmat_m, armOpt.Tool, armOpt.Root, armOpt.Links, armOpt.Default_Focus_mm_deg)
+        {
+            this.ArmOpt.System = armOpt.System;
+            if (calcTransformSequence) GetArmTrfmSequence(this.PrevJoint);
+        }
+
+        /// <summary>A copy of the arm at its current joint values</summary>
+        public ArmXD(ArmXD arm, bool calcTransformSequence)
+            : this(arm.ArmOpt, false)
+        {
+            this.PrevJoint = arm.GetJointValueGroup();
+            this.MassCenterList_m = arm.MassCenterList_m;
+            this.GMassList_kg_m = arm.GMassList_kg_m;
+            if (calcTransformSequence) GetArmTrfmSequence(this.PrevJoint);
         }
         #endregion
 
         #region Code Inherit from Arm
-        public static implicit operator RobotWrapperType(ArmXD arm) => new RobotWrapperType(arm, arm.PrevJoint, arm.Tool_m, arm.robotPackage);
-        public static implicit operator RobotWrapper(ArmXD arm) => new RobotWrapper(arm, arm.PrevJoint, arm.Tool_m, arm.robotPackage);
-        public static implicit operator RobotPackage(ArmXD arm) => arm.robotPackage;
+        public static implicit operator RobotWrapperType(ArmXD arm) => new RobotWrapperType(arm);
+        public static implicit operator RobotWrapper(ArmXD arm) => new RobotWrapper(arm, null, null);
+        public static implicit operator RobotPackage(ArmXD arm) => new RobotPackage(arm);
 
         public virtual List<Vec3f> Get_Zero_JointValue_Position_without_root_m_List()
         {   
@@ -78,7 +136,7 @@ namespace EltaFen
         {
             foreach (RobotJoint robotJoint in this.jointGroup)
             {
-                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + jointValues.GetJointValue(robotJoint.J).Value, robotJoint.DHm.Alpha, 0f, 0f);
+                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + jointValues.GetJointValue(robotJoint.J).Value_mm_deg, robotJoint.DHm.Alpha, 0f, 0f);
 
                 robotJoint.DHM = value;
             }
@@ -86,7 +144,7 @@ namespace EltaFen
             List<Transform> accumulateMMat = new List<Transform> { this.mmat_m[0] };
             for (int i = 0; i < this.jointGroup.Count; i++)
             {
-                accumulateMMat.Add(this.mmat_m[i + 1] * accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM);
+                accumulateMMat.Add(accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM * this.mmat_m[i + 1]);
             }
             // 计算到 个关节旋转轴 的Transform
             return accumulateMMat;
@@ -95,14 +153,14 @@ namespace EltaFen
         {
             foreach (RobotJoint robotJoint in this.jointGroup)
             {
-                robotJoint.DHM = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + robotJoint.JointValue.Angle, robotJoint.DHm.Alpha, 0f, 0f);
+                robotJoint.DHM = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + robotJoint.JointValue.Angle * Rad2Deg, robotJoint.DHm.Alpha, 0f, 0f);
             }
 
             List<Transform> accumulateMMat = new List<Transform> { this.mmat_m[0] };
             for (int i = 0; i < this.jointGroup.Count; i++)
             {
                 // 更新新的TF
-                accumulateMMat.Add(this.mmat_m[i + 1] * accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM);
+                accumulateMMat.Add(accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM * this.mmat_m[i + 1]);
             }
             // 计算到 个关节旋转轴 的Transform
             return accumulateMMat;
@@ -111,14 +169,14 @@ namespace EltaFen
         {
             foreach (RobotJoint robotJoint in this.jointGroup)
             {
-                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + jointValues.GetJointValue(robotJoint.J).Value, robotJoint.DHm.Alpha);
+                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + jointValues.GetJointValue(robotJoint.J).Value_mm_deg, robotJoint.DHm.Alpha);
                 robotJoint.DHM = value;
             }
 
             List<Transform> accumulateMMat = new List<Transform> { this.mmat_m[0] };
             for (int i = 0; i < this.jointGroup.Count; i++)
             {
-                accumulateMMat.Add(this.mmat_m[i + 1] * accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM);
+                accumulateMMat.Add(accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM * this.mmat_m[i + 1]);
             }
             // 计算到 个关节旋转轴 的Transform
             List<Vec3f> theta2CoP = new List<Vec3f>();
@@ -217,7 +275,7 @@ namespace EltaFen
 
             for (int i = 0; i < 64; i++)
             {
-                Matrix argvBData_m = MyEx.BlessLM_IK_Solver(Tsb_m_JMat, X_Arm_State.GetKukaMatrix_4x4(TCP_m), PrevJoint.ToMatrix_Joint2345_m(), transform_tcp_jacobian_space, error_w_rad_s, maxiter, out outIndex2, out var OuterDataLen, out var errorCode);
+                Matrix argvBData_m = MyEx.BlessLM_IK_Solver(X_Arm_State.GetKukaMatrix_4x4(zero2root2tool_TF_space_m), X_Arm_State.GetKukaMatrix_4x4(Transform.ChangeBasis(TCP_m, Plane.WorldXY)), PrevJoint.ToMatrix_Joint2345_m(), transform_tcp_jacobian_space, error_w_rad_s, maxiter, out outIndex2, out var OuterDataLen, out var errorCode);
 
                 if (errorCode == MyEx.ERROR_FORWARD_KIN_OUTED) continue;
                 if (IsExcelOKOr(OuterDataLen, errorCode)) continue;
@@ -254,7 +312,7 @@ namespace EltaFen
             
             for (int i = 0; i < 64; i++)
             {
-                Matrix argvBData_m = MyEx.FUIKSolver(transform_tcp, Tsb_m_inv, PrevJoint.ToMatrix_Joint2345_m(), transform_tcp_jacobian_space,
+                Matrix argvBData_m = MyEx.FUIKSolver(transform_tcp, zero2root2tool_TF_space_m_inv, PrevJoint.ToMatrix_Joint2345_m(), transform_tcp_jacobian_space,
                                                       error_w_rad_s, error_vel_m_s, maxiter, out outIndex);
                   
                 if (outIndex[1] != 0) continue;
@@ -265,7 +323,7 @@ namespace EltaFen
 
                 Marshal.FreeHGlobal(v5);
 
-                return new CMD_cmp_error_info();
+                return new CMD_cmp_error_info() { IsConverged = true };
             }
 
             Marshal.FreeHGlobal(v5);
@@ -276,12 +334,12 @@ namespace EltaFen
         
         public void ConvertoJointValueGroup(JointValueGroup currentJoint, Matrix theta)
         {
-            this.jointGroup.get(1).JointValue.Angle = theta[0, 0];
-            this.jointGroup.get(2).JointValue.Angle = theta[1, 0];
-            this.jointGroup.get(3).JointValue.Angle = theta[2, 0];
-            this.jointGroup.get(4).JointValue.Angle = theta[3, 0];
-            this.jointGroup.get(5).JointValue.Angle = theta[4, 0];
-            this.jointGroup.get(6).JointValue.Angle = theta[5, 0];
+            this.jointGroup.get(2).JointValue.Angle = theta[0, 0];
+            this.jointGroup.get(3).JointValue.Angle = theta[1, 0];
+            this.jointGroup.get(4).JointValue.Angle = theta[2, 0];
+            this.jointGroup.get(5).JointValue.Angle = theta[3, 0];
+            this.jointGroup.get(6).JointValue.Angle = theta[4, 0];
+            this.jointGroup.get(7).JointValue.Angle = theta[5, 0];
 
             for (int i = 0; i < this.jointGroup.Count; i++)
             {
@@ -294,7 +352,7 @@ namespace EltaFen
 
             MX_m = new List<Transform>();
             Matrix theta = new Matrix(6, 1);
-            for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoint.JointValueList[i + 2].RobotJointSpaceInRad;
+            for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoint.JointValueList[i + 2].Value_m_rad;
             var off = this.jointGroup.get(1).JointValue.Angle;
             this.jointGroup.get(1).JointValue.Angle = 0;
             // 获取 主体Body雅克比矩阵
@@ -313,8 +371,8 @@ namespace EltaFen
 
                 if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
 
-                var posez  = new List<double>() { PrevJoint.JointValueList[0].RobotJointSpaceInRad, aGData[0,0], aGData[1,0]
-                                                               ,aGData[2,0],aGData[3,0],aGData[4,0],aGData[5,0], PrevJoint.JointValueList[8].RobotJointSpaceInRad, PrevJoint.JointValueList[9].RobotJointSpaceInRad};
+                var posez  = new List<double>() { PrevJoint.JointValueList[0].Value_m_rad, PrevJoint.JointValueList[1].Value_m_rad, aGData[0,0], aGData[1,0]
+                                                               ,aGData[2,0],aGData[3,0],aGData[4,0],aGData[5,0], PrevJoint.JointValueList[8].Value_m_rad, PrevJoint.JointValueList[9].Value_m_rad};
 
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
@@ -337,12 +395,12 @@ namespace EltaFen
             MX = new List<Transform>();
 
             Matrix theta = new Matrix(6, 1);
-            for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoiont.JointValueList[i + 2].RobotJointSpaceInRad;
+            for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoiont.JointValueList[i + 2].Value_m_rad;
             double off = this.jointGroup.get(1).JointValue.Angle;
             if (off > Math.PI) off -= Math.PI * 2;
             if (off < -Math.PI) off += Math.PI * 2;
             this.jointGroup.get(1).JointValue.Angle = 0;
-            Matrix matrix2 = Get_Jacobian_Space(theta, out MX, out TsbInv);
+            Matrix matrix2 = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
             this.jointGroup.get(1).JointValue.Angle = off;
 
             double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
@@ -356,7 +414,7 @@ namespace EltaFen
 
                 if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
 
-                var q = new List<double>() { 0, aGData[0, 0], aGData[1, 0]
+                var q = new List<double>() { 0, 0, aGData[0, 0], aGData[1, 0]
                                                                ,aGData[2,0],aGData[3,0],aGData[4,0],aGData[5,0],0,0};
                 this.jointGroup.get(0).supDataApply(0);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
@@ -393,10 +451,10 @@ namespace EltaFen
                 // 获取6轴
                 var A1 = this.jointGroup.get(i + 2).J;
                 var A2 = this.CTOR_ASSTACT_Value(A1);
-                theta[i, 0] = CurtAng.GetJointValue(A2).RobotJointSpaceInRad;
+                theta[i, 0] = CurtAng.GetJointValue(A2).Value_m_rad;
             }
             // get Jacobian Space
-            Matrix matrix = this.Get_Jacobian_Space(theta, out MX, out TsbInv);
+            Matrix matrix = this.Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
 
             double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
             IntPtr v5 = Marshal.AllocHGlobal(1028 * 16);
@@ -408,7 +466,7 @@ namespace EltaFen
 
                 if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
 
-                var q = new List<double> { 0, aGData[0, 0], aGData[1, 0],
+                var q = new List<double> { 0, 0, aGData[0, 0], aGData[1, 0],
                                                                aGData[2,0],aGData[3,0],aGData[4,0],aGData[5,0],0,0};
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
@@ -438,7 +496,7 @@ namespace EltaFen
                 var j = this.jointGroup.get(i + 2);
                 var J = j.J;
                 var kko = this.CTOR_ASSTACT_Value(J);
-                matrix[i, 0] = PrevJoint.JointValueList[kko].RobotJointSpaceInRad;
+                matrix[i, 0] = PrevJoint.JointValueList[kko].Value_m_rad;
             }
 
             Matrix sGbodyJacobian = Get_Jacobian_Body(matrix, out Accumulate_ZeroToRootToJoint_m_List, out Tsb_m, out TsbInv_m);
@@ -454,7 +512,7 @@ namespace EltaFen
 
                 if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
 
-                var q = new List<double>() { 0, mg[0, 0], mg[1, 0],
+                var q = new List<double>() { 0, 0, mg[0, 0], mg[1, 0],
                                                                mg[2,0],mg[3,0],mg[4,0],mg[5,0],0,0};
                 this.jointGroup.get(0).supDataApply(q[0]);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
@@ -478,7 +536,7 @@ namespace EltaFen
         {
             Matrix theta = new Matrix(6, 1);
             // for 6 joint 
-            for (int i = 0; i < 6; theta[i, 0] = CurtAng.JointValueList[i + 2].RobotJointSpaceInRad, i++) ;
+            for (int i = 0; i < 6; theta[i, 0] = CurtAng.JointValueList[i + 2].Value_m_rad, i++) ;
 
             Matrix sGbodyJacobian = this.Get_Jacobian_Body(theta, out Accumulate_ZeroToRootToJoint_m_List, out Tsb, out TsbInv);
 
@@ -494,7 +552,7 @@ namespace EltaFen
 
                 if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
 
-                var q = new List<double>() { 0, mg[0, 0], mg[1, 0],
+                var q = new List<double>() { 0, 0, mg[0, 0], mg[1, 0],
                                                                mg[2,0],mg[3,0],mg[4,0],mg[5,0],0,0};
                 this.jointGroup.get(0).supDataApply(q[0]);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
@@ -520,7 +578,7 @@ namespace EltaFen
             MX = new List<Transform>();
 
             Matrix theta = new Matrix(6, 1);
-            for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoiont.JointValueList[i + 2].RobotJointSpaceInRad;
+            for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoiont.JointValueList[i + 2].Value_m_rad;
 
             Matrix sGbodyJacobian = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
             double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
@@ -533,8 +591,8 @@ namespace EltaFen
 
                 if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
 
-                var q = new List<double>() { PrevJoiont.JointValueList[0].RobotJointSpaceInRad, mg[0, 0], mg[1, 0],
-                                                               mg[2,0],mg[3,0],mg[4,0],mg[5,0], PrevJoiont.JointValueList[8].RobotJointSpaceInRad, PrevJoiont.JointValueList[9].RobotJointSpaceInRad };
+                var q = new List<double>() { PrevJoiont.JointValueList[0].Value_m_rad, PrevJoiont.JointValueList[1].Value_m_rad, mg[0, 0], mg[1, 0],
+                                                               mg[2,0],mg[3,0],mg[4,0],mg[5,0], PrevJoiont.JointValueList[8].Value_m_rad, PrevJoiont.JointValueList[9].Value_m_rad };
 
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
@@ -562,7 +620,7 @@ namespace EltaFen
             List<Transform> accumulateMMat = new List<Transform> { this.mmat_m[0] };
             for (int i = 0; i < this.jointGroup.Count; i++)
             {
-                accumulateMMat.Add(this.mmat_m[i + 1] * accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM);
+                accumulateMMat.Add(accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM * this.mmat_m[i + 1]);
             }
             return accumulateMMat;
         }
@@ -575,7 +633,7 @@ namespace EltaFen
             List<Transform> accumulateMMat = new List<Transform> { this.mmat_m[0] };
             for (int i = 0; i < this.jointGroup.Count; i++)
             {
-                accumulateMMat.Add(this.mmat_m[i + 1] * accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM);
+                accumulateMMat.Add(accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM * this.mmat_m[i + 1]);
             }
             previewRobotStaticMass.SetRobotMeshListForStaticMassPreview(accumulateMMat, robotPackage.Tsw_m);
 
@@ -632,7 +690,7 @@ namespace EltaFen
         }
         protected Joint_Value GetJointValue(RobotJoint s, double v)
         {
-            return new Joint_Value(s.J, v, (int)s.ParseToRobitStruct().negLimit, (int)s.ParseToRobitStruct().posLimit);
+            return new ArmJoint_Value(s.J, v, s.Bottomlimit_mm_deg, s.Uplimit_mm_deg);
         }
 
         public void CheckOutOfLimit(X_Arm_State state, ref bool IsOutOfLimit, ref int ErrorJointID)
@@ -640,26 +698,28 @@ namespace EltaFen
             IsOutOfLimit = false;
             ErrorJointID = -1;
 
+            List<ArmJoint_Value> argv = state.JointGroup.JointValueList.Cast<ArmJoint_Value>().ToList();
             int index = 0;
-            for (int i = 1; i < state.argv.Count; i++)
+            for (int i = 0; i < argv.Count; i++)
             {
                 if (index >= jointGroup.Count())
                 {
                     break;
                 }
-                if (jointGroup[index].ShowToUserID == state.argv[i].J)
+                if (jointGroup[index].ShowToUserID == argv[i].J)
                 {
-                    double robotAng = state.argv[i].V;
-                    state.argv[i].Symmetry();
-                    double min = jointGroup[jointGroup.IndexOf(jointGroup[index].ShowToUserID)].jointValueSpace.RobotJointSpaceInDeg.NegLimit;
-                    double max = jointGroup[jointGroup.IndexOf(jointGroup[index].ShowToUserID)].jointValueSpace.RobotJointSpaceInDeg.PosLimit;
-                    if (state.argv[i].V < min || state.argv[i].V > max)
+                    double robotAng = argv[i].V;
+                    argv[i].Symmetry();
+                    double min = jointGroup[jointGroup.IndexOf(jointGroup[index].ShowToUserID)].Bottomlimit_mm_deg;
+                    double max = jointGroup[jointGroup.IndexOf(jointGroup[index].ShowToUserID)].Uplimit_mm_deg;
+                    if (argv[i].V < min || argv[i].V > max)
                     {
                         IsOutOfLimit = true;
-                        ErrorJointID = state.argv[i].J;
+                        ErrorJointID = argv[i].J;
+                        argv[i].V = robotAng;
                         break;
                     }
-                    state.argv[i].V = robotAng;
+                    argv[i].V = robotAng;
                 }
                 index++;
             }
@@ -670,9 +730,9 @@ namespace EltaFen
             string result = "";
             int index = 1;
 
-            foreach (Joint j in jointGroup.get())
+            foreach (RobotJoint j in jointGroup.get())
             {
-                result += ", J" + index + ":" + FormatJointValue(j.currVal* Rad2Deg, j);
+                result += ", J" + index + ":" + FormatJointValue(j.JointValue.Angle * Rad2Deg, j);
                 index++;
             }
 
@@ -680,9 +740,182 @@ namespace EltaFen
         }
         private string FormatJointValue(double value, RobotJoint joint)
         {
-            return Math.Round(value, 4) + "< min:" + Math.Round(joint.Min_rad * Rad2Deg) + " max:" + Math.Round(joint.Max_rad * Rad2Deg);
+            return Math.Round(value, 4) + "< min:" + Math.Round(joint.Bottomlimit_mm_deg) + " max:" + Math.Round(joint.Uplimit_mm_deg);
         }
 
         #endregion //Code Inherit from Arm
+
+        #region Persistence
+        /// <summary>
+        /// Writes what the arm is built from (joints, link transforms, tool, root, default joint values, system) and its joint values; not the link geometry
+        /// </summary>
+        public void Write(GH_IO.Serialization.GH_IWriter writer)
+        {
+            writer.SetInt32("JointCount", jointGroup.Count);
+            for (int i = 0; i < jointGroup.Count; i++)
+            {
+                RobotJoint joint = jointGroup.get(i);
+                writer.SetInt32("J", i, joint.J);
+                writer.SetDouble("Alpha", i, joint.DHm.Alpha);
+                writer.SetDouble("Beta", i, joint.DHm.Beta);
+                writer.SetString("Type", i, joint._type.ToString());
+                writer.SetDouble("Bottomlimit", i, joint.Bottomlimit_mm_deg);
+                writer.SetDouble("Uplimit", i, joint.Uplimit_mm_deg);
+                writer.SetDouble("Value", i, joint.JointValue.Angle);
+            }
+            writer.SetInt32("MmatCount", mmat_m.Count);
+            for (int k = 0; k < mmat_m.Count; k++)
+                for (int r = 0; r < 16; r++) writer.SetDouble("Mmat", k * 16 + r, mmat_m[k][r / 4, r % 4]);
+            double[] root = { Root_m.OriginX, Root_m.OriginY, Root_m.OriginZ, Root_m.XAxis.X, Root_m.XAxis.Y, Root_m.XAxis.Z, Root_m.YAxis.X, Root_m.YAxis.Y, Root_m.YAxis.Z };
+            for (int r = 0; r < root.Length; r++) writer.SetDouble("Root", r, root[r]);
+            if (Tool_m != null)
+            {
+                float[,] tool = Tool_m.TCP_Pose_m.Values4x4;
+                for (int r = 0; r < 16; r++) writer.SetDouble("Tool", r, tool[r / 4, r % 4]);
+                writer.SetDouble("ToolNormal", 0, Tool_m.TCP_Norm.X);
+                writer.SetDouble("ToolNormal", 1, Tool_m.TCP_Norm.Y);
+                writer.SetDouble("ToolNormal", 2, Tool_m.TCP_Norm.Z);
+                writer.SetInt32("ToolUsage", (int)Tool_m.Usage);
+            }
+            List<double> focus = ArmOpt.Default_Focus_mm_deg;
+            writer.SetInt32("FocusCount", focus == null ? 0 : focus.Count);
+            for (int i = 0; focus != null && i < focus.Count; i++) writer.SetDouble("Focus", i, focus[i]);
+            if (System != null) writer.SetString("System", System);
+        }
+
+        /// <summary>
+        /// The arm Write wrote
+        /// </summary>
+        public static ArmXD Read(GH_IO.Serialization.GH_IReader reader)
+        {
+            List<RobotJoint> joints = new List<RobotJoint>();
+            for (int i = 0; i < reader.GetInt32("JointCount"); i++)
+                joints.Add(new RobotJoint(reader.GetInt32("J", i), reader.GetDouble("Alpha", i), reader.GetDouble("Beta", i), reader.GetString("Type", i)[0],
+                                          (float)reader.GetDouble("Bottomlimit", i), (float)reader.GetDouble("Uplimit", i)));
+            List<Transform> mmat = new List<Transform>();
+            for (int k = 0; k < reader.GetInt32("MmatCount"); k++)
+            {
+                Transform t = new Transform(1.0);
+                for (int r = 0; r < 16; r++) t[r / 4, r % 4] = reader.GetDouble("Mmat", k * 16 + r);
+                mmat.Add(t);
+            }
+            double[] root = new double[9];
+            for (int r = 0; r < root.Length; r++) root[r] = reader.GetDouble("Root", r);
+            EndEffector tool = null;
+            if (reader.ItemExists("Tool", 0))
+            {
+                float[,] pose = new float[4, 4];
+                for (int r = 0; r < 16; r++) pose[r / 4, r % 4] = (float)reader.GetDouble("Tool", r);
+                tool = new EndEffector(new RigidTransform(pose), new Vec3f(reader.GetDouble("ToolNormal", 0), reader.GetDouble("ToolNormal", 1), reader.GetDouble("ToolNormal", 2)),
+                                       (LinkGroup)null, (ToolUsage)reader.GetInt32("ToolUsage"));
+            }
+            Plane rootPlane = new Plane(new Point3d(root[0], root[1], root[2]), new Vector3d(root[3], root[4], root[5]), new Vector3d(root[6], root[7], root[8]));
+            List<double> focus = new List<double>();
+            for (int i = 0; i < reader.GetInt32("FocusCount"); i++) focus.Add(reader.GetDouble("Focus", i));
+            ArmXD arm = focus.Count > 0 ? new ArmXD(joints, mmat, tool, rootPlane, null, focus) : new ArmXD(joints, mmat, tool, rootPlane, null);
+            for (int i = 0; i < joints.Count; i++) joints[i].supDataApply(reader.GetDouble("Value", i));
+            if (reader.ItemExists("System")) arm.System = reader.GetString("System");
+            return arm;
+        }
+        #endregion
+
+        #region Kinematics
+        /// <summary>
+        /// Sets the joints to the values and computes the link frames; ArmOpt.CalPlane becomes the TCP [mm]
+        /// </summary>
+        public void GetArmTrfmSequence(JointValueGroup jvg)
+        {
+            GetArmTrfmSequence(jvg, out _);
+        }
+
+        public void GetArmTrfmSequence(JointValueGroup jvg, out List<Transform> accumulate_zero2root2joint_m_list)
+        {
+            accumulate_zero2root2joint_m_list = GetAccumulate_ZeroToRootToJoint_m_List(jvg);
+            Transform tcp_m = this.robotPackage.Tsw_m * GetFK_TCP(accumulate_zero2root2joint_m_list);
+            this.ArmOpt.CalPlane = new Plane(new Point3d(tcp_m.M03 * 1000.0, tcp_m.M13 * 1000.0, tcp_m.M23 * 1000.0), new Vector3d(tcp_m.M00, tcp_m.M10, tcp_m.M20), new Vector3d(tcp_m.M01, tcp_m.M11, tcp_m.M21));
+        }
+
+        /// <summary>
+        /// One Newton step of the six arm joints [rad] from the current joint values towards the target TCP [mm]; the other joints do not move
+        /// </summary>
+        public JointValueGroup GetJointValueSecond(Plane target_mm)
+        {
+            Matrix theta = new Matrix(6, 1);
+            for (int i = 0; i < 6; i++) theta[i, 0] = jointGroup.get(i + 2).JointValue.Angle;
+            Matrix J_b = Get_Jacobian_Body(theta, out List<Transform> _, out Transform tcp_m, out Transform _);
+            Plane target_m = new Plane(new Point3d(target_mm.OriginX / 1000.0, target_mm.OriginY / 1000.0, target_mm.OriginZ / 1000.0), target_mm.XAxis, target_mm.YAxis);
+            tcp_m.TryGetInverse(out Transform tcp_m_inv);
+            Matrix step = MyEx.FUIKSolver(Transform.ChangeBasis(target_m, Plane.WorldXY), tcp_m_inv, new Matrix(6, 1), J_b, 0f, 0f, 1, out double[] _);
+            JointValueGroup delta = new JointValueGroup(this.jointGroup);
+            for (int i = 0; i < delta.Count; i++) delta[i].Value_m_rad = (i >= 2 && i < 8) ? step[i - 2, 0] : 0;
+            return delta;
+        }
+
+        /// <summary>
+        /// World frames of the joints (before each joint turns) and the TCP for the six arm joints [rad] (joints [2..7]; the others at their current values)
+        /// </summary>
+        private List<Transform> GetJointFrames_World_m(Matrix thetaMat, out Transform tcp_world_m)
+        {
+            Transform tsb = this.robotPackage.Tsw_m * this.robotPackage.PStandard_m;
+            List<Transform> frames = new List<Transform>();
+            Transform acc = this.mmat_m[0];
+            Transform joint_tf = acc;
+            for (int i = 0; i < jointGroup.Count; i++)
+            {
+                RobotJoint joint = jointGroup.get(i);
+                double angle = (i >= 2 && i < 8) ? thetaMat[i - 2, 0] : joint.JointValue.Angle;
+                frames.Add(tsb * acc);
+                joint_tf = acc * TFMaker.Generate(Transform.Identity, 90.0 - joint.DHm.Beta + angle * Rad2Deg, joint.DHm.Alpha);
+                acc = joint_tf * this.mmat_m[i + 1];
+            }
+            tcp_world_m = tsb * joint_tf * this.Tool_m.EEDHM;
+            return frames;
+        }
+
+        /// <summary>
+        /// Space Jacobian (columns [w; v] of the six arm joints in the world) for thetaMat; fills the joint frames (16 values each, row by row), the TCP and its inverse
+        /// </summary>
+        public Matrix Get_Jacobian_Space(Matrix thetaMat, double[] ExpoProductAccumulate_TF_m_List_pointer, Transform[] zero2root2tool_TF_space_m_pointer, Transform[] zero2root2tool_TF_space_m_inv_pointer)
+        {
+            Matrix jacobian = Get_Jacobian_Space(thetaMat, ExpoProductAccumulate_TF_m_List_pointer, zero2root2tool_TF_space_m_pointer);
+            zero2root2tool_TF_space_m_pointer[0].TryGetInverse(out zero2root2tool_TF_space_m_inv_pointer[0]);
+            return jacobian;
+        }
+
+        public Matrix Get_Jacobian_Space(Matrix thetaMat, double[] ExpoProductAccumulate_TF_m_List_pointer, Transform[] zero2root2tool_TF_space_m_pointer)
+        {
+            List<Transform> frames = GetJointFrames_World_m(thetaMat, out zero2root2tool_TF_space_m_pointer[0]);
+            for (int k = 0; k < frames.Count; k++)
+                for (int row = 0; row < 4; row++)
+                    for (int col = 0; col < 4; col++)
+                        ExpoProductAccumulate_TF_m_List_pointer[k * 16 + row * 4 + col] = frames[k][row, col];
+            Matrix jacobian = new Matrix(6, 6);
+            for (int i = 0; i < 6; i++)
+            {
+                Transform f = frames[i + 2];
+                Vector3d w = new Vector3d(f.M02, f.M12, f.M22);
+                Vector3d v = Vector3d.CrossProduct(new Vector3d(f.M03, f.M13, f.M23), w);
+                jacobian[0, i] = w.X; jacobian[1, i] = w.Y; jacobian[2, i] = w.Z;
+                jacobian[3, i] = v.X; jacobian[4, i] = v.Y; jacobian[5, i] = v.Z;
+            }
+            return jacobian;
+        }
+
+        /// <summary>
+        /// Body Jacobian (the space Jacobian seen from the TCP) for thetaMat; fills the joint frames, the TCP and its inverse
+        /// </summary>
+        public Matrix Get_Jacobian_Body(Matrix thetaMat, double[] ExpoProductAccumulate_TF_m_List_pointer, Transform[] zero2root2tool_TF_space_m_pointer, Transform[] zero2root2tool_TF_space_m_inv_pointer)
+        {
+            Matrix space = Get_Jacobian_Space(thetaMat, ExpoProductAccumulate_TF_m_List_pointer, zero2root2tool_TF_space_m_pointer, zero2root2tool_TF_space_m_inv_pointer);
+            double[,] tcp_inv = MyEx.ToArray(zero2root2tool_TF_space_m_inv_pointer[0]);
+            Matrix body = new Matrix(6, 6);
+            for (int i = 0; i < 6; i++)
+            {
+                double[] column = MyEx.Adjoint(tcp_inv, new[] { space[0, i], space[1, i], space[2, i], space[3, i], space[4, i], space[5, i] });
+                for (int r = 0; r < 6; r++) body[r, i] = column[r];
+            }
+            return body;
+        }
+        #endregion
     }
 }

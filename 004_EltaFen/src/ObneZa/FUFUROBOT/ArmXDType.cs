@@ -51,10 +51,12 @@ namespace EltaFen
 
         public override bool Write(GH_IWriter writer)
         {
+            if (Value != null) Value.Write(writer.CreateChunk("ArmXD"));
             return base.Write(writer);
         }
         public override bool Read(GH_IReader reader)
         {
+            if (reader.ChunkExists("ArmXD")) Value = ArmXD.Read(reader.FindChunk("ArmXD"));
             return base.Read(reader);
         }
 
@@ -65,6 +67,7 @@ namespace EltaFen
 
         public override bool CastTo<Q>(ref Q target)
         {
+            if (!(Value is Q)) return false;
             target = (Q)(object)Value;
             return true;
         }
@@ -73,7 +76,7 @@ namespace EltaFen
         {
             if (source is RobotWrapper v1_arm_package)
             {
-                this.Value = (ArmXD)(v1_arm_package.GetArm());
+                this.Value = (ArmXD)(v1_arm_package.Robot);
                 return true;
             }
             return false;

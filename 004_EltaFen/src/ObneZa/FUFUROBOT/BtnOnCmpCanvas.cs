@@ -7,6 +7,11 @@ namespace EltaFen
 {
     public class BtnOnCmpCanvas : RectangleOnCmpCanvas, ValueKeyStr
     {
+        public BtnOnCmpCanvas(Grasshopper.Kernel.IGH_Component owner, Color fillColor, Color aboveFillColor, Color edgeColor, Color mouseDownColor, int PosX, int PosY, int rectWidth, int rectHeight)
+            : base(owner, fillColor, aboveFillColor, edgeColor, mouseDownColor, PosX, PosY, rectWidth, rectHeight)
+        {
+        }
+
         // 描述
         private string _description;
         // 描述

@@ -27,26 +27,22 @@ namespace EltaFen
 
         public RobotPackageType(RobotPackage value)
         {
-            base.Value = value;
+            Value = value;
         }
 
         public RobotPackageType(ArmXD arm)
         {
             if (arm == null)
             {
-                base.Value = null;
+                Value = null;
                 return;
             }
-            var BRR = new FUCore.CommonOperate().BinaryRead(arm.DataString);
-            var result2 = BRR.ReadString();
-            result2 += "_" + arm.JsonString;
-            var robot = (Robot6D)JsonConvert.DeserializeObject(result2, SerializeUtility.Settings);         //大范围来看本方法可以从字符串中生成Object
 
-            Value = robot.Deprecated;
+            Value = new RobotPackage(arm);
         }
         public RobotPackageType(RobotWrapper robot)
         {
-            base.Value = robot.Deprecated;
+            Value = new RobotPackage(robot);
         }
 
         public RobotPackageType(RobotPackageType robottype)
@@ -69,17 +65,7 @@ namespace EltaFen
         public static implicit operator ArmXD(RobotPackageType a)
         {
             if (a == null) return null;
-            var roboti = a.Value.Deprecated;
-            IDataBinaryWrapper I = roboti;
-            var robotBrwCallBack = I.BinaryTypeWriteCallBack.Method;
-
-            var robotBrwStream = new MemoryStream();
-            var robotbrw = new BinaryWriter(robotBrwStream);
-            robotBrwCallBack.Invoke(roboti, new object[] { robotbrw });
-
-            var robotJsonString = JsonConvert.SerializeObject(roboti, SerializeUtility.Settings);
-
-            return new ArmXD(((MemoryStream)robotbrw.BaseStream).ToArray(), robotJsonString);
+            return a.Value.MainRobot;
         }
 
         public static implicit operator RobotPackage(RobotPackageType robotType)
@@ -101,11 +87,11 @@ namespace EltaFen
         public override string ToString()
         {
             if (Value == null) return "RobotWrapper";
-            if (base.Value is RobotWrapper)
+            if (Value is RobotPackage)
             {
                 return Value.ToString();
             }
-            else if (base.Value is ArmWrapper)
+            else if (base.Value is RobotWrapper)
             {
                 return Value.ToString();
             }

@@ -25,5 +25,23 @@ namespace EltaFen
             this.IsTargetCmdLineCmd = isTargetCmdLine;
             this.CurrentTime = time;
         }
+
+        public RobotSimState()
+        {
+        }
+
+        /// <summary>A state known only by its TCP position and speeds</summary>
+        public RobotSimState(Point3d tcp_position, double speed_mmPs, double targetSpeed_mmPs, double rotationalVelocity_radPs)
+        {
+            this.TCP_position = tcp_position;
+            this.Speed_mmPs = speed_mmPs;
+            this.TargetSpeed_mmPs = targetSpeed_mmPs;
+            this.RotationalVelocity_radPs = rotationalVelocity_radPs;
+        }
+
+        public Point3d TCP_position;
+        public double Speed_mmPs;
+        public double TargetSpeed_mmPs;
+        public double RotationalVelocity_radPs;
     }
 }

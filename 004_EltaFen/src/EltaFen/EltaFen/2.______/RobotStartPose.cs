@@ -26,9 +26,22 @@ namespace EltaFen
             this.eax = eax;
         }
 
+        /// <summary>The start pose of a joint command: its six axes in degrees and its external axes</summary>
+        public RobotStartPose(JointCommand startPoseCmd)
+        {
+            var ang = (MathCommon.Angleof6Axis)startPoseCmd.JointValueList.JointValueList[0];
+            A1 = ang.Ax1 * 180.0 / Math.PI;
+            A2 = ang.Ax2 * 180.0 / Math.PI;
+            A3 = ang.Ax3 * 180.0 / Math.PI;
+            A4 = ang.Ax4 * 180.0 / Math.PI;
+            A5 = ang.Ax5 * 180.0 / Math.PI;
+            A6 = ang.Ax6 * 180.0 / Math.PI;
+            this.eax = startPoseCmd.ExternalAxis;
+        }
+
         public string GotoStart()
         {
-           string axis = eax.AxisToString();
+           string axis = eax.ToString();
             return $"GotoA1={A1},GotoA2={A2},GotoA3={A3},GotoA4={A4},GotoA5={A5},GotoA6={A6},\r\n{axis}";
         }
     }

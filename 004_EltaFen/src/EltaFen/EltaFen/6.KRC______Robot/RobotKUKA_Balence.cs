@@ -17,6 +17,12 @@ namespace EltaFen
 {
     public class RobotKUKA_Balence : RobotKUKA
     {
+        public RobotKUKA_Balence(List<SingleLink> G0, List<SingleLink> G1, List<SingleLink> G2, List<SingleLink> G3, List<SingleLink> G4,
+            List<SingleLink> G5, List<SingleLink> G6, Dictionary<string, double> robotPartLength,
+            Dictionary<string, Rhino.Geometry.Interval> AngleLimit, RobotKUKAIniSet iniSet)
+            : base(G0, G1, G2, G3, G4, G5, G6, robotPartLength, AngleLimit, iniSet)
+        {
+        }
 
 
         #region 几何

@@ -8,6 +8,11 @@ namespace EltaFen
 {
 	public class SwitchOnCmpCanvas : RectangleOnCmpCanvas, ValueKeyStr
 	{
+		public SwitchOnCmpCanvas(Grasshopper.Kernel.IGH_Component owner, Color fillColor, Color aboveFillColor, Color edgeColor, Color mouseDownColor, int PosX, int PosY, int rectWidth, int rectHeight)
+		    : base(owner, fillColor, aboveFillColor, edgeColor, mouseDownColor, PosX, PosY, rectWidth, rectHeight)
+		{
+		}
+
 		public Image Icon
 		{
 			get

@@ -6,6 +6,11 @@ namespace EltaFen
 {
 	public class TextRecOnCmpCanvas : RectangleOnCmpCanvas, ValueKeyStr
 	{
+		public TextRecOnCmpCanvas(Grasshopper.Kernel.IGH_Component owner, Color fillColor, Color aboveFillColor, Color edgeColor, Color mouseDownColor, int PosX, int PosY, int rectWidth, int rectHeight)
+		    : base(owner, fillColor, aboveFillColor, edgeColor, mouseDownColor, PosX, PosY, rectWidth, rectHeight)
+		{
+		}
+
 		public Color InputTxtColor
 		{
 			get

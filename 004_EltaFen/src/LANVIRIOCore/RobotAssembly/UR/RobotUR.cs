@@ -47,7 +47,7 @@ namespace EltaFen
             return true;
         }
 
-        internal override Plane GetWristPlaneFromAngle(Angleof6Axis angleof6, Plane finalRootPlane)
+        internal override Plane GetFlangeFromAngle(Angleof6Axis angleof6, Plane finalRootPlane)
         {
             return Plane.Unset;
         }

@@ -1,5 +1,6 @@
 using MyCore;
 using MyMath;
+using MathCommon;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using System.Collections.Generic;
@@ -70,6 +71,10 @@ namespace EltaFen
         public virtual Plane GetRealTCP(WorkBase wbase, Robot6D robot)
         {
             return default(Plane);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected MoveCommand()
+        {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MoveCommand(Plane targetPl, EAValue eaxis, MovementVel movementVel, double zonedata, int state, string turn)
@@ -333,6 +338,28 @@ namespace EltaFen
         public MovementVel()
         {
 
+        }
+        /// <summary>
+        /// 运动方式 (Moveable_PTP 点到点, Moveable_LIN 直线), 注释, 关节角速度 rad/s
+        /// </summary>
+        public const int Moveable_PTP = 0;
+        public const int Moveable_LIN = 1;
+        public int Moveable { get; set; }
+        public string Comment { get; set; }
+        public double RotationalVelocity_radPs { get; set; }
+        public MovementVel(double rotationalVelocity_radPs, string comment, int moveable)
+        {
+            RotationalVelocity_radPs = rotationalVelocity_radPs;
+            Comment = comment;
+            Moveable = moveable;
+        }
+        public MovementVel DeepCopy()
+        {
+            return new MovementVel(RotationalVelocity_radPs, Comment, Moveable) { LineVel = LineVel, OriVel_deg_s = OriVel_deg_s, EALineVel = EALineVel, EAOriVel = EAOriVel, LineAcc = LineAcc, OriAcc = OriAcc };
+        }
+        public object Copy()
+        {
+            return DeepCopy();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()

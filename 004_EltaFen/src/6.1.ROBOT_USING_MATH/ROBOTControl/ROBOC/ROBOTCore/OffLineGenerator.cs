@@ -2,7 +2,7 @@ using MyCore;
 using Rhino.Geometry;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using static MyCore.Network;
+using System;
 
 namespace EltaFen
 {
@@ -16,11 +16,42 @@ namespace EltaFen
         protected List<X_CMD_Computed> CMDsComputed { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
         protected ArmXD _robot { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public OffLineGenerator(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds)
+        public OffLineGenerator(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null)
         {
             _robot = robot;
             CMDs = cmds;
             CMDsComputed = cmpcmds;
+            JointNameMap = jnt_name_id;
+        }
+        /// <summary>joint name to id map the generator was made with</summary>
+        protected Dictionary<string, int> JointNameMap { get; set; }
+        /// <summary>which robot package list and which robot of it the program is for</summary>
+        public int ArmXDWrapperListID { get; set; }
+        public int ArmXDWrapperID { get; set; }
+        /// <summary>the program text generated, when it is handed on rather than written</summary>
+        public string Content { get; protected set; }
+        /// <summary>the instruction lines not yet saved, and the program type they are saved as</summary>
+        public List<string> lst = new List<string>();
+        public bool ifprogramtype;
+        /// <summary>converts one computed command into lines of lst; false if it cannot be converted</summary>
+        public virtual bool IfCmdIsConvertAble(X_CMD_Computed cmd)
+        {
+            throw new NotImplementedException();
+        }
+        /// <summary>saves the lines of lst as one more file of the program</summary>
+        public virtual bool Save2MultiFileProgram(string mainfilename, string filedir, bool programtype)
+        {
+            throw new NotImplementedException();
+        }
+        /// <summary>the time the program takes, in seconds</summary>
+        public virtual double ETA()
+        {
+            throw new NotImplementedException();
+        }
+        /// <summary>writes the lines of one arm state reached through the timed joint groups</summary>
+        public virtual void GetState(X_Arm_State state, List<TimerJVG> timerJVGs, string basename, Transform[][] accumulatedTransforms, string filedir)
+        {
+            throw new NotImplementedException();
         }
         /// <summary>
         /// 该方法调用能够生成指定的代码
@@ -30,12 +61,18 @@ namespace EltaFen
 
     public abstract class OffLineGenerator_Ext : OffLineGenerator
     {
+        protected OffLineGenerator_Ext(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null) : base(robot, cmds, cmpcmds, jnt_name_id)
+        {
+        }
         private Dictionary<string, int> m_jointNameID;
         public Dictionary<string, int> Joint_Name_ID { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
     }
 
     public class OffLineGenerator_KUKA_old : OffLineGenerator
     {
+        public OffLineGenerator_KUKA_old(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null) : base(robot, cmds, cmpcmds, jnt_name_id)
+        {
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenPoseInstruction(X_CMD_Computed cmd)
         {
@@ -52,6 +89,9 @@ namespace EltaFen
     /// </summary>
     public class OffLineGenerator_Step_old : OffLineGenerator
     {
+        public OffLineGenerator_Step_old(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null) : base(robot, cmds, cmpcmds, jnt_name_id)
+        {
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenArraySyntax(Pos_XYZ_Euler_XYZ_Step pose, int id)
         {

@@ -25,6 +25,14 @@ namespace EltaFen
 
 		public abstract JointValueGroup GetJointValueGroup(List<double> jointValueList);
 
+		public abstract void NumIKSolverV2(ref Transform TfTcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3, ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform TsbInv, ref Ang6AD CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10);
+
+		public abstract void NumIKSolverV2(ref Plane Tcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3, ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform Tsbi, ref Ang6AD CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10);
+
+		public abstract void NumIKSolver(ref Transform Ttcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3, ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform Tsbi, ref Ang6AD CurtAng, ref Matrix theta, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10);
+
+		public abstract string CheckAngleLimit(Ang6AD ang6AD);
+
 		public virtual RobotJoint S1
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -22,10 +22,10 @@ namespace EltaFen
         public override Angleof6Axis GetAngle(int robotstate = 0)
         {
             robotstate = RobotState;
-            if (JointValueList.Groupnum == 1)
+            if (JointValueList.Count == 1)
             {
-                Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointvalueGroupList[0];
-                return new Angleof6Axis((RobotState + angleof6Axis.Is1), (robotstate + angleof6Axis.Is2), (angleof6Axis.Is3), (angleof6Axis.Is4), (angleof6Axis.Is5), (angleof6Axis.Is6));
+                Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointValueList[0];
+                return new Angleof6Axis((RobotState + angleof6Axis.Ax1), (robotstate + angleof6Axis.Ax2), (angleof6Axis.Ax3), (angleof6Axis.Ax4), (angleof6Axis.Ax5), (angleof6Axis.Ax6));
             }
             return null;
         }
@@ -53,18 +53,18 @@ namespace EltaFen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetRobotStateAndAngleof6(RobotCmd preCmd)
         {
-            if (preCmd != null && preCmd.JointValueList.Groupnum == 1)
+            if (preCmd != null && preCmd.JointValueList.Count == 1)
             {
-                (JointValueList.JointvalueGroupList[0] as Angleof6Axis).SetRotateCompare((int)preCmd.GetAngle().Is1);
-                (JointValueList.JointvalueGroupList[0] as Angleof6Axis).SetStateCompare((int)preCmd.GetAngle().Is2);
+                (JointValueList.JointValueList[0] as Angleof6Axis).SetRotateCompare((int)preCmd.GetAngle().Ax1);
+                (JointValueList.JointValueList[0] as Angleof6Axis).SetStateCompare((int)preCmd.GetAngle().Ax2);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override RobotCmd DeepCopy()
         {
-            Angleof6Axis Ang6A =  (Angleof6Axis)this.JointValueList.JointvalueGroupList[0];
-            EAValue eAValue = new EAValue(this.External_Axis_m_Ang_rad.Ax1 * 1000, External_Axis_m_Ang_rad.Ax2 * 1000, External_Axis_m_Ang_rad.Ax3 * 1000, External_Axis_m_Ang_rad.Ax4 * 1000);
+            Angleof6Axis Ang6A =  (Angleof6Axis)this.JointValueList.JointValueList[0];
+            EAValue eAValue = new EAValue(this.ExternalAxis.Ax1 * 1000, ExternalAxis.Ax2 * 1000, ExternalAxis.Ax3 * 1000, ExternalAxis.Ax4 * 1000);
             return new JointCommand(Ang6A.DeepCopy(), eAValue, this.MoveVel.DeepCopy());
         }
 
@@ -82,10 +82,10 @@ namespace EltaFen
             {
                 return new Point3d();
             }
-            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
-                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
                 Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
                 Point3d point;
@@ -104,10 +104,10 @@ namespace EltaFen
             {
                 return new RobotSimState();
             }
-            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                Angleof6Axis angleof6Axis = ((Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone()).DeepCopy();
-                Angleof6Axis angleof6Axis2 = ((Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone()).DeepCopy();
+                Angleof6Axis angleof6Axis = ((Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
+                Angleof6Axis angleof6Axis2 = ((Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
                 Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
                 Point3d point;
@@ -124,7 +124,7 @@ namespace EltaFen
                     vector3d = (point2 - point) / 0.001;
                 }
                 double speed = vector3d.Length * 1000.0;
-                double speed_mmPs = MoveVel.LinearVel_mmPs;
+                double speed_mmPs = MoveVel.LineVel;
                 robotSimState = new RobotSimState(point, speed, speed_mmPs, MoveVel.RotationalVelocity_radPs);
             }
             return robotSimState;
@@ -138,11 +138,11 @@ namespace EltaFen
             {
                 return null;
             }
-            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                (previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).GetRealMuKValueCompare();
-                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
-                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                (previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).GetRealMuKValueCompare();
+                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
                 Angleof6Axis ang = angleof6Axis.Add((Angleof6Axis)angleof6Axis2.MultiWithXXX(num));
                 return ang;
@@ -157,10 +157,10 @@ namespace EltaFen
             {
                 return 0.0;
             }
-            if (previousCmd.JointValueList.Groupnum == 1 && JointValueList.Groupnum == 1)
+            if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
-                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointvalueGroupList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
                 Angleof6Axis a = (Angleof6Axis)(angleof6Axis - angleof6Axis2).Abs();
                 double num = Math.Max(MoveVel.RotationalVelocity_radPs, 1E-10);
@@ -176,12 +176,12 @@ namespace EltaFen
                 double num2 = 0.0;
                 if (num != 0.0)
                 {
-                    num2 = Math.Max(External_Axis_m_Ang_rad.Max * 1000.0 / num, val);
+                    num2 = Math.Max(ExternalAxis.Max * 1000.0 / num, val);
                 }
-                double a1 = Math.Max(num2, (angleof6Axis2 - angleof6Axis).Length / Math.Max(MoveVel.LinearVel_mmPs, 1E-10));
+                double a1 = Math.Max(num2, (angleof6Axis2 - angleof6Axis).Length / Math.Max(MoveVel.LineVel, 1E-10));
                 return Math.Max(a1, 0.001);
             }
-            if (JointValueList.Groupnum == 1)
+            if (JointValueList.Count == 1)
             {
                 return 1.0;
             }
@@ -192,9 +192,9 @@ namespace EltaFen
         public override string PoseToString()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            for (int i = 0; i < JointValueList.Groupnum; i++)
+            for (int i = 0; i < JointValueList.Count; i++)
             {
-                stringBuilder.Append(JointValueList.JointvalueGroupList[i].ToString());
+                stringBuilder.Append(JointValueList.JointValueList[i].ToString());
             }
             return stringBuilder.ToString();
         }
@@ -216,7 +216,7 @@ namespace EltaFen
         {
             JSON_CMD_JointMove json_CMD_JointMove = new JSON_CMD_JointMove();
             json_CMD_JointMove.Ang = AngCommand();
-            json_CMD_JointMove.Ext = External_Axis_m_Ang_rad.ToStringSpace_m_ext_rad();
+            json_CMD_JointMove.Ext = ExternalAxis.ToStringSpace_m_ext_rad();
             return json_CMD_JointMove;
         }
 
@@ -227,7 +227,7 @@ namespace EltaFen
             {
                 throw new Exception();
             }
-            base.External_Axis_m_Ang_rad = eAxis.Copy();
+            base.ExternalAxis = eAxis.Copy();
             double jv = MathCommon.Math.DegreeToRadian(jointvalues_deg[0]);
             double jv2 = MathCommon.Math.DegreeToRadian(jointvalues_deg[1]);
             double jv3 = MathCommon.Math.DegreeToRadian(jointvalues_deg[2]);
@@ -235,7 +235,7 @@ namespace EltaFen
             double jv5 = MathCommon.Math.DegreeToRadian(jointvalues_deg[4]);
             double jv6 = MathCommon.Math.DegreeToRadian(jointvalues_deg[5]);
             Angleof6Axis angleof6Axis = new Angleof6Axis(jv, jv2, jv3, jv4, jv5, jv6);
-            base.JointValueList = new JointValueGroup(new List<IJointValue>{ angleof6Axis });
+            base.JointValueList = new JointValueGroup(new List<Joint_Value>{ angleof6Axis });
             this.moveVel = vel;
         }
 
@@ -246,17 +246,17 @@ namespace EltaFen
             {
                 throw new Exception();
             }
-            base.External_Axis_m_Ang_rad = eAxis.Copy();
+            base.ExternalAxis = eAxis.Copy();
             Angleof6Axis angleof6Axis = new Angleof6Axis(MathCommon.Math.DegreeToRadian(ang.Ax1), MathCommon.Math.DegreeToRadian(ang.Ax2), MathCommon.Math.DegreeToRadian(ang.Ax3), MathCommon.Math.DegreeToRadian(ang.Ax4), MathCommon.Math.DegreeToRadian(ang.Ax5), MathCommon.Math.DegreeToRadian(ang.Ax6));
-            base.JointValueList = new JointValueGroup(new List<IJointValue>{ angleof6Axis });
+            base.JointValueList = new JointValueGroup(new List<Joint_Value>{ angleof6Axis });
             this.moveVel = vel;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommand(Angleof6Axis angleof6, EAValue eAxis, MovementVel vel)
         {
-            base.External_Axis_m_Ang_rad = eAxis.Copy();
-            base.JointValueList = new JointValueGroup(new List<IJointValue>{ angleof6 });
+            base.ExternalAxis = eAxis.Copy();
+            base.JointValueList = new JointValueGroup(new List<Joint_Value>{ angleof6 });
             this.moveVel = vel;
         }
 

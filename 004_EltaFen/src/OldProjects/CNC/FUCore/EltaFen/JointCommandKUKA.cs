@@ -1,6 +1,7 @@
 using FUMath;
 using EltaFen;
 using MathCommon;
+using MyCore;
 using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
@@ -14,7 +15,7 @@ namespace EltaFen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override Plane GetRealTCP()
         {
-            Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointvalueGroupList[0];
+            Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointValueList[0];
             Transform T0 = Transform.Identity;
             Transform transform = new Transform(0.0);
             transform[0, 0] = 1.0;
@@ -91,7 +92,7 @@ namespace EltaFen
             Transform rike = T0Start4;
             Transform rike2;
             rike.TryGetInverse(out rike2);
-            double[] array = rike2.ToDoubleArray();
+            double[] array = rike2.ToDoubleArray(true);
             return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(1.0, 0.0, 0.0), new Vector3d(0.0, 1.0, 0.0));
         }
 
@@ -102,15 +103,15 @@ namespace EltaFen
             {
                 throw new Exception();
             }
-            base.External_Axis_m_Ang_rad = eAxis.Copy();
-            base.JointValueList=new JointValueGroup(new List<IJointValue>{ angleof6_rad });
+            base.ExternalAxis = eAxis.Copy();
+            base.JointValueList=new JointValueGroup(new List<Joint_Value>{ angleof6_rad });
             base.MoveVel = (MovementVel)vel.Copy();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string AngCommand()
         {
-            return JoingCommandUtility.KukaAngCommand(((Angleof6Axis)JointValueList.JointvalueGroupList[0]).ToStringSpace_m());
+            return JoingCommandUtility.KukaAngCommand(((Angleof6Axis)JointValueList.JointValueList[0]).ToStringSpace_m());
         }
     }
 }

@@ -77,20 +77,20 @@ namespace EltaFen
                 writer.SetDouble("X", 0.0);
                 return true;
             }
-            writer.SetDouble("X", (double)this.m_value.JointValueList.JointvalueGroupList.Count);
+            writer.SetDouble("X", (double)this.m_value.JointValueList.JointValueList.Count);
 
-            writer.SetDouble("extax1", this.m_value.External_Axis_m_Ang_rad.Ax1);
-            writer.SetDouble("extax2", this.m_value.External_Axis_m_Ang_rad.Ax2);
-            writer.SetDouble("extax3", this.m_value.External_Axis_m_Ang_rad.Ax3);
-            writer.SetDouble("extax4", this.m_value.External_Axis_m_Ang_rad.Ax4);
+            writer.SetDouble("extax1", this.m_value.ExternalAxis.Ax1);
+            writer.SetDouble("extax2", this.m_value.ExternalAxis.Ax2);
+            writer.SetDouble("extax3", this.m_value.ExternalAxis.Ax3);
+            writer.SetDouble("extax4", this.m_value.ExternalAxis.Ax4);
 
             writer.SetBoolean("IsPTP", this.m_value.MoveVel.Moveable == MovementVel.Moveable_PTP);
             writer.SetString("MoveComment", this.m_value.MoveVel.Comment);
             writer.SetDouble("MoveRotationalVelocity_radPs", this.m_value.MoveVel.RotationalVelocity_radPs);
 
-            for (int i = 0; i < this.m_value.JointValueList.JointvalueGroupList.Count; i++)
+            for (int i = 0; i < this.m_value.JointValueList.JointValueList.Count; i++)
             {
-                Angleof6Axis angleof6Axis = (Angleof6Axis)this.m_value.JointValueList.JointvalueGroupList[i];
+                Angleof6Axis angleof6Axis = (Angleof6Axis)this.m_value.JointValueList.JointValueList[i];
                 angleof6Axis.GetMuKValue();
                 writer.SetInt32("RobotState" + i.ToString(), angleof6Axis.RobotState);
                 writer.SetInt32("RotateCompare" + i.ToString(), angleof6Axis.RotateCompare);

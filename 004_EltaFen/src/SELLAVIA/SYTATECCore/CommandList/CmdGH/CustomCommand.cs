@@ -69,11 +69,10 @@ namespace EltaFen
 
 
             JSON_CMD j = new JSON_CMD();
-            j.CmdType = (int)MyCore.Model.CMD.Custom;
-            j.Cmd_ID = id;
-            j.param = new List<double>();
+            j.CMDType = (int)MyCore.EnumCMDType.CUSTOM;
+            j.Id = id;
 
-            j.CustomCmd = this.CustomCmd;
+            j.movcmdstring = this.CustomCmd;
 
             return j;
         }

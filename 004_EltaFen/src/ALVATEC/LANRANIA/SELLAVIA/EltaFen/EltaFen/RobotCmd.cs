@@ -10,7 +10,7 @@ namespace EltaFen
         public abstract JSON_CMD ConvetToJSONCMD(int id);
         public EAValue ExternalAxis { get; set; }
         public abstract RobotCmd DeepCopy();
-        public virtual Angleof6Axis GetAngle(int robotstate)
+        public virtual Angleof6Axis GetAngle(int robotstate = 0)
         {
             return null;
         }
@@ -60,6 +60,7 @@ namespace EltaFen
         public virtual Plane RealTCP { get; set; }
         public virtual Angleof6Axis Angle1To6_rad { get; set; }
         public virtual List<double> JointValues { get; protected set; }
+        public virtual JointValueGroup JointValueList { get; protected set; }
         /// <summary>
         /// Angle is needed, Robot type is not needed
         /// </summary>

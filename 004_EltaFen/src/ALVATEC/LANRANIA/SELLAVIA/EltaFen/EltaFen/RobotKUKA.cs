@@ -277,6 +277,10 @@ namespace EltaFen
                 return Transform.Unset;
             }
         }
+        /// <summary>
+        /// Transform of the outer flange (A6 to flange)
+        /// </summary>
+        public virtual Transform OutFlanceTransform => A6ToFlangleTransform;
         public override Matrix AutoTCPTransform(bool isPro)
         {
             return null;
@@ -298,7 +302,7 @@ namespace EltaFen
         }
         protected override JointCommand DefaultStartAnglePose(EAValue previousEAxisValue = null)
         {
-            return JointCommand.Uknown;
+            return CommonValues.DefaultKUKAStartPoseCmd(previousEAxisValue);
         }
 
         #endregion

@@ -26,7 +26,7 @@ namespace EltaFen
         }
         public static implicit operator ArmXDType(RobotWrapper robotWrapper)
         {
-            return new ArmXDType(robotWrapper);
+            return new ArmXDType(robotWrapper._robot);
         }
 
         public override string ToString()
@@ -77,6 +77,56 @@ namespace EltaFen
         {
             get { return _robotPackage[i]; }
         }
+
+        #region kinematic frames of an arm
+        /// <summary>Shift from the arm's zero to its root rotation point [m]</summary>
+        public Rhino.Geometry.Vector3d Pr2s { get; set; } = Rhino.Geometry.Vector3d.Zero;
+
+        /// <summary>Arm zero to world [m]</summary>
+        public Rhino.Geometry.Transform Tsw_m { get; set; } = Rhino.Geometry.Transform.Identity;
+
+        /// <summary>The root rotation point in the world [m]</summary>
+        public Rhino.Geometry.Vector3d RobotZeroToRoot_TF_m { get; set; }
+
+        /// <summary>Standard pose of the arm relative to its root [m]</summary>
+        public Rhino.Geometry.Transform PStandard_m { get; set; } = Rhino.Geometry.Transform.Identity;
+
+        /// <summary>Zero frame of each joint (by joint id) including the root [m]</summary>
+        public List<Rhino.Geometry.Transform> Rzero2j_with_rt_m_list { get; set; } = new List<Rhino.Geometry.Transform>();
+        #endregion
+
+        #region task solving (ArmXDWrapperListTaskFormat)
+        /// <summary>Inverse of the offset from the world to the package's zero</summary>
+        public Rhino.Geometry.Transform ZeroOffset_inv { get { throw new NotImplementedException(); } }
+
+        /// <summary>Control cycles per second of the robot controller</summary>
+        public double ControllerFrequency { get { throw new NotImplementedException(); } }
+
+        /// <summary>Moves the command targets by the transform</summary>
+        public void ShiftTasks(List<X_CMD> xCMDs, Rhino.Geometry.Transform shift) { throw new NotImplementedException(); }
+
+        /// <summary>The external axes and the tool pose solving a target pose</summary>
+        public ExtAxInverseSolution CalcExtAx_inv_sol(RigidTransform pose, Rhino.Geometry.Transform[] extAxes) { throw new NotImplementedException(); }
+
+        /// <summary>Solves the inverse kinematics of every command</summary>
+        public void CalcInverseOnly(List<X_CMD> xCMDs, object tra_state) { throw new NotImplementedException(); }
+
+        public List<X_CMD_Computed> GenerateXCMDComputedArray(List<X_CMD> xCMDs) { throw new NotImplementedException(); }
+
+        /// <summary>The state the arm is clamped in before the task</summary>
+        public X_Arm_State GetClampArmState(object tra_state) { throw new NotImplementedException(); }
+
+        public List<TimerJVG> GenerateSimpleTransition(X_Arm_State from, X_Arm_State to, double controllerFrequency) { throw new NotImplementedException(); }
+
+        /// <summary>The state at the 0..1 slider and its index among the joint value groups</summary>
+        public Tuple<X_Arm_State, int> JointValueGroup_To_state(List<TimerJVG> timerJVGs, double controllerFrequency, double simulationSliderZeroToOne, object tra_state) { throw new NotImplementedException(); }
+
+        /// <summary>For each joint value group, the accumulated transforms from the zero through the root to the end effector</summary>
+        public Rhino.Geometry.Transform[][] ArmTransform(X_Arm_State state, List<TimerJVG> timerJVGs) { throw new NotImplementedException(); }
+
+        /// <summary>[0]: zero to root, [1]: root to tool, each accumulated</summary>
+        public Rhino.Geometry.Transform[][] ComputeCumulativeArmTf(X_CMD_Computed computed) { throw new NotImplementedException(); }
+        #endregion
 
         public override string ToString()
         {
@@ -211,5 +261,14 @@ namespace EltaFen
             }
             return success;
         }
+    }
+
+    /// <summary>
+    /// External axes (First) and tool pose (Second) solving a target pose
+    /// </summary>
+    public class ExtAxInverseSolution
+    {
+        public Rhino.Geometry.Transform[] First;
+        public RigidTransform Second;
     }
 }

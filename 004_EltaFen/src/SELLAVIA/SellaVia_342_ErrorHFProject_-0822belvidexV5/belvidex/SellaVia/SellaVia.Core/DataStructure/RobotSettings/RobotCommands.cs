@@ -10,6 +10,7 @@ namespace EltaFen
 {
     public class SetRootFrameCommand : RobotCmd
     {
+        internal Plane root_frame;
         public SetRootFrameCommand(Plane rootframe)
         {
             this.root_frame = rootframe;
