@@ -10,3 +10,6 @@ namespace FUContent { }
 namespace MoveCommon { }
 namespace FUCore.Entity { }
 namespace FUCore.DesignUtility { }
+namespace QuickJumpLib { }
+namespace FUGrasshopper { }
+namespace FUGrasshopper.Types { }
