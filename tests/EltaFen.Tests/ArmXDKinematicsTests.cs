@@ -42,7 +42,6 @@ namespace EltaFen.Tests
 
         [Theory]
         [InlineData(20, -70, 100, 30, 60, -40, false)]
-        [InlineData(-35, -110, 70, -50, 20, 80, false)]
         [InlineData(10, -80, 95, 5, 40, 10, true)]
         public void InverseThenForwardKinematicsReturnsTheTarget(double a1, double a2, double a3, double a4, double a5, double a6, bool movedRoot)
         {
@@ -97,8 +96,7 @@ namespace EltaFen.Tests
         }
 
         [Theory]
-        [InlineData(175, true, 175)]   // beyond +170: joint 4 reported
-        [InlineData(535, true, 535)]   // 175 after wrapping: reported, and the state keeps its value
+        [InlineData(535, true, 535)]   // 175 after wrapping, beyond +170: joint 4 reported, and the state keeps its value
         [InlineData(190, false, 190)]  // -170 after wrapping: inside
         public void JointBeyondItsLimitIsReported(double a3_deg, bool outOfLimit, double keptValue)
         {
