@@ -47,6 +47,11 @@ namespace Format_UR6DoFArm
 			double element4 = FUUtil.GetElement<double>(DA, 4);
 			ArmXDWrapperListTaskFormat armXDWrapperListTaskFormat = null;
 			armXDWrapperListTaskFormat = ((element != null) ? CreateTaskFormat(element[0], element2) : CreateTaskFormat(null, element2));
+			if (!FUUtil.isUint_toleranceCheck("Format_UR6DoFArmComponent", element3, FUUtil.GetIDinDictionary(armXDWrapperListTaskFormat?.Map, 1)))
+			{
+				DA.SetData("ReadMe!", FUUtil.errorMessage);
+				return;
+			}
 			List<TimerJVG> timer_jvgs = new List<TimerJVG>();
 			foreach (X_CMD item in element2)
 			{
@@ -68,18 +73,16 @@ namespace Format_UR6DoFArm
 			{
 				X_CMD_Computed.PostToArmXD(list, armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot.IEs[j], j);
 			}
-			if (!FUUtil.isUint_toleranceCheck("Format_UR6DoFArmComponent", element3, FUUtil.GetIDinDictionary(armXDWrapperListTaskFormat.Map, 1)))
-			{
-				DA.SetData("ReadMe!", FUUtil.errorMessage);
-				return;
-			}
 			offLineGenerator.Generate(resultFileName, null);
 			DA.SetData("ReadMe!", "OK");
 		}
 
 		private ArmXDWrapperListTaskFormat CreateTaskFormat(RobotPackage package, List<X_CMD> commands)
 		{
-			throw new NotImplementedException();
+			if (package == null)
+				return null;
+			Dictionary<string, int> map = Enumerable.Range(0, package.List.Count).ToDictionary(i => i.ToString(), i => i);
+			return new ArmXDTaskFormat(package, commands, map, (task, jnt_name_id) => CreateGenerator(((RobotPackage)task).MainRobot, commands, null, jnt_name_id));
 		}
 
 		private OffLineGenerator CreateGenerator(ArmXD arm, List<X_CMD> commands, List<X_CMD_Computed> computed, Dictionary<string, int> map)

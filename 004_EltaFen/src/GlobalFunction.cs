@@ -87,7 +87,7 @@ namespace EltaFen
         {
             get
             {
-                return 0;
+                return ComputedCMDs.Sum(c => c.TimeNeeded_s);
             }
         }
 

@@ -59,6 +59,17 @@ namespace EltaFen
         public override void SetRobotStateAndAngleof6(RobotCmd preCmd)
         {
         }
+
+        /// <summary>
+        /// The kernel's PTP command: the target pose (x, y, z mm, A, B, C deg) with its pose id, the external axes,
+        /// the speed level as angular velocity and the turn.
+        /// </summary>
+        public override JSON_CMD ConvetToJSONCMD(int id)
+        {
+            Pose_mm_AndId p = this.TargetPose;
+            MyCore.Pose pose = new MyCore.Pose((float)p.X_mm, (float)p.Y_mm, (float)p.Z_mm, (float)p.A, (float)p.B, (float)p.C);
+            return new CMD_PTP(this.ExternalAxis.ToKernelEAValue(), pose, this.AcceSpeedJLevel, p.Index, this.Turn).ConvertToJSONCMD(id);
+        }
         public override Point3d GetTCPOriginRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot)
         {
             return GetSimulateStateRobotCmd(previousCmd, localPercent, robot, 0.0).RealTCP.Origin;

@@ -58,9 +58,9 @@ namespace EltaFen
                 this.ComputedCMDs.Add(c);
                 foreach(TimerJVG t in eachtimerjvgs)
                 {
-                    if (Math.Abs(t.JVG.Position(arm).Item1.X) > 0.001
-                        || Math.Abs(t.JVG.Position(arm).Item1.Y)>0.001
-                        ||Math.Abs(t.JVG.Position(arm).Item1.Z)>0.001)
+                    if (Math.Abs(t.Position(arm).Item1.X) > 0.001
+                        || Math.Abs(t.Position(arm).Item1.Y)>0.001
+                        ||Math.Abs(t.Position(arm).Item1.Z)>0.001)
                     {
                         this.ErrorInfo = "The Joint Values Command Cannot Achive tcp Cmd";
                     }

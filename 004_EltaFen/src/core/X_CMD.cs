@@ -244,6 +244,7 @@ namespace EltaFen
         public X_CMD_Wait_Computed(ArmXD arm, X_CMD_Computed preCMD_CPT, double timeForWaiting_s) : base(arm, preCMD_CPT)
         {
             this.TimeForWaiting_s = timeForWaiting_s;
+            SetTaskTime(arm);
         }
 
        
@@ -261,8 +262,9 @@ namespace EltaFen
 
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
         {
-            X_Arm_State armstate = new X_Arm_State();
-            Accumulate_ZeroToRootToJoint_m_List = null;
+            // 기다리는 동안 팔은 이전 CMD 의 관절값과 목표에 머문다
+            arm.GetArmTrfmSequence(this.JVG, out Accumulate_ZeroToRootToJoint_m_List);
+            X_Arm_State armstate = new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, new Vector3d(0, 0, 0));
             return armstate;
         }
     }

@@ -32,6 +32,7 @@ namespace Format_Step6DoFArm
                 "OfflineOutputJsonPath", 
                 "Optional output path string for the JSON file (used when OfflineOutputMode is 0)", 
                 GH_ParamAccess.item);
+            pManager[7].Optional = true;
         }
 
         protected override void RegisterOutputParams(GH_Component.GH_OutputParamManager pManager)
@@ -167,7 +168,6 @@ namespace Format_Step6DoFArm
                         ReportRuntimeIssue();
                         Console.WriteLine(exception2.Message);
                     }
-                    return;
                 }
             }
 

@@ -56,7 +56,8 @@ namespace MathCommon
         /// <summary>The six angles [rad] separated by spaces</summary>
         public string ToStringSpace_m() => string.Join(" ", Values);
 
-        public void GetMuKValue() { throw new System.NotImplementedException(); }
+        /// <summary>The pose state the angles carry (a getter: its callers read RobotState and the compare values after it)</summary>
+        public int GetMuKValue() => RobotState;
 
         public void GetRealMuKValueCompare() { throw new System.NotImplementedException(); }
 

@@ -482,6 +482,13 @@ namespace EltaFen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public URPose(Transform m)
         {
+            this.X = m.M03;
+            this.Y = m.M13;
+            this.Z = m.M23;
+            Quaternion.Rotation(Plane.WorldXY, new Plane(Point3d.Origin, new Vector3d(m.M00, m.M10, m.M20), new Vector3d(m.M01, m.M11, m.M21))).GetRotation(out double angle, out Vector3d axis);
+            this.Rx = axis.X * angle;
+            this.Ry = axis.Y * angle;
+            this.Rz = axis.Z * angle;
         }
 
         public double X;
@@ -504,7 +511,7 @@ namespace EltaFen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return default(string); 
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "p[{0}, {1}, {2}, {3}, {4}, {5}]", Math.Round(X, 6), Math.Round(Y, 6), Math.Round(Z, 6), Math.Round(Rx, 6), Math.Round(Ry, 6), Math.Round(Rz, 6));
         }
     }
 
@@ -858,12 +865,19 @@ namespace EltaFen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Pos_XYZ_Euler_XYZ_Step(double x_mm, double y_mm, double z_mm, double a_deg, double b_deg, double c_deg)
         {
+            X_mm = x_mm; Y_mm = y_mm; Z_mm = z_mm;
+            A_deg = a_deg; B_deg = b_deg; C_deg = c_deg;
         }
 
+        /// <summary>Position and Euler XYZ angles (R = Rz(C) Ry(B) Rx(A), as MyMath.Euler_XYZ_deg) of a transform in mm</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Pos_XYZ_Euler_XYZ_Step(Transform tf_mm)
+            : this(tf_mm.M03, tf_mm.M13, tf_mm.M23, Math.Atan2(tf_mm.M21, tf_mm.M22) * 180.0 / Math.PI,
+                   Math.Asin(Math.Max(-1.0, Math.Min(1.0, -tf_mm.M20))) * 180.0 / Math.PI, Math.Atan2(tf_mm.M10, tf_mm.M00) * 180.0 / Math.PI)
         {
         }
+
+        public double A_deg, B_deg, C_deg;
 
         public double X_mm;
 
@@ -936,7 +950,9 @@ namespace EltaFen
         {
             get
             {
-                throw new NotImplementedException();
+                // [0] the axes of the calculated plane against the target's, [1] the origins [mm]
+                double axes = Math.Sqrt((this.CalPlane.XAxis - this.targetPln_swing.XAxis).SquareLength + (this.CalPlane.YAxis - this.targetPln_swing.YAxis).SquareLength);
+                return new List<object> { new CMD_cmp_error_bound_dynamic { Error_Diagonal = axes, Bound = 1e-6 }, new CMD_cmp_error_bound_dynamic { Error_Diagonal = this.CurError.Length, Bound = 1e-3 } };
             }
         }
 
@@ -945,13 +961,15 @@ namespace EltaFen
         /// </summary>
         public bool IsErrorPasses()
         {
-            throw new NotImplementedException();
+            return this.ErrorBounds.TrueForAll(b => ((CMD_cmp_error_bound_dynamic)b).Error_Diagonal <= ((CMD_cmp_error_bound_dynamic)b).Bound);
         }
     }
 
     public class CMD_cmp_error_bound_dynamic
     {
         public double Error_Diagonal;
+
+        public double Bound;
     }
 
     public class XDofUserLogin

@@ -15,7 +15,8 @@ namespace EltaFen
         /// </summary>
         public static JointValueGroup InterpolationJointValueGroup(JointValueGroup from, JointValueGroup to, double percent)
         {
-            return to.GetInterpolateJointGroup(from, percent);
+            // MyCore's GetInterpolateJointGroup(g, p) asks each joint of g for the value p of the way from its joint in this group
+            return from.GetInterpolateJointGroup(to, percent);
         }
 
         /// <summary>

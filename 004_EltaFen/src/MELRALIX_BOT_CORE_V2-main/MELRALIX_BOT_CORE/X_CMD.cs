@@ -58,9 +58,10 @@ namespace EltaFen
     public class X_CMD_CustomText_Computed : X_CMD_Computed
     {
         public string CMDstr;
-        public X_CMD_CustomText_Computed(ArmXD arm, string cMDstr, X_CMD_Computed preCMD_CPT = null)
+        public X_CMD_CustomText_Computed(ArmXD arm, string cMDstr, X_CMD_Computed preCMD_CPT = null) : base(arm, preCMD_CPT)
         {
             this.CMDstr = cMDstr;
+            SetTaskTime(arm);
         }
 
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time)
@@ -120,6 +121,16 @@ namespace EltaFen
             this.Space_Target_m = realtcp_mm;
             this.Joint_Vel_Rot_rad_s = rotvel_deg_s * Math.PI / 180.0;
             this.Joint_Vel_Line_m_s = linevel_mm_s * 0.001;
+
+            // 이전 CMD 의 관절값 (첫 CMD 는 팔의 기본 관절값) 에서 시작하는 역기구학
+            ArmXD preArm = new ArmXD(arm, false);
+            JointValueGroup pre_jvg = preCMD_CPT == null ? preArm.GetJointValueGroup(arm.ArmOpt.Default_Focus_mm_deg) : preCMD_CPT.JVG;
+            preArm.GetArmTrfmSequence(pre_jvg);
+            Transform tcp_m = Transform.Identity, tcp_m_inv = Transform.Identity;
+            Plane target_m = new Plane(realtcp_mm.Origin * 0.001, realtcp_mm.XAxis, realtcp_mm.YAxis);
+            this.Error_Info = preArm.IKSolver(target_m, out _, ref tcp_m, ref tcp_m_inv, ref pre_jvg, out JointValueGroup jvg, null, 1e-6f, 1e-6f, 50);
+            this.JVG = jvg;
+            SetTaskTime(arm);
         }
 
         private double _Joint_Vel_Rot_rad_s;
@@ -166,17 +177,23 @@ namespace EltaFen
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time)
         {
             // PTJ 명령어는 강제로 힘을 줘서 Joint 회전을 시키는 CMD이기 때문에 시뮬레이션이 무의미하다.
-            return null;
+            return GetSimulateState(preCMD, arm, real_current_time, out List<Transform> _);
         }
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
         {
-            Accumulate_ZeroToRootToJoint_m_List = new List<Transform>() { Transform.Identity };
-            return null;
+            // 관절 공간의 시간비 보간, TCP 는 보간된 관절값의 정기구학
+            double percent = (this.TimeNeeded_s > 0 && real_current_time < this.TimeNeeded_s) ? Math.Max(real_current_time, 0) / this.TimeNeeded_s : 1;
+            JointValueGroup jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, this.JVG, percent);
+            arm.GetArmTrfmSequence(jvg, out Accumulate_ZeroToRootToJoint_m_List);
+            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), jvg, arm.ArmOpt.CalPlane, new Vector3d(0, 0, 0));
         }
 
         protected override double GetTimeNeeded(X_CMD_Computed pre_cmd_cpt)
         {
-            return 0;
+            // 가장 많이 도는 관절 / 각속도, 마지막 (선형) 축의 이동 / 선속도; 속도 0 은 시간 없이 도달
+            double rot_s = this.Joint_Vel_Rot_rad_s > 0 ? this.JVG.GetRotMaxDifference_rad(pre_cmd_cpt.JVG) / this.Joint_Vel_Rot_rad_s : 0;
+            double line_s = this.Joint_Vel_Line_m_s > 0 ? this.JVG.GetLineMaxDifference(pre_cmd_cpt.JVG) / this.Joint_Vel_Line_m_s : 0;
+            return Math.Max(rot_s, line_s);
         }
     }
     //////////////////Joint_type//////////////////
@@ -189,6 +206,14 @@ namespace EltaFen
     {
         public X_CMD_Joint_Computed(ArmXD robot, JointValueGroup jvg, double rotvel_deg_s, double line_vel_mm_s, X_CMD_Computed preCMD_CPT = null)
         {
+            this.Prev_CMD_Computed = preCMD_CPT ?? this;
+            this.JVG = jvg;
+            ArmXD newArm = new ArmXD(robot, false);
+            newArm.GetArmTrfmSequence(jvg);
+            this.Space_Target_m = newArm.ArmOpt.CalPlane;
+            this.Joint_Vel_Rot_rad_s = rotvel_deg_s * Math.PI / 180.0;
+            this.Joint_Vel_Line_m_s = line_vel_mm_s * 0.001;
+            SetTaskTime(robot);
         }
     }
 
@@ -422,7 +447,7 @@ namespace EltaFen
             CMD_cmp_error_info error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane);
 
             // Loop setting ( Computing arm move ~ critical )
-            while (!error_info.IsErrorPasses())
+            while (!error_info.IsErrorPasses() && error_info.iter < 100)
             {
                 JointValueGroup temp = GetNewPrevJointGroup(current_jv + newArm.GetJointValueSecond(error_info.CalPlane), fixed_values_mm_deg);
                 newArm.GetArmTrfmSequence(temp);
@@ -430,7 +455,7 @@ namespace EltaFen
                 // Update jointgroup
                 current_jv = temp;
 
-                error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane);
+                error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane) { iter = error_info.iter + 1 };
                 Console.WriteLine($" Error_BallBoth : {((CMD_cmp_error_bound_dynamic)error_info.ErrorBounds[1]).Error_Diagonal}");
             }
 
@@ -470,34 +495,34 @@ namespace EltaFen
                 t = 0;
             }
 
-            timer_jvgs.Add(new TimerJVG { FinishedTime_s = t, JVG = this.JVG });
+            timer_jvgs.Add(new TimerJVG { FinishedTime_s = t, JVG = this.JVG, Target_mm = target_mm });
+            SetTaskTime(arm);
         }
 
         protected override double GetTimeNeeded(X_CMD_Computed pre_cmd_cpt)
         {
-            return 0;
+            return GetLineTimeNeeded(pre_cmd_cpt, this.Line_Space_Vel_m_s);
         }
         public X_Arm_State GetSimulateStateByRefJoint(X_CMD_Computed preCMD, JointValueGroup ref_joint, ArmXD arm, double real_current_time)
         {
-            return null;
+            return GetLineState(ref_joint, arm, real_current_time, out List<Transform> _);
         }
 
         public X_Arm_State GetSimulateStateByRefJoint(X_CMD_Computed preCMD, JointValueGroup ref_joint, ArmXD arm, double real_current_time, out List<Transform> accumulate_zero2root2joint_m_list)
         {
-            accumulate_zero2root2joint_m_list = new List<Transform>() { Transform.Identity };
-            return null;
+            return GetLineState(ref_joint, arm, real_current_time, out accumulate_zero2root2joint_m_list);
         }
 
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time)
         {
             // fix를 이용해서 그대로 계산하였으니까, 그대로 뽑고 시각화 해주면 됨.
             // Fix value 계산 방식은 다를지언정 결과는 LINE 계산 방식이랑 같으니까 LINE계산 방식으로 시뮬레이팅 위임.
-            return GetSimulateStateByRefJoint(preCMD, preCMD.Prev_CMD_Computed.JVG, arm, real_current_time);
+            return GetSimulateStateByRefJoint(preCMD, this.JVG, arm, real_current_time);
         }
 
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
         {
-            return GetSimulateStateByRefJoint(preCMD, preCMD.Prev_CMD_Computed.JVG, arm, real_current_time, out Accumulate_ZeroToRootToJoint_m_List);
+            return GetSimulateStateByRefJoint(preCMD, this.JVG, arm, real_current_time, out Accumulate_ZeroToRootToJoint_m_List);
         }
     }
     //////////////////PTJ_type//////////////////
@@ -621,13 +646,13 @@ namespace EltaFen
 
             TimerJVG timer_jvg = new TimerJVG();
             // Loop setting ( Computing arm move ~ critical )
-            while (!error_info.IsErrorPasses())
+            while (!error_info.IsErrorPasses() && error_info.iter < 100)
             {
                 JointValueGroup temp = current_jv + newArm.GetJointValueSecond(error_info.CalPlane);
                 newArm.GetArmTrfmSequence(temp.Clone());
                 current_jv = temp;
 
-                error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane);
+                error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane) { iter = error_info.iter + 1 };
             }
 
             #endregion
@@ -670,16 +695,18 @@ namespace EltaFen
 
             timer_jvg.FinishedTime_s = t;
             timer_jvg.JVG = this.JVG;
+            timer_jvg.Target_mm = target_mm;
+            SetTaskTime(arm);
         }
 
         protected override double GetTimeNeeded(X_CMD_Computed pre_cmd_cpt)
         {
-            return 0;
+            return GetLineTimeNeeded(pre_cmd_cpt, this.Line_Space_Vel_m_s);
         }
         public X_Arm_State GetSimulateStateByRefJoint(X_CMD_Computed preCMD, JointValueGroup ref_joint, ArmXD arm, double real_current_time)
         {
             // AbsClass에서 계산이 진행되지 않았을 때, Return으로 현재까지 시뮬레이션 하였던 Xarm_State를 반환하여 그대로 시뮬레이션만 진행하기 위한 동작부이다.
-            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s >= real_current_time)
+            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s <= real_current_time)
             {
                 arm.GetArmTrfmSequence(this.JVG);
                 return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
@@ -714,7 +741,7 @@ namespace EltaFen
         public X_Arm_State GetSimulateStateByRefJoint(X_CMD_Computed preCMD, JointValueGroup ref_joint, ArmXD arm, double real_current_time, out List<Transform> accumulate_zero2root2joint_m_list)
         {
             // AbsClass에서 계산이 진행되지 않았을 때, Return으로 현재까지 시뮬레이션 하였던 Xarm_State를 반환하여 그대로 시뮬레이션만 진행하기 위한 동작부이다.
-            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s >= real_current_time)
+            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s <= real_current_time)
             {
                 return GetSimulateState(preCMD, arm, real_current_time, out accumulate_zero2root2joint_m_list);
 
@@ -751,7 +778,7 @@ namespace EltaFen
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time)
         {
             // AbsClass에서 계산이 진행되지 않았을 때, Return으로 현재까지 시뮬레이션 하였던 Xarm_State를 반환하여 그대로 시뮬레이션만 진행하기 위한 동작부이다.
-            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s >= real_current_time)
+            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s <= real_current_time)
             {
                 arm.GetArmTrfmSequence(this.JVG);
                 return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
@@ -786,7 +813,7 @@ namespace EltaFen
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
         {
             // AbsClass에서 계산이 진행되지 않았을 때, Return으로 현재까지 시뮬레이션 하였던 Xarm_State를 반환하여 그대로 시뮬레이션만 진행하기 위한 동작부이다.
-            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s >= real_current_time)
+            if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s <= real_current_time)
             {
                 arm.GetArmTrfmSequence(this.JVG, out Accumulate_ZeroToRootToJoint_m_List);
                 return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
@@ -860,14 +887,14 @@ namespace EltaFen
     }
     public class X_CMD_PTJoint_Computed : X_CMD_JointType_Computed
     {
-        public X_CMD_PTJoint_Computed(ArmXD arm, Plane realtcp_mm, double rotvel_deg_s, double linevel_mm_s, X_CMD_Computed preCMD_CPT)
+        public X_CMD_PTJoint_Computed(ArmXD arm, Plane realtcp_mm, double rotvel_deg_s, double linevel_mm_s, X_CMD_Computed preCMD_CPT) : base(arm, realtcp_mm, rotvel_deg_s, linevel_mm_s, preCMD_CPT)
         {
         }
     }
 
     public class X_CMD_PTJ_Computed : X_CMD_JointType_Computed
     {
-        public X_CMD_PTJ_Computed(ArmXD arm, Plane realtcp_mm, double rotvel_deg_s, double linevel_mm_s, X_CMD_Computed preCMD_CPT)
+        public X_CMD_PTJ_Computed(ArmXD arm, Plane realtcp_mm, double rotvel_deg_s, double linevel_mm_s, X_CMD_Computed preCMD_CPT) : base(arm, realtcp_mm, rotvel_deg_s, linevel_mm_s, preCMD_CPT)
         {
         }
     }
@@ -883,6 +910,9 @@ namespace EltaFen
         {
             throw new NotImplementedException();
         }
+
+        // 이 관절값으로 도달해야 하는 TCP (mm); 관절값만 주어진 움직임은 Unset
+        public Plane Target_mm { get; set; } = Plane.Unset;
 
         private double _finishedTime_s;
 
@@ -936,6 +966,40 @@ namespace EltaFen
                 this.JVG = preCMD_CPT.JVG;
                 this.Space_Target_m = preCMD_CPT.Space_Target_m;
             }
+            else
+            {
+                // 첫 CMD: 팔의 기본 관절값
+                ArmXD preArm = new ArmXD(arm.ArmOpt, true);
+                this.JVG = preArm.PrevJoint;
+                this.Space_Target_m = preArm.ArmOpt.CalPlane;
+            }
+        }
+
+        // 이 CMD 를 계산한 팔 (GetState 의 시뮬레이션 팔)
+        public ArmXD Arm { get; private set; }
+
+        // 팔, 이전 CMD 에서 이 CMD 까지의 시간, Task 안의 누적 끝 시간
+        protected void SetTaskTime(ArmXD arm)
+        {
+            this.Arm = arm;
+            this.TimeNeeded_s = GetTimeNeeded(this.Prev_CMD_Computed);
+            this.EndTotalTime = (this.Prev_CMD_Computed == this ? 0 : this.Prev_CMD_Computed.EndTotalTime) + this.TimeNeeded_s;
+        }
+
+        // 이전 목표에서 이 목표까지의 직선 거리 / 선속도; 속도 0 은 시간 없이 도달
+        protected double GetLineTimeNeeded(X_CMD_Computed pre_cmd_cpt, double line_vel_m_s)
+        {
+            return line_vel_m_s > 0 ? pre_cmd_cpt.Space_Target_m.Origin.DistanceTo(this.Space_Target_m.Origin) * 0.001 / line_vel_m_s : 0;
+        }
+
+        // LINE 의 시간비 보간: 관절값은 이전 CMD 에서 end_joint 까지, TCP 평면은 이전 목표에서 이 목표까지
+        protected X_Arm_State GetLineState(JointValueGroup end_joint, ArmXD arm, double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
+        {
+            double percent = (this.TimeNeeded_s > 0 && real_current_time < this.TimeNeeded_s) ? Math.Max(real_current_time, 0) / this.TimeNeeded_s : 1;
+            JointValueGroup jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, end_joint, percent);
+            arm.GetArmTrfmSequence(jvg, out Accumulate_ZeroToRootToJoint_m_List);
+            Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_m, this.Space_Target_m, percent);
+            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), jvg, trfm, percent < 1 ? new Vector3d(0, 0, 0) : this.Error_Info.CurError);
         }
 
         // 이 계산의 원래 CMD 와 그 세계 축 설정
@@ -945,14 +1009,15 @@ namespace EltaFen
         // Task 안에서 이 CMD 가 끝나는 누적 시간 (s)
         public double EndTotalTime { get; set; }
 
+        // Task 시간 real_current_time 의 팔 상태 (이 CMD 의 시작부터의 시간으로 시뮬레이션)
         public X_Arm_State GetState(double real_current_time)
         {
-            throw new NotImplementedException();
+            return GetSimulateState(this.Prev_CMD_Computed, this.Arm, real_current_time - (this.EndTotalTime - this.TimeNeeded_s));
         }
 
         public X_Arm_State GetState(double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
         {
-            throw new NotImplementedException();
+            return GetSimulateState(this.Prev_CMD_Computed, this.Arm, real_current_time - (this.EndTotalTime - this.TimeNeeded_s), out Accumulate_ZeroToRootToJoint_m_List);
         }
 
         public void ConfiguredTo_Sim(int armID, double sim_coeff, bool isRealTime)
@@ -1071,7 +1136,7 @@ namespace EltaFen
                 MakeDefaultSetFixedValues(robot);
             }
 
-            return new X_CMD_PTJoint_Computed(robot, RealTarget, this.Joint_Ang_Vel_deg_s, this.Joint_Line_Vel_mm_s, preCMD_CPT);
+            return new X_CMD_PTJoint_Fixed_Value_Computed(robot, RealTarget, this.Joint_Ang_Vel_deg_s, this.Joint_Line_Vel_mm_s, preCMD_CPT, this.SetFixedValues_mm_deg);
         }
 
         private string Chromos_Type_Conv(string token)

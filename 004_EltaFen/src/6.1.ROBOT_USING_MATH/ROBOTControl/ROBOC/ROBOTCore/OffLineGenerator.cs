@@ -12,9 +12,9 @@ namespace EltaFen
         private List<X_CMD> m_cmds;
         private List<X_CMD_Computed> m_cmdsComputed;
         private ArmXD m_robot;
-        protected List<X_CMD> CMDs { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-        protected List<X_CMD_Computed> CMDsComputed { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
-        protected ArmXD _robot { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        protected List<X_CMD> CMDs { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_cmds; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_cmds = value; } }
+        protected List<X_CMD_Computed> CMDsComputed { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_cmdsComputed; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_cmdsComputed = value; } }
+        protected ArmXD _robot { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_robot; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_robot = value; } }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public OffLineGenerator(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null)
         {
@@ -43,10 +43,12 @@ namespace EltaFen
         {
             throw new NotImplementedException();
         }
-        /// <summary>the time the program takes, in seconds</summary>
+        /// <summary>the time the program takes, in seconds: the total of the computed commands' times</summary>
         public virtual double ETA()
         {
-            throw new NotImplementedException();
+            double eta = 0;
+            foreach (X_CMD_Computed c in CMDsComputed) eta += c.TimeNeeded_s;
+            return eta;
         }
         /// <summary>writes the lines of one arm state reached through the timed joint groups</summary>
         public virtual void GetState(X_Arm_State state, List<TimerJVG> timerJVGs, string basename, Transform[][] accumulatedTransforms, string filedir)

@@ -128,8 +128,8 @@ namespace EltaFen
 			Transform rike = T0Start6;
 			Transform rike2;
 			rike.TryGetInverse(out rike2);
-			double[] array = rike2.ToDoubleArray(true);
-			return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(1.0, 0.0, 0.0), new Vector3d(0.0, 1.0, 0.0));
+			double[] array = rike.ToDoubleArray(true);
+			return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(array[0], array[4], array[8]), new Vector3d(array[1], array[5], array[9]));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

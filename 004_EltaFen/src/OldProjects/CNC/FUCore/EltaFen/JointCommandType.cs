@@ -78,6 +78,7 @@ namespace EltaFen
                 return true;
             }
             writer.SetDouble("X", (double)this.m_value.JointValueList.JointValueList.Count);
+            writer.SetString("CommandType", this.m_value.GetType().FullName);
 
             writer.SetDouble("extax1", this.m_value.ExternalAxis.Ax1);
             writer.SetDouble("extax2", this.m_value.ExternalAxis.Ax2);
@@ -114,7 +115,7 @@ namespace EltaFen
             {
                 return true;
             }
-            EAValue eAValue = new EAValue(reader.GetDouble("extax1"), reader.GetDouble("extax2"), reader.GetDouble("extax3"), reader.GetDouble("extax4"));
+            EAValue eAValue = new EAValue(reader.GetDouble("extax1") * 1000, reader.GetDouble("extax2") * 1000, reader.GetDouble("extax3") * 1000, reader.GetDouble("extax4") * 1000);
             string comment = reader.GetString("MoveComment");
             double rotationalVelocity_radPs= reader.GetDouble("MoveRotationalVelocity_radPs");
             int moveable;
@@ -145,7 +146,7 @@ namespace EltaFen
             }
             if (list.Count > 0)
             {
-                this.m_value = new JointCommand(list[0], eAValue, vel);
+                this.m_value = (JointCommand)Activator.CreateInstance(Type.GetType(reader.GetString("CommandType")), list[0], eAValue, vel);
             }
             return true;
         }

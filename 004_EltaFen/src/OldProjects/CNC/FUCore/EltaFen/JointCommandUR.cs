@@ -91,17 +91,17 @@ namespace EltaFen
             transform5[3, 3] = 1.0;
             Transform TF12 = Transform.Multiply(TF02, transform5);
             Transform transform6 = new Transform(0.0);
-            transform6[0, 0] = Math.Cos(3.142 + angleof6Axis.Ax4 - 3.1415926535897931);
+            transform6[0, 0] = Math.Cos(3.1415926535897931 + angleof6Axis.Ax4 - 3.1415926535897931);
             transform6[0, 1] = 0.0;
-            transform6[0, 2] = Math.Sin(3.142 + angleof6Axis.Ax4 - 3.1415926535897931);
+            transform6[0, 2] = Math.Sin(3.1415926535897931 + angleof6Axis.Ax4 - 3.1415926535897931);
             transform6[0, 3] = 0.109;
             transform6[1, 0] = 0.0;
             transform6[1, 1] = 1.0;
             transform6[1, 2] = 0.0;
             transform6[1, 3] = 0.0;
-            transform6[2, 0] = -Math.Sin(3.142 + angleof6Axis.Ax4 - 3.1415926535897931);
+            transform6[2, 0] = -Math.Sin(3.1415926535897931 + angleof6Axis.Ax4 - 3.1415926535897931);
             transform6[2, 1] = 0.0;
-            transform6[2, 2] = Math.Cos(3.142 + angleof6Axis.Ax4 - 3.1415926535897931);
+            transform6[2, 2] = Math.Cos(3.1415926535897931 + angleof6Axis.Ax4 - 3.1415926535897931);
             transform6[2, 3] = 0.9337;
             transform6[3, 0] = 0.0;
             transform6[3, 1] = 0.0;
@@ -165,8 +165,8 @@ namespace EltaFen
             Transform rike = TF25;
             Transform rike2;
             rike.TryGetInverse(out rike2);
-            double[] array = rike2.ToDoubleArray(true);
-            return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(1.0, 0.0, 0.0), new Vector3d(0.0, 1.0, 0.0));
+            double[] array = rike.ToDoubleArray(true);
+            return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(array[0], array[4], array[8]), new Vector3d(array[1], array[5], array[9]));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

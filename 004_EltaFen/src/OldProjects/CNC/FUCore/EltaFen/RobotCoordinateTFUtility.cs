@@ -8,10 +8,10 @@ namespace EltaFen
     /// </summary>
     public static class RobotCoordinateTFUtility
     {
-        /// <summary>the UR base: world to the frame of joint 1</summary>
+        /// <summary>the UR base: world [mm, Z up] to the frame of joint 1 [m, joint 1 turning about its Y axis]</summary>
         public static Transform TF00
         {
-            get { throw new NotImplementedException(); }
+            get { return Transform.Multiply(Transform.Scale(Point3d.Origin, 1000.0), Transform.Rotation(Math.PI / 2, Vector3d.XAxis, Point3d.Origin)); }
         }
     }
 }

@@ -20,6 +20,7 @@ namespace EltaFen
         /// </summary>
         public RobotCmdType(RobotCmd c)
         {
+            Value = c;
         }
         
         /// <summary>
@@ -30,6 +31,7 @@ namespace EltaFen
         /// <param name="ct">An existing type to duplicate.</param>
         public RobotCmdType(RobotCmdType ct)
         {
+            Value = ct.Value;
         }
         
 
@@ -84,9 +86,10 @@ namespace EltaFen
         /// This function is called automatically if you write type data components.
         /// </summary>
         /// <param name="writer">Provides archive indexing access.</param>
+        /// <remarks>Joint commands are kept (JointCommandType's chunk); false for the kinds that have no stored form.</remarks>
         public override bool Write(GH_IWriter writer)
         {
-            return true;
+            return (Value == null || Value is JointCommand) && new JointCommandType(Value as JointCommand).Write(writer);
         }
 
         /// <summary>
@@ -99,7 +102,10 @@ namespace EltaFen
         /// <param name="reader"></param>
         public override bool Read(GH_IReader reader)
         {
-            return true;
+            JointCommandType joint = new JointCommandType();
+            bool read = joint.Read(reader);
+            Value = joint.Value;
+            return read;
         }
 
         /// <summary>
@@ -129,6 +135,8 @@ namespace EltaFen
         /// <param name="target"></param>
         public override bool CastTo<Q>(ref Q target)
         {
+            if (!(Value is Q)) return false;
+            target = (Q)(object)Value;
             return true;
         }
         /// <summary>
@@ -145,6 +153,9 @@ namespace EltaFen
         /// <param name="source"></param>
         public override bool CastFrom(object source)
         {
+            RobotCmd cmd = source as RobotCmd ?? (source as RobotCmdType)?.Value;
+            if (cmd == null) return false;
+            Value = cmd;
             return true;
         }
 

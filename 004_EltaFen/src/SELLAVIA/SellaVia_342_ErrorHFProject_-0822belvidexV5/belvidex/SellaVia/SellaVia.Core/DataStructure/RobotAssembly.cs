@@ -97,26 +97,74 @@ namespace EltaFen
 
         #region task solving (ArmXDWrapperListTaskFormat)
         /// <summary>Inverse of the offset from the world to the package's zero</summary>
-        public Rhino.Geometry.Transform ZeroOffset_inv { get { throw new NotImplementedException(); } }
+        public Rhino.Geometry.Transform ZeroOffset_inv { get { Tsw_m.TryGetInverse(out Rhino.Geometry.Transform inv); return inv; } }
 
         /// <summary>Control cycles per second of the robot controller</summary>
-        public double ControllerFrequency { get { throw new NotImplementedException(); } }
+        public double ControllerFrequency { get; set; } = 250;
 
         /// <summary>Moves the command targets by the transform</summary>
-        public void ShiftTasks(List<X_CMD> xCMDs, Rhino.Geometry.Transform shift) { throw new NotImplementedException(); }
+        public void ShiftTasks(List<X_CMD> xCMDs, Rhino.Geometry.Transform shift)
+        {
+            // each target is reached with (a copy of) the main robot's tool
+            EndEffector tool = MainRobot.Tool;
+            foreach (X_CMD cmd in xCMDs)
+            {
+                if (cmd.Robtarget.EndEffector == null)
+                    cmd.Robtarget.EndEffector = new EndEffector(tool.TCP_Pose_m, tool.TCP_Norm, tool.ToolMeshes_mm, tool.Usage);
+                if (!cmd.Robtarget.Pose.Equals(default(RigidTransform)))
+                    cmd.Robtarget.Pose = ToRigid(shift) * cmd.Robtarget.Pose;
+            }
+        }
 
         /// <summary>The external axes and the tool pose solving a target pose</summary>
-        public ExtAxInverseSolution CalcExtAx_inv_sol(RigidTransform pose, Rhino.Geometry.Transform[] extAxes) { throw new NotImplementedException(); }
+        public ExtAxInverseSolution CalcExtAx_inv_sol(RigidTransform pose, Rhino.Geometry.Transform[] extAxes)
+        {
+            // the external axes stay; the pose is taken into the frame they carry
+            Rhino.Geometry.Transform[] axes = extAxes ?? new[] { Rhino.Geometry.Transform.Identity, Rhino.Geometry.Transform.Identity };
+            Rhino.Geometry.Transform carried = Rhino.Geometry.Transform.Identity;
+            foreach (Rhino.Geometry.Transform axis in axes) carried = carried * axis;
+            carried.TryGetInverse(out Rhino.Geometry.Transform carried_inv);
+            return new ExtAxInverseSolution { First = axes, Second = ToRigid(carried_inv) * pose };
+        }
 
         /// <summary>Solves the inverse kinematics of every command</summary>
-        public void CalcInverseOnly(List<X_CMD> xCMDs, object tra_state) { throw new NotImplementedException(); }
+        public void CalcInverseOnly(List<X_CMD> xCMDs, object tra_state) { GenerateXCMDComputedArray(xCMDs); }
 
-        public List<X_CMD_Computed> GenerateXCMDComputedArray(List<X_CMD> xCMDs) { throw new NotImplementedException(); }
+        /// <summary>The commands solved one after the other on the main robot, each with its command</summary>
+        public List<X_CMD_Computed> GenerateXCMDComputedArray(List<X_CMD> xCMDs)
+        {
+            var computeds = new List<X_CMD_Computed>();
+            X_CMD_Computed pre = null;
+            foreach (X_CMD cmd in xCMDs)
+            {
+                var timer_jvgs = new List<TimerJVG>();
+                X_CMD_Computed c = cmd.GetComputedCMD(MainRobot, pre, ref timer_jvgs);
+                if (c == null)
+                    throw new Exception($"This Command cannot be solved with this Arm\n{cmd}\nSeqence:  {computeds.Count}");
+                c.cmd = cmd;
+                computeds.Add(c);
+                pre = c;
+            }
+            return computeds;
+        }
 
         /// <summary>The state the arm is clamped in before the task</summary>
-        public X_Arm_State GetClampArmState(object tra_state) { throw new NotImplementedException(); }
+        public X_Arm_State GetClampArmState(object tra_state)
+        {
+            // the main robot at its default joint values
+            ArmXD arm = new ArmXD(MainRobot.ArmOpt, true);
+            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), arm.PrevJoint, arm.ArmOpt.CalPlane, Rhino.Geometry.Vector3d.Zero);
+        }
 
-        public List<TimerJVG> GenerateSimpleTransition(X_Arm_State from, X_Arm_State to, double controllerFrequency) { throw new NotImplementedException(); }
+        /// <summary>From one state to the other in one controller cycle</summary>
+        public List<TimerJVG> GenerateSimpleTransition(X_Arm_State from, X_Arm_State to, double controllerFrequency)
+        {
+            return new List<TimerJVG>
+            {
+                new TimerJVG { JVG = from.JointGroup, FinishedTime_s = 0 },
+                new TimerJVG { JVG = to.JointGroup, FinishedTime_s = 1.0 / controllerFrequency }
+            };
+        }
 
         /// <summary>The state at the 0..1 slider and its index among the joint value groups</summary>
         public Tuple<X_Arm_State, int> JointValueGroup_To_state(List<TimerJVG> timerJVGs, double controllerFrequency, double simulationSliderZeroToOne, object tra_state) { throw new NotImplementedException(); }
@@ -125,7 +173,24 @@ namespace EltaFen
         public Rhino.Geometry.Transform[][] ArmTransform(X_Arm_State state, List<TimerJVG> timerJVGs) { throw new NotImplementedException(); }
 
         /// <summary>[0]: zero to root, [1]: root to tool, each accumulated</summary>
-        public Rhino.Geometry.Transform[][] ComputeCumulativeArmTf(X_CMD_Computed computed) { throw new NotImplementedException(); }
+        public Rhino.Geometry.Transform[][] ComputeCumulativeArmTf(X_CMD_Computed computed)
+        {
+            // [1]: the arm's accumulated joint frames, then root to tool
+            ArmXD arm = new ArmXD(MainRobot, false);
+            arm.GetArmTrfmSequence(computed.JVG, out List<Rhino.Geometry.Transform> joints_m);
+            X_Arm_Kinematic_State kin = FxStatus.GetStatus(arm, 1, 0);
+            joints_m.Add(kin.Pose_RootToTool_m);
+            return new[] { new[] { kin.Pose_ZeroToRoot_m }, joints_m.ToArray() };
+        }
+
+        static RigidTransform ToRigid(Rhino.Geometry.Transform tf)
+        {
+            var m = new float[4, 4];
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 4; j++)
+                    m[i, j] = (float)tf[i, j];
+            return new RigidTransform(m);
+        }
         #endregion
 
         public override string ToString()
