@@ -40,7 +40,7 @@ namespace Example
             if (component.Params.Output[0].VolatileData.AllData(true).FirstOrDefault()?.ScriptVariable() is ArmXDWrapperListTaskFormat task)
                 Console.WriteLine($"  ArmXDWrapperListTaskFormat: {task.ComputedCMDs.Count} computed command(s), {task.TotalTime} s, TCP trajectory [m]: " +
                                   string.Join(" ", task.GetTCPTrajectory().Select(l => $"{l.From} -> {l.To};")));
-            Console.WriteLine("  OfflineOutputPathOrData:\n    " + string.Join("\n    ", component.Params.Output[1].VolatileData.AllData(true).Select(g => g.ScriptVariable())));
+            Console.WriteLine("  OfflineOutputPathOrData:\n    " + string.Join("\n    ", component.Params.Output[1].VolatileData.AllData(true).Select(g => g.ScriptVariable()?.ToString().Replace("\n", "\n    "))));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace EltaFen
 
         // 작업 형식 (ArmXDWrapperListTaskFormat) 이 읽는 명령의 정보: 움직임 종류, 목표, 외부축, 표시, 말단 장치, 메시지, 변수
         public CommandType Command { get; set; }
-        public Robtarget Robtarget { get; set; }
+        public Robtarget Robtarget { get; set; } = new Robtarget();
         public Transform[] ExtAxes { get; set; }
         public object Tag { get; set; }
         public EE_Type EndEffector { get; set; }
@@ -32,7 +32,16 @@ namespace EltaFen
 
         public virtual X_CMD Copy()
         {
-            throw new NotImplementedException();
+            X_CMD copy = (X_CMD)this.MemberwiseClone();
+            copy.Robtarget = new Robtarget { Pose = Robtarget.Pose, ExtAxes = Robtarget.ExtAxes, EndEffector = Robtarget.EndEffector, EndEffector_Posed = Robtarget.EndEffector_Posed };
+            return copy;
+        }
+
+        // 평면 목표 (mm) 의 Robtarget 자세 (m)
+        protected static MyMath.RigidTransform Pose_m(Plane plane_mm)
+        {
+            return new MyMath.RigidTransform(new MyMath.Vec3f(plane_mm.XAxis.X, plane_mm.XAxis.Y, plane_mm.XAxis.Z), new MyMath.Vec3f(plane_mm.YAxis.X, plane_mm.YAxis.Y, plane_mm.YAxis.Z),
+                new MyMath.Vec3f(plane_mm.OriginX * 0.001, plane_mm.OriginY * 0.001, plane_mm.OriginZ * 0.001));
         }
 
         public TimerJVG ToTimerJVG()
@@ -40,10 +49,14 @@ namespace EltaFen
             throw new NotImplementedException();
         }
 
-        // 명령 목록의 설정(configuration)을 미리 계산합니다.
+        // 명령 목록의 설정(configuration)을 미리 계산합니다: 앞의 count 개 명령에 순서 번호 (Tag) 를 매깁니다 (이미 있으면 그대로).
         public static void ComputeConfig(List<X_CMD> cmds, int count)
         {
-            throw new NotImplementedException();
+            for (int i = 0; i < count; i++)
+            {
+                if (cmds[i].Tag == null)
+                    cmds[i].Tag = i;
+            }
         }
 
         public override string ToString()
@@ -252,6 +265,7 @@ namespace EltaFen
 
         public X_CMD_LINE_Fixed_Value(Plane plane_mm, double lineVel_mm_s = 100) : base(plane_mm, lineVel_mm_s)
         {
+            Command = CommandType.lf;
         }
 
         // Make DefaultSet FixedValues from ArmCore
@@ -537,6 +551,7 @@ namespace EltaFen
             RealTarget = plane;
             this.Joint_Ang_Vel_deg_s = joint_ang_vel_deg_s;
             this.Joint_Line_Vel_mm_s = joint_line_vel_mm_s;
+            Robtarget.Pose = Pose_m(plane);
         }
 
         public override X_CMD_Computed GetComputedCMD(ArmXD robot, X_CMD_Computed preCMD_CPT, ref List<TimerJVG> timer_jvgs)
@@ -572,6 +587,8 @@ namespace EltaFen
         {
             Space_Target_mm = plane_mm;
             Line_Space_Vel_mm_s = lineVel_mm_s;
+            Command = CommandType.l;
+            Robtarget.Pose = Pose_m(plane_mm);
         }
 
         public override X_CMD_Computed GetComputedCMD(ArmXD robot, X_CMD_Computed preCMD_CPT, ref List<TimerJVG> timer_jvgs)
@@ -859,6 +876,7 @@ namespace EltaFen
             RealTarget = plane;
             this.Joint_Ang_Vel_deg_s = joint_ang_vel_deg_s;
             this.Joint_Line_Vel_mm_s = joint_line_vel_mm_s;
+            Robtarget.Pose = Pose_m(plane);
         }
 
         public override X_CMD_Computed GetComputedCMD(ArmXD robot, X_CMD_Computed preCMD_CPT, ref List<TimerJVG> timer_jvgs)
@@ -1020,9 +1038,11 @@ namespace EltaFen
             return GetSimulateState(this.Prev_CMD_Computed, this.Arm, real_current_time - (this.EndTotalTime - this.TimeNeeded_s), out Accumulate_ZeroToRootToJoint_m_List);
         }
 
+        // 시뮬레이션 설정: 실시간이 아니면 이 CMD 의 시간 (와 누적 끝 시간) 을 sim_coeff 배로 (이전 CMD 가 먼저 설정된 순서로 부름)
         public void ConfiguredTo_Sim(int armID, double sim_coeff, bool isRealTime)
         {
-            throw new NotImplementedException();
+            this.TimeNeeded_s = GetTimeNeeded(this.Prev_CMD_Computed) * (isRealTime ? 1 : sim_coeff);
+            this.EndTotalTime = (this.Prev_CMD_Computed == this ? 0 : this.Prev_CMD_Computed.EndTotalTime) + this.TimeNeeded_s;
         }
 
         public static void PostToArmXD(List<X_CMD_Computed> cmds, object ie, int ieID)

@@ -105,12 +105,11 @@ namespace EltaFen
         /// <summary>Moves the command targets by the transform</summary>
         public void ShiftTasks(List<X_CMD> xCMDs, Rhino.Geometry.Transform shift)
         {
-            // each target is reached with (a copy of) the main robot's tool
-            EndEffector tool = MainRobot.Tool;
+            // each target gets its own copy of its end effector (the main robot's tool when it has none)
             foreach (X_CMD cmd in xCMDs)
             {
-                if (cmd.Robtarget.EndEffector == null)
-                    cmd.Robtarget.EndEffector = new EndEffector(tool.TCP_Pose_m, tool.TCP_Norm, tool.ToolMeshes_mm, tool.Usage);
+                EndEffector tool = cmd.Robtarget.EndEffector ?? MainRobot.Tool;
+                cmd.Robtarget.EndEffector = new EndEffector(tool.TCP_Pose_m, tool.TCP_Norm, tool.ToolMeshes_mm, tool.Usage);
                 if (!cmd.Robtarget.Pose.Equals(default(RigidTransform)))
                     cmd.Robtarget.Pose = ToRigid(shift) * cmd.Robtarget.Pose;
             }
