@@ -29,9 +29,6 @@ namespace ABB.Robotics.Controllers
 
         internal ControllerInfoCollection(IEnumerable<ControllerInfo> found) { items.AddRange(found); }
 
-        public int Count { get { return items.Count; } }
-        public ControllerInfo this[int index] { get { return items[index]; } }
-
         public IEnumerator<ControllerInfo> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }

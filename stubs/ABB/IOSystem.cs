@@ -14,7 +14,7 @@ namespace ABB.Robotics.Controllers.IOSystemDomain
             {
                 Signal signal;
                 if (!signals.TryGetValue(name, out signal))
-                    signals[name] = signal = new Signal(name);
+                    signals[name] = signal = new Signal();
                 return signal;
             }
         }
@@ -22,9 +22,8 @@ namespace ABB.Robotics.Controllers.IOSystemDomain
 
     public sealed class Signal
     {
-        internal Signal(string name) { Name = name; }
+        internal Signal() { }
 
-        public string Name { get; }
         public float Value { get; set; }
     }
 }

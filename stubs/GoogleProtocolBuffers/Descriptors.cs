@@ -47,12 +47,8 @@ namespace Google.ProtocolBuffers.Descriptors
     {
         internal MessageDescriptor(FileDescriptor file, int index)
         {
-            File = file;
-            Index = index;
         }
 
-        public FileDescriptor File { get; }
-        public int Index { get; }
         public IList<FieldDescriptor> Fields { get; } = new List<FieldDescriptor>();
     }
 
@@ -68,9 +64,6 @@ namespace Google.ProtocolBuffers.FieldAccess
     {
         public FieldAccessorTable(Descriptors.MessageDescriptor descriptor, string[] propertyNames)
         {
-            Descriptor = descriptor;
         }
-
-        public Descriptors.MessageDescriptor Descriptor { get; }
     }
 }

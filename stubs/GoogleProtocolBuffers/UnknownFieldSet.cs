@@ -72,8 +72,6 @@ namespace Google.ProtocolBuffers
 
         private ByteString(byte[] bytes) { this.bytes = bytes; }
 
-        public static ByteString CopyFrom(byte[] bytes) { return new ByteString((byte[])bytes.Clone()); }
-
         public byte[] ToByteArray() { return (byte[])bytes.Clone(); }
     }
 

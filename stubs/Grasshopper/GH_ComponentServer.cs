@@ -1,5 +1,5 @@
 // Stand-in for Grasshopper's Grasshopper.Kernel.GH_ComponentServer (reached as Instances.ComponentServer): the
-// host's registry of tab categories (icon, symbol, short name) that plug-ins fill while loading.
+// host's registry of tab categories (icon, symbol) that plug-ins fill while loading.
 using System.Collections.Generic;
 using System.Drawing;
 
@@ -9,25 +9,21 @@ namespace Grasshopper.Kernel
     {
         readonly Dictionary<string, Bitmap> m_icons = new Dictionary<string, Bitmap>();
         readonly Dictionary<string, char> m_symbols = new Dictionary<string, char>();
-        readonly Dictionary<string, string> m_shortNames = new Dictionary<string, string>();
 
         public void AddCategoryIcon(string category, Bitmap icon) { m_icons[category] = icon; }
         public void AddCategorySymbolName(string category, char symbol) { m_symbols[category] = symbol; }
-        public void AddCategoryShortName(string category, string shortName) { m_shortNames[category] = shortName; }
 
         // Read side of this stand-in, so a host can show what plug-ins registered.
         public Bitmap GetCategoryIcon(string category) => m_icons.TryGetValue(category, out Bitmap b) ? b : null;
         public char GetCategorySymbolName(string category) => m_symbols.TryGetValue(category, out char c) ? c : '\0';
-        public string GetCategoryShortName(string category) => m_shortNames.TryGetValue(category, out string s) ? s : null;
 
-        /// <summary>Every category that was given an icon, symbol or short name.</summary>
+        /// <summary>Every category that was given an icon or symbol.</summary>
         public IEnumerable<string> Categories
         {
             get
             {
                 var all = new SortedSet<string>(m_icons.Keys);
                 all.UnionWith(m_symbols.Keys);
-                all.UnionWith(m_shortNames.Keys);
                 return all;
             }
         }

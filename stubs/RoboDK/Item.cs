@@ -7,5 +7,3 @@ namespace RoboDK.API
         public const int ITEM_TYPE_TARGET = 6;
     }
 }
-
-namespace RoboDK.API.Exceptions { }

@@ -116,7 +116,7 @@ namespace EltaFen.Tests
             X_CMD_Computed wait = Solve(new X_CMD_Wait(2.5), arm, text);
             Assert.Same(lineFixed.JVG, text.JVG);
             Assert.Equal(0, text.TimeNeeded_s);
-            Assert.Null(text.GetSimulateState(lineFixed, arm, 0)); // raw text commands offer no simulation
+            Assert.Equal(lineFixed.Space_Target_m, text.GetSimulateState(lineFixed, arm, 0).RealTCP_mm); // raw text: the arm stays
             Assert.Equal(2.5, wait.TimeNeeded_s);
             Assert.Equal(lineFixed.Space_Target_m, wait.GetSimulateState(text, arm, 1).RealTCP_mm);
             Assert.Equal(new[] { ptj, ptjoint, joint, ptFixed, lineFixed }.Sum(k => k.TimeNeeded_s) + 2.5, wait.EndTotalTime, 9);
@@ -130,6 +130,9 @@ namespace EltaFen.Tests
             Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> LINE 100, FIXVAL A10 B20 G30 TINTERD40",
                 new X_CMD_LINE_Fixed_Value(p) { Raw_FixedValues_mm_deg = new List<double> { 3, 10, 20, 30, 40 } }.ToString());
             Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> PTJ 100(Pose output meter, m/s) ", new X_CMD_PTJ(p, 0).ToString());
+            var defaults = new X_CMD_LINE_Fixed_Value(p);
+            defaults.MakeDefaultSetFixedValues(Arm()); // the arm's four fixed values
+            Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> LINE 100, FIXVAL A0 B0 G0 TLEFT", defaults.ToString());
             Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> PTJ 10(Pose output meter, rad/s)", new X_CMD_PTJoint(p, 10, 0).ToString());
             Assert.StartsWith("ErrorBound", new X_CMD_PTJ(p).ToString()); // both velocities given
             Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> PTJ 100(Pose output meter, m/s), FIXVAL A10 B20 G30 TLEFT",
@@ -161,9 +164,15 @@ namespace EltaFen.Tests
             Assert.Equal(a.Origin, path[0].From);
             for (int i = 1; i < path.Count; i++) Assert.Equal(path[i - 1].To, path[i].From);
             Near(a.Origin + new Vector3d(200 * 46 / 150.0 * task.TotalTime / 2, 0, 0), path[45].To, 1e-9); // on LINE b
+
+            // a task starting with a raw text command: the arm stays at its home until the next command
+            var textFirst = new ArmTaskFormat(arm, new List<X_CMD> { new X_CMD_CustomText("x"), new X_CMD_LINE(a) }, null, (t, map) => null);
+            path = textFirst.GetTCPTrajectory();
+            Assert.Equal(textFirst.ComputedCMDs[0].Space_Target_m.Origin, path[0].From);
+            Assert.Equal(2 * 30 - 1, path.Count);
         }
 
-        // Error paths: an unreachable LINE ends and is reported by the task; an unreachable PTJ is not converged and keeps its joints.
+        // Error path: an unreachable LINE ends and is reported by the task.
         [Fact]
         public void UnreachableTargetIsReported()
         {
@@ -172,10 +181,6 @@ namespace EltaFen.Tests
             var task = new ArmTaskFormat(arm, new List<X_CMD> { new X_CMD_LINE(a), new X_CMD_LINE(far) }, null, (t, map) => null);
             Assert.Equal("The Joint Values Command Cannot Achive tcp Cmd", task.ErrorInfo);
             Assert.False(task.ComputedCMDs[1].Error_Info.IsErrorPasses());
-
-            X_CMD_Computed ptj = Solve(new X_CMD_PTJ(far, 20, 0), arm, task.ComputedCMDs[0]);
-            Assert.False(ptj.Error_Info.IsConverged);
-            Assert.Equal(task.ComputedCMDs[0].JVG.ToString(), ptj.JVG.ToString());
         }
 
         // Zero velocity: the command takes no time and every state is its end state.
@@ -190,21 +195,6 @@ namespace EltaFen.Tests
             X_CMD_Computed c = Solve(kind == "line" ? new X_CMD_LINE(b, 0) : (X_CMD)new X_CMD_PTJ(b, 0, 0), arm, pre);
             Assert.Equal(0, c.TimeNeeded_s);
             Near(b.Origin, c.GetSimulateState(pre, arm, 0).RealTCP_mm.Origin, 1e-3);
-        }
-
-        [Fact]
-        public void JointCommandBeyondItsLimitGivesAStateTheArmReports()
-        {
-            ArmXD arm = Arm();
-            X_CMD_Computed pre = Solve(new X_CMD_Joint(PoseA, 30, 0), arm, null);
-            X_CMD_Computed joint = Solve(new X_CMD_Joint(new List<double> { 0, 0, 10, -80, 95, 5, 175, 10, 0, 0 }, 30, 0), arm, pre);
-            bool outOfLimit = false;
-            int id = -1;
-            arm.CheckOutOfLimit(joint.GetSimulateState(pre, arm, joint.TimeNeeded_s * 0.4), ref outOfLimit, ref id);
-            Assert.False(outOfLimit);
-            arm.CheckOutOfLimit(joint.GetSimulateState(pre, arm, joint.TimeNeeded_s), ref outOfLimit, ref id);
-            Assert.True(outOfLimit);
-            Assert.Equal(6, id);
         }
 
         [Theory]

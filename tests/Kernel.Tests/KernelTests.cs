@@ -103,10 +103,10 @@ namespace Kernel.Tests
             Near(states[2].RealTCPFrame, Root * ((CMD_Line)cmds[2]).TargetPose.ToFrame());
             Assert.Equal(((CMD_Angle)cmds[3]).JointAngle.of, states[3].Ang6.of);
             Assert.Equal(0.75f, states[7].TimeNeeded);
-            // the set root reaches the PTP after it; the PTP runs at its own angular velocity
+            // the set root reaches the PTP after it; the PTP runs at its own angular velocity, its time in ms (3000 per rad at angv 1)
             Near(states[8].RealRootFrame, newRoot);
             Near(states[8].RealTCPFrame, newRoot * ((CMD_PTP)cmds[8]).TargetPose.ToFrame());
-            Assert.Equal(Angle6Radian.GetMaximalAngleDelta(states[7].Ang6, states[8].Ang6) / 1f, states[8].TimeNeeded, 3);
+            Assert.Equal(3000f * Angle6Radian.GetMaximalAngleDelta(states[7].Ang6, states[8].Ang6) / 1f, states[8].TimeNeeded, 3);
             // the angle command carries the external axes of the line before it
             Assert.Equal(new float[] { 5, 6, 7, 8 }, states[3].CommandFilled.ExternalAxisValue.ToData());
         }
@@ -132,8 +132,8 @@ namespace Kernel.Tests
                 if (k == 2)
                 {
                     Vec3f a = list[1].RealTCPFrame.Origin, b = list[2].RealTCPFrame.Origin, p = cs.RealTCPFrame.Origin;
-                    Assert.Equal((b - a).Norm, (p - a).Norm + (b - p).Norm, 1);
-                    Assert.Equal(0.4f * (b - a).Norm, (p - a).Norm, 1);
+                    Assert.Equal((b - a).Norm, (p - a).Norm + (b - p).Norm, 0.05f);
+                    Assert.Equal(0.4f * (b - a).Norm, (p - a).Norm, 0.05f);
                 }
                 for (int j = 0; j < 6; j++)
                     Assert.InRange(cs.Ang.of[j], Math.Min(list[k - 1].Ang6.of[j], list[k].Ang6.of[j]) - 0.05f, Math.Max(list[k - 1].Ang6.of[j], list[k].Ang6.of[j]) + 0.05f);
@@ -153,7 +153,7 @@ namespace Kernel.Tests
             {
                 pump.UpdateTime();
                 Vec3f p = KR6.GetTCPFromAngle(pump.GetInterpolate().ToRadian(), KR6.ToolFrame, Frame.WorldXY).Origin;
-                Assert.Equal((e - s).Norm, (p - s).Norm + (e - p).Norm, 1);
+                Assert.Equal((e - s).Norm, (p - s).Norm + (e - p).Norm, 0.05f);
                 steps++;
             }
             Assert.True(steps > 10);

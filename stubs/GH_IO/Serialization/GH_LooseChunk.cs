@@ -20,9 +20,6 @@ namespace GH_IO.Serialization
 
         public string Name { get; }
         public int Index { get; }
-        public int ItemCount => m_items.Count;
-        public int ChunkCount => m_chunks.Count;
-        public IList<GH_LooseChunk> Chunks => m_chunks.AsReadOnly();
 
         static string Key(string name, int index) => index < 0 ? name : name + "\u0001" + index;
 
@@ -48,7 +45,6 @@ namespace GH_IO.Serialization
         }
 
         public void SetBoolean(string item_name, bool item_value) => Set(item_name, -1, item_value);
-        public void SetBoolean(string item_name, int item_index, bool item_value) => Set(item_name, item_index, item_value);
         public void SetInt32(string item_name, int item_value) => Set(item_name, -1, item_value);
         public void SetInt32(string item_name, int item_index, int item_value) => Set(item_name, item_index, item_value);
         public void SetDouble(string item_name, double item_value) => Set(item_name, -1, item_value);
@@ -57,8 +53,6 @@ namespace GH_IO.Serialization
         public void SetString(string item_name, int item_index, string item_value) => Set(item_name, item_index, item_value);
         public void SetGuid(string item_name, Guid item_value) => Set(item_name, -1, item_value);
         public void SetPoint3D(string item_name, GH_Point3D item_value) => Set(item_name, -1, item_value);
-        public void SetPoint3D(string item_name, int item_index, GH_Point3D item_value) => Set(item_name, item_index, item_value);
-        public bool RemoveItem(string itemName) => m_items.Remove(Key(itemName, -1));
 
         public GH_IWriter CreateChunk(string chunk_name) => CreateChunk(chunk_name, -1);
         public GH_IWriter CreateChunk(string chunk_name, int chunk_index)
@@ -71,7 +65,6 @@ namespace GH_IO.Serialization
         public bool ItemExists(string name) => m_items.ContainsKey(Key(name, -1));
         public bool ItemExists(string name, int index) => m_items.ContainsKey(Key(name, index));
         public bool GetBoolean(string item_name) => Get<bool>(item_name, -1);
-        public bool GetBoolean(string item_name, int item_index) => Get<bool>(item_name, item_index);
         public int GetInt32(string item_name) => Get<int>(item_name, -1);
         public int GetInt32(string item_name, int item_index) => Get<int>(item_name, item_index);
         public double GetDouble(string item_name) => Get<double>(item_name, -1);
@@ -80,15 +73,10 @@ namespace GH_IO.Serialization
         public string GetString(string item_name, int item_index) => Get<string>(item_name, item_index);
         public Guid GetGuid(string item_name) => Get<Guid>(item_name, -1);
         public GH_Point3D GetPoint3D(string item_name) => Get<GH_Point3D>(item_name, -1);
-        public GH_Point3D GetPoint3D(string item_name, int item_index) => Get<GH_Point3D>(item_name, item_index);
-        public bool TryGetBoolean(string item_name, ref bool value) => TryGet(item_name, ref value);
         public bool TryGetInt32(string item_name, ref int value) => TryGet(item_name, ref value);
-        public bool TryGetDouble(string item_name, ref double value) => TryGet(item_name, ref value);
-        public bool TryGetString(string item_name, ref string value) => TryGet(item_name, ref value);
 
         public GH_IReader FindChunk(string name) => m_chunks.Find(c => c.Name == name);
         public GH_IReader FindChunk(string name, int index) => m_chunks.Find(c => c.Name == name && c.Index == index);
         public bool ChunkExists(string name) => m_chunks.Exists(c => c.Name == name);
     }
-
 }

@@ -6,12 +6,6 @@ namespace Grasshopper.GUI
 {
     public class GH_CanvasMouseEvent
     {
-        public GH_CanvasMouseEvent(PointF canvasLocation, MouseButtons button)
-        {
-            CanvasLocation = canvasLocation;
-            Button = button;
-        }
-
         public PointF CanvasLocation { get; }
         public MouseButtons Button { get; }
     }

@@ -12,6 +12,5 @@ namespace Grasshopper.Kernel
         public virtual Guid Id => Guid.Empty;
         public virtual string AuthorName => string.Empty;
         public virtual string AuthorContact => string.Empty;
-        public virtual string Version => GetType().Assembly.GetName().Version.ToString();
     }
 }

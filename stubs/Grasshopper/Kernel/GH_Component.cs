@@ -30,8 +30,6 @@ namespace Grasshopper.Kernel
         protected abstract void RegisterInputParams(GH_InputParamManager pManager);
         protected abstract void RegisterOutputParams(GH_OutputParamManager pManager);
         protected abstract void SolveInstance(IGH_DataAccess DA);
-        protected virtual void BeforeSolveInstance() { }
-        protected virtual void AfterSolveInstance() { }
 
         public override void CreateAttributes() { m_attributes = new GH_ComponentAttributes(this); }
 
@@ -63,7 +61,6 @@ namespace Grasshopper.Kernel
                 }
             }
             var access = new GH_StructureIterator(this);
-            BeforeSolveInstance();
             try
             {
                 while (access.NextIteration())
@@ -76,7 +73,6 @@ namespace Grasshopper.Kernel
             {
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Error, "Solution exception:" + ex.Message);
             }
-            AfterSolveInstance();
         }
 
         public class GH_InputParamManager
@@ -85,7 +81,6 @@ namespace Grasshopper.Kernel
 
             internal GH_InputParamManager(GH_Component owner) { m_owner = owner; }
 
-            public int ParamCount => m_owner.Params.Input.Count;
             public IGH_Param this[int index] => m_owner.Params.Input[index];
 
             public int AddParameter(IGH_Param parameter, string name, string nickname, string description, GH_ParamAccess access)
@@ -102,12 +97,8 @@ namespace Grasshopper.Kernel
                 AddParameter(new Param_String(), name, nickname, description, access);
             public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access) =>
                 AddParameter(new Param_Integer(), name, nickname, description, access);
-            public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access) =>
-                AddParameter(new Param_Number(), name, nickname, description, access);
             public int AddNumberParameter(string name, string nickname, string description, GH_ParamAccess access, double @default) =>
                 WithDefault(new Param_Number(), name, nickname, description, access, @default);
-            public int AddPointParameter(string name, string nickname, string description, GH_ParamAccess access) =>
-                AddParameter(new Param_Point(), name, nickname, description, access);
             public int AddPointParameter(string name, string nickname, string description, GH_ParamAccess access, Point3d @default) =>
                 WithDefault(new Param_Point(), name, nickname, description, access, @default);
             public int AddGenericParameter(string name, string nickname, string description, GH_ParamAccess access) =>
@@ -126,9 +117,6 @@ namespace Grasshopper.Kernel
             readonly GH_Component m_owner;
 
             internal GH_OutputParamManager(GH_Component owner) { m_owner = owner; }
-
-            public int ParamCount => m_owner.Params.Output.Count;
-            public IGH_Param this[int index] => m_owner.Params.Output[index];
 
             public int AddParameter(IGH_Param parameter, string name, string nickname, string description, GH_ParamAccess access)
             {

@@ -7,26 +7,12 @@ namespace Grasshopper.Kernel
 {
     public class GH_Document
     {
-        readonly List<IGH_DocumentObject> m_objects = new List<IGH_DocumentObject>();
-
         public GH_Document()
         {
             UndoUtil = new GH_UndoUtil(this);
         }
 
-        public IList<IGH_DocumentObject> Objects => m_objects.AsReadOnly();
-        public int ObjectCount => m_objects.Count;
         public GH_UndoUtil UndoUtil { get; }
-
-        /// <summary>Adds an object (creating its attributes if needed) and calls its AddedToDocument.</summary>
-        public bool AddObject(IGH_DocumentObject obj, bool update)
-        {
-            if (obj == null || m_objects.Contains(obj)) return false;
-            if (obj.Attributes == null) obj.CreateAttributes();
-            m_objects.Add(obj);
-            obj.AddedToDocument(this);
-            return true;
-        }
     }
 
     public class GH_UndoUtil

@@ -49,7 +49,6 @@ namespace Grasshopper.Kernel
         public abstract void CreateAttributes();
 
         public virtual void AddedToDocument(GH_Document document) { m_document = document; }
-        public virtual void RemovedFromDocument(GH_Document document) { if (m_document == document) m_document = null; }
         public GH_Document OnPingDocument() => m_document;
 
         /// <summary>Records an undo record named <paramref name="undoName"/> on the owning document; empty id when there is none.</summary>
@@ -95,19 +94,6 @@ namespace Grasshopper.Kernel
 
         protected GH_ActiveObject(string name, string nickname, string description, string category, string subCategory)
             : base(name, nickname, description, category, subCategory) { }
-
-        public bool Locked { get; set; }
-
-        /// <summary>The most severe level of the messages present.</summary>
-        public GH_RuntimeMessageLevel RuntimeMessageLevel
-        {
-            get
-            {
-                GH_RuntimeMessageLevel level = GH_RuntimeMessageLevel.Blank;
-                foreach (var m in m_messages) if (m.Key > level) level = m.Key;
-                return level;
-            }
-        }
 
         public IList<string> RuntimeMessages(GH_RuntimeMessageLevel level)
         {

@@ -16,18 +16,14 @@ namespace Grasshopper.Kernel
     [Flags]
     public enum GH_Exposure
     {
-        hidden = -1,
         primary = 2,
         secondary = 4,
-        tertiary = 8,
         quarternary = 16,
         obscure = 65536,
     }
 
     public enum GH_RuntimeMessageLevel
     {
-        Blank = -1,
-        Remark = 0,
         Warning = 1,
         Error = 10,
     }
@@ -35,16 +31,13 @@ namespace Grasshopper.Kernel
     /// <summary>Result of a parameter's "set one/multiple" prompt.</summary>
     public enum GH_GetterResult
     {
-        success = 0,
         cancel = 1,
-        accept = 2,
     }
 
     /// <summary>Which conversions GH_Convert may use.</summary>
     public enum GH_Conversion
     {
         Primary = 0,
-        Secondary = 1,
         Both = 2,
     }
 }

@@ -36,7 +36,6 @@ namespace Grasshopper.Kernel
         public bool Optional { get; set; }
         public GH_Structure<T> VolatileData => m_data;
         IGH_Structure IGH_Param.VolatileData => m_data;
-        public int VolatileDataCount => m_data.DataCount;
 
         public override void CreateAttributes() { m_attributes = new GH_FloatingParamAttributes(this); }
 
@@ -46,10 +45,7 @@ namespace Grasshopper.Kernel
             return (T)Activator.CreateInstance(typeof(T));
         }
 
-        /// <summary>A conversion tried before the generic ones; null when it does not apply.</summary>
-        protected virtual T PreferredCast(object data) => null;
-
-        /// <summary>Turns a value into this parameter's goo: as it is, by PreferredCast, by the goo's CastFrom, or wrapped
+        /// <summary>Turns a value into this parameter's goo: as it is, by the goo's CastFrom, or wrapped
         /// (for the goo interface). False with the reason when nothing fits.</summary>
         internal bool TryConvert(object data, out T goo, out string error)
         {
@@ -57,8 +53,6 @@ namespace Grasshopper.Kernel
             error = null;
             if (data == null) return true;
             if (data is T t) { goo = t; return true; }
-            goo = PreferredCast(data);
-            if (goo != null) return true;
             T fresh = NewInstance();
             if (fresh != null)
             {

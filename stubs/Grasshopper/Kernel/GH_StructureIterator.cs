@@ -34,8 +34,6 @@ namespace Grasshopper.Kernel
             m_itemCount = ItemCount(0);
         }
 
-        public int Iteration => m_iteration;
-
         int ItemCount(int branch)
         {
             int n = 1;
@@ -212,38 +210,9 @@ namespace Grasshopper.Kernel
             return i >= 0 && SetData(i, data);
         }
 
-        public bool SetDataList(int paramIndex, IEnumerable data)
-        {
-            if (paramIndex < 0 || paramIndex >= m_owner.Params.Output.Count) return false;
-            m_outputSet[paramIndex] = true;
-            var p = (IGH_ParamData)m_owner.Params.Output[paramIndex];
-            p.EnsurePath(CurrentPath);
-            if (data == null) return true;
-            foreach (object item in data)
-            {
-                if (!p.TryAppend(CurrentPath, item, out string error))
-                {
-                    m_owner.AddRuntimeMessage(GH_RuntimeMessageLevel.Error, error);
-                    return false;
-                }
-            }
-            return true;
-        }
-
-        public bool SetDataList(string paramName, IEnumerable data)
-        {
-            int i = OutputIndex(paramName);
-            return i >= 0 && SetDataList(i, data);
-        }
-
         public void DisableGapLogic()
         {
             for (int k = 0; k < m_gapDisabled.Length; k++) m_gapDisabled[k] = true;
-        }
-
-        public void DisableGapLogic(int paramIndex)
-        {
-            if (paramIndex >= 0 && paramIndex < m_gapDisabled.Length) m_gapDisabled[paramIndex] = true;
         }
     }
 }

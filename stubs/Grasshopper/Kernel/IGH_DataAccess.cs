@@ -9,7 +9,6 @@ namespace Grasshopper.Kernel
 {
     public interface IGH_DataAccess
     {
-        int Iteration { get; }
         bool GetData<T>(int index, ref T destination);
         bool GetData<T>(string name, ref T destination);
         bool GetDataList<T>(int index, List<T> list);
@@ -18,9 +17,6 @@ namespace Grasshopper.Kernel
         bool GetDataTree<T>(string name, out GH_Structure<T> tree) where T : IGH_Goo;
         bool SetData(int paramIndex, object data);
         bool SetData(string paramName, object data);
-        bool SetDataList(int paramIndex, IEnumerable data);
-        bool SetDataList(string paramName, IEnumerable data);
         void DisableGapLogic();
-        void DisableGapLogic(int paramIndex);
     }
 }

@@ -31,8 +31,6 @@ namespace Grasshopper.Kernel
 
     public interface IGH_ActiveObject : IGH_DocumentObject
     {
-        bool Locked { get; set; }
-        GH_RuntimeMessageLevel RuntimeMessageLevel { get; }
         IList<string> RuntimeMessages(GH_RuntimeMessageLevel level);
         void AddRuntimeMessage(GH_RuntimeMessageLevel level, string text);
         void ClearRuntimeMessages();
@@ -55,19 +53,13 @@ namespace Grasshopper.Kernel
         GH_ParamAccess Access { get; set; }
         bool Optional { get; set; }
         IGH_Structure VolatileData { get; }
-        int VolatileDataCount { get; }
         /// <summary>Puts one value (converted to the parameter's type) at path/index of the volatile data.</summary>
         void AddVolatileData(GH_Path path, int index, object data);
         void AddVolatileDataList(GH_Path path, System.Collections.IEnumerable list);
     }
 
-    /// <summary>The display side of an object: its bounds and pivot on the canvas.</summary>
+    /// <summary>The display side of an object on the canvas.</summary>
     public interface IGH_Attributes
     {
-        IGH_DocumentObject DocObject { get; }
-        RectangleF Bounds { get; set; }
-        PointF Pivot { get; set; }
-        void ExpireLayout();
-        void PerformLayout();
     }
 }

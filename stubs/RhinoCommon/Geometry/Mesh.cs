@@ -15,7 +15,6 @@ namespace Rhino.Geometry
 
         public MeshVertexList Vertices { get; }
         public MeshFaceList Faces { get; }
-        public bool IsValid => Vertices.Count > 0 && Faces.Count > 0;
 
         public Mesh DuplicateMesh()
         {
@@ -23,8 +22,6 @@ namespace Rhino.Geometry
             m.Append(this);
             return m;
         }
-
-        public Mesh Duplicate() => DuplicateMesh();
 
         /// <summary>Adds the other mesh's vertices and faces (face indices shifted).</summary>
         public void Append(Mesh other)
@@ -48,26 +45,16 @@ namespace Rhino.Geometry
             }
             return true;
         }
-
-        public BoundingBox GetBoundingBox(bool accurate)
-        {
-            BoundingBox box = BoundingBox.Empty;
-            for (int i = 0; i < Vertices.Count; i++) box.Union(Vertices.Point3dAt(i));
-            return box;
-        }
     }
 
     [Serializable]
     public struct MeshFace
     {
-        public MeshFace(int a, int b, int c) : this(a, b, c, c) { }
         public MeshFace(int a, int b, int c, int d) { A = a; B = b; C = c; D = d; }
 
         public int A { get; set; }
         public int B { get; set; }
         public int C { get; set; }
         public int D { get; set; }
-        public bool IsTriangle => C == D;
-        public bool IsQuad => C != D;
     }
 }

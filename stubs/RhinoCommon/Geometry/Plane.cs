@@ -9,8 +9,6 @@ namespace Rhino.Geometry
         internal Point3d m_origin;
         internal Vector3d m_xaxis, m_yaxis, m_zaxis;
 
-        public Plane(Plane other) { this = other; }
-
         /// <summary>Plane through an origin with the given normal; the X axis is an arbitrary perpendicular.</summary>
         public Plane(Point3d origin, Vector3d normal)
         {
@@ -35,9 +33,6 @@ namespace Rhino.Geometry
             m_zaxis.Unitize();
         }
 
-        /// <summary>Plane through three points: origin, a point on the X axis, a point in the plane.</summary>
-        public Plane(Point3d origin, Point3d xPoint, Point3d yPoint) : this(origin, xPoint - origin, yPoint - origin) { }
-
         public Point3d Origin { get { return m_origin; } set { m_origin = value; } }
         public double OriginX { get { return m_origin.X; } set { m_origin.X = value; } }
         public double OriginY { get { return m_origin.Y; } set { m_origin.Y = value; } }
@@ -45,11 +40,8 @@ namespace Rhino.Geometry
         public Vector3d XAxis { get { return m_xaxis; } set { m_xaxis = value; } }
         public Vector3d YAxis { get { return m_yaxis; } set { m_yaxis = value; } }
         public Vector3d ZAxis { get { return m_zaxis; } set { m_zaxis = value; } }
-        public Vector3d Normal => m_zaxis;
 
         public static Plane WorldXY => new Plane { m_origin = Point3d.Origin, m_xaxis = Vector3d.XAxis, m_yaxis = Vector3d.YAxis, m_zaxis = Vector3d.ZAxis };
-        public static Plane WorldYZ => new Plane { m_origin = Point3d.Origin, m_xaxis = Vector3d.YAxis, m_yaxis = Vector3d.ZAxis, m_zaxis = Vector3d.XAxis };
-        public static Plane WorldZX => new Plane { m_origin = Point3d.Origin, m_xaxis = Vector3d.ZAxis, m_yaxis = Vector3d.XAxis, m_zaxis = Vector3d.YAxis };
         public static Plane Unset => new Plane { m_origin = Point3d.Unset, m_xaxis = Vector3d.Unset, m_yaxis = Vector3d.Unset, m_zaxis = Vector3d.Unset };
 
         public bool IsValid
@@ -64,25 +56,6 @@ namespace Rhino.Geometry
             }
         }
 
-        public Point3d PointAt(double u, double v) => m_origin + u * m_xaxis + v * m_yaxis;
-        public Point3d PointAt(double u, double v, double w) => m_origin + u * m_xaxis + v * m_yaxis + w * m_zaxis;
-
-        public bool ClosestParameter(Point3d testPoint, out double s, out double t)
-        {
-            Vector3d d = testPoint - m_origin;
-            s = d * m_xaxis;
-            t = d * m_yaxis;
-            return true;
-        }
-
-        public Point3d ClosestPoint(Point3d testPoint)
-        {
-            ClosestParameter(testPoint, out double s, out double t);
-            return PointAt(s, t);
-        }
-
-        public double DistanceTo(Point3d testPoint) => (testPoint - m_origin) * m_zaxis;
-
         /// <summary>Origin and axes transformed; false if the result is not a valid frame.</summary>
         public bool Transform(Transform xform)
         {
@@ -92,29 +65,14 @@ namespace Rhino.Geometry
             return IsValid;
         }
 
-        public bool Translate(Vector3d delta) { m_origin += delta; return true; }
-
         public bool Rotate(double angle, Vector3d axis) => Rotate(angle, axis, m_origin);
         public bool Rotate(double angle, Vector3d axis, Point3d centerOfRotation) => Transform(Geometry.Transform.Rotation(angle, axis, centerOfRotation));
-
-        /// <summary>Swaps X and Y and reverses Z.</summary>
-        public void Flip()
-        {
-            Vector3d x = m_xaxis;
-            m_xaxis = m_yaxis;
-            m_yaxis = x;
-            m_zaxis = -m_zaxis;
-        }
-
-        public Plane Clone() => this;
 
         public static bool operator ==(Plane a, Plane b) => a.m_origin == b.m_origin && a.m_xaxis == b.m_xaxis && a.m_yaxis == b.m_yaxis && a.m_zaxis == b.m_zaxis;
         public static bool operator !=(Plane a, Plane b) => !(a == b);
         public bool Equals(Plane other) => this == other;
         public override bool Equals(object obj) => obj is Plane p && this == p;
         public override int GetHashCode() => m_origin.GetHashCode() ^ m_xaxis.GetHashCode() ^ m_yaxis.GetHashCode();
-        public bool EpsilonEquals(Plane other, double epsilon) =>
-            m_origin.EpsilonEquals(other.m_origin, epsilon) && m_xaxis.EpsilonEquals(other.m_xaxis, epsilon) && m_yaxis.EpsilonEquals(other.m_yaxis, epsilon) && m_zaxis.EpsilonEquals(other.m_zaxis, epsilon);
         public override string ToString() => string.Format("Origin={0} XAxis={1}, YAxis={2}, ZAxis={3}", m_origin, m_xaxis, m_yaxis, m_zaxis);
     }
 }

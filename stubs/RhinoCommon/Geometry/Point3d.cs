@@ -20,14 +20,7 @@ namespace Rhino.Geometry
         public static Point3d Unset => new Point3d(RhinoMath.UnsetValue, RhinoMath.UnsetValue, RhinoMath.UnsetValue);
         public bool IsValid => RhinoMath.IsValidDouble(m_x) && RhinoMath.IsValidDouble(m_y) && RhinoMath.IsValidDouble(m_z);
 
-        public double this[int index]
-        {
-            get { return index == 0 ? m_x : index == 1 ? m_y : index == 2 ? m_z : throw new IndexOutOfRangeException(); }
-            set { if (index == 0) m_x = value; else if (index == 1) m_y = value; else if (index == 2) m_z = value; else throw new IndexOutOfRangeException(); }
-        }
-
         public double DistanceTo(Point3d other) => (this - other).Length;
-        public double DistanceToSquared(Point3d other) => (this - other).SquareLength;
 
         public void Transform(Transform xform)
         {
@@ -40,25 +33,15 @@ namespace Rhino.Geometry
         }
 
         public static Point3d operator +(Point3d p, Vector3d v) => new Point3d(p.m_x + v.X, p.m_y + v.Y, p.m_z + v.Z);
-        public static Point3d operator +(Vector3d v, Point3d p) => p + v;
-        public static Point3d operator +(Point3d a, Point3d b) => new Point3d(a.m_x + b.m_x, a.m_y + b.m_y, a.m_z + b.m_z);
-        public static Point3d operator -(Point3d p, Vector3d v) => new Point3d(p.m_x - v.X, p.m_y - v.Y, p.m_z - v.Z);
         public static Vector3d operator -(Point3d a, Point3d b) => new Vector3d(a.m_x - b.m_x, a.m_y - b.m_y, a.m_z - b.m_z);
-        public static Point3d operator -(Point3d p) => new Point3d(-p.m_x, -p.m_y, -p.m_z);
         public static Point3d operator *(Point3d p, double t) => new Point3d(p.m_x * t, p.m_y * t, p.m_z * t);
-        public static Point3d operator *(double t, Point3d p) => p * t;
-        public static Point3d operator /(Point3d p, double t) => new Point3d(p.m_x / t, p.m_y / t, p.m_z / t);
-        public static Point3d operator *(Transform t, Point3d p) { p.Transform(t); return p; }
         public static bool operator ==(Point3d a, Point3d b) => a.m_x == b.m_x && a.m_y == b.m_y && a.m_z == b.m_z;
         public static bool operator !=(Point3d a, Point3d b) => !(a == b);
         public static implicit operator Point3d(Point3f p) => new Point3d(p.X, p.Y, p.Z);
-        public static explicit operator Point3d(Vector3d v) => new Point3d(v.X, v.Y, v.Z);
-        public static explicit operator Vector3d(Point3d p) => new Vector3d(p.m_x, p.m_y, p.m_z);
 
         public bool Equals(Point3d other) => this == other;
         public override bool Equals(object obj) => obj is Point3d p && this == p;
         public override int GetHashCode() => m_x.GetHashCode() ^ (m_y.GetHashCode() * 397) ^ (m_z.GetHashCode() * 7919);
-        public bool EpsilonEquals(Point3d other, double epsilon) => Math.Abs(m_x - other.m_x) <= epsilon && Math.Abs(m_y - other.m_y) <= epsilon && Math.Abs(m_z - other.m_z) <= epsilon;
         public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2}", m_x, m_y, m_z);
     }
 }

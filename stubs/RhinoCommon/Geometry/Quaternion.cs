@@ -15,13 +15,7 @@ namespace Rhino.Geometry
         public double C { get { return m_c; } set { m_c = value; } }
         public double D { get { return m_d; } set { m_d = value; } }
 
-        public static Quaternion Zero => new Quaternion(0, 0, 0, 0);
-        public static Quaternion Identity => new Quaternion(1, 0, 0, 0);
-
         public double Length => Math.Sqrt(m_a * m_a + m_b * m_b + m_c * m_c + m_d * m_d);
-        public Vector3d Vector => new Vector3d(m_b, m_c, m_d);
-        public double Scalar => m_a;
-        public Quaternion Conjugate => new Quaternion(m_a, -m_b, -m_c, -m_d);
 
         public bool Unitize()
         {
@@ -29,15 +23,6 @@ namespace Rhino.Geometry
             if (l <= 0 || double.IsNaN(l)) return false;
             m_a /= l; m_b /= l; m_c /= l; m_d /= l;
             return true;
-        }
-
-        /// <summary>Unit quaternion for a rotation by an angle (radians) about an axis.</summary>
-        public static Quaternion Rotation(double angle, Vector3d axisOfRotation)
-        {
-            Vector3d a = axisOfRotation;
-            if (!a.Unitize()) return Identity;
-            double s = Math.Sin(angle / 2);
-            return new Quaternion(Math.Cos(angle / 2), a.X * s, a.Y * s, a.Z * s);
         }
 
         /// <summary>Unit quaternion for the rotation that takes plane0's axes onto plane1's.</summary>
@@ -121,14 +106,6 @@ namespace Rhino.Geometry
             return true;
         }
 
-        public static Quaternion operator +(Quaternion p, Quaternion q) => new Quaternion(p.m_a + q.m_a, p.m_b + q.m_b, p.m_c + q.m_c, p.m_d + q.m_d);
-        public static Quaternion operator -(Quaternion p, Quaternion q) => new Quaternion(p.m_a - q.m_a, p.m_b - q.m_b, p.m_c - q.m_c, p.m_d - q.m_d);
-        public static Quaternion operator *(Quaternion q, double x) => new Quaternion(q.m_a * x, q.m_b * x, q.m_c * x, q.m_d * x);
-        public static Quaternion operator *(Quaternion p, Quaternion q) => new Quaternion(
-            p.m_a * q.m_a - p.m_b * q.m_b - p.m_c * q.m_c - p.m_d * q.m_d,
-            p.m_a * q.m_b + p.m_b * q.m_a + p.m_c * q.m_d - p.m_d * q.m_c,
-            p.m_a * q.m_c - p.m_b * q.m_d + p.m_c * q.m_a + p.m_d * q.m_b,
-            p.m_a * q.m_d + p.m_b * q.m_c - p.m_c * q.m_b + p.m_d * q.m_a);
         public static bool operator ==(Quaternion p, Quaternion q) => p.m_a == q.m_a && p.m_b == q.m_b && p.m_c == q.m_c && p.m_d == q.m_d;
         public static bool operator !=(Quaternion p, Quaternion q) => !(p == q);
 

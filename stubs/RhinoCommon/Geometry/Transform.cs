@@ -17,8 +17,6 @@ namespace Rhino.Geometry
             M33 = 1.0;
         }
 
-        public Transform(Transform value) : this() { this = value; }
-
         public static Transform Identity => new Transform(1.0);
         public static Transform ZeroTransformation => new Transform();
         public static Transform Unset
@@ -57,17 +55,6 @@ namespace Rhino.Geometry
             }
         }
 
-        public bool IsValid
-        {
-            get
-            {
-                for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) if (!RhinoMath.IsValidDouble(this[r, c])) return false;
-                return true;
-            }
-        }
-
-        public bool IsIdentity => this == Identity;
-
         public static Transform Translation(Vector3d motion) => Translation(motion.X, motion.Y, motion.Z);
         public static Transform Translation(double dx, double dy, double dz)
         {
@@ -100,21 +87,6 @@ namespace Rhino.Geometry
             r.M13 = p.Y - (r.M10 * p.X + r.M11 * p.Y + r.M12 * p.Z);
             r.M23 = p.Z - (r.M20 * p.X + r.M21 * p.Y + r.M22 * p.Z);
             return r;
-        }
-
-        /// <summary>Rotation that turns direction <paramref name="startDirection"/> into <paramref name="endDirection"/> about a centre.</summary>
-        public static Transform Rotation(Vector3d startDirection, Vector3d endDirection, Point3d rotationCenter)
-        {
-            Vector3d a = startDirection, b = endDirection;
-            if (!a.Unitize() || !b.Unitize()) return Identity;
-            Vector3d axis = Vector3d.CrossProduct(a, b);
-            double angle = Math.Atan2(axis.Length, a * b);
-            if (axis.Length < RhinoMath.ZeroTolerance)
-            {
-                if (a * b > 0) return Identity;
-                axis.PerpendicularTo(a);
-            }
-            return Rotation(angle, axis, rotationCenter);
         }
 
         /// <summary>Tait-Bryan rotation R = Rz(yaw) * Ry(pitch) * Rx(roll).</summary>
@@ -228,13 +200,6 @@ namespace Rhino.Geometry
                 roll = 0;
             }
             return true;
-        }
-
-        public Transform Transpose()
-        {
-            Transform t = new Transform();
-            for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) t[r, c] = this[c, r];
-            return t;
         }
 
         public bool Equals(Transform other) => this == other;

@@ -9,8 +9,6 @@ namespace Rhino.Geometry
         internal double m_x, m_y, m_z;
 
         public Vector3d(double x, double y, double z) { m_x = x; m_y = y; m_z = z; }
-        public Vector3d(Point3d p) : this(p.X, p.Y, p.Z) { }
-        public Vector3d(Vector3d v) : this(v.X, v.Y, v.Z) { }
 
         public double X { get { return m_x; } set { m_x = value; } }
         public double Y { get { return m_y; } set { m_y = value; } }
@@ -24,14 +22,7 @@ namespace Rhino.Geometry
 
         public double Length => Math.Sqrt(m_x * m_x + m_y * m_y + m_z * m_z);
         public double SquareLength => m_x * m_x + m_y * m_y + m_z * m_z;
-        public bool IsZero => m_x == 0 && m_y == 0 && m_z == 0;
         public bool IsValid => RhinoMath.IsValidDouble(m_x) && RhinoMath.IsValidDouble(m_y) && RhinoMath.IsValidDouble(m_z);
-
-        public double this[int index]
-        {
-            get { return index == 0 ? m_x : index == 1 ? m_y : index == 2 ? m_z : throw new IndexOutOfRangeException(); }
-            set { if (index == 0) m_x = value; else if (index == 1) m_y = value; else if (index == 2) m_z = value; else throw new IndexOutOfRangeException(); }
-        }
 
         /// <summary>Scales the vector to length 1; false for a zero vector.</summary>
         public bool Unitize()
@@ -42,22 +33,12 @@ namespace Rhino.Geometry
             return true;
         }
 
-        public void Reverse() { m_x = -m_x; m_y = -m_y; m_z = -m_z; }
-
         public void Transform(Transform xform)
         {
             double x = xform.M00 * m_x + xform.M01 * m_y + xform.M02 * m_z;
             double y = xform.M10 * m_x + xform.M11 * m_y + xform.M12 * m_z;
             double z = xform.M20 * m_x + xform.M21 * m_y + xform.M22 * m_z;
             m_x = x; m_y = y; m_z = z;
-        }
-
-        /// <summary>Rotates the vector about an axis through the origin (right-hand rule).</summary>
-        public bool Rotate(double angleRadians, Vector3d rotationAxis)
-        {
-            if (rotationAxis.IsZero) return false;
-            Transform(Geometry.Transform.Rotation(angleRadians, rotationAxis, Point3d.Origin));
-            return true;
         }
 
         /// <summary>Sets this vector to a unit vector perpendicular to <paramref name="other"/>.</summary>
@@ -73,48 +54,11 @@ namespace Rhino.Geometry
             return true;
         }
 
-        public int IsParallelTo(Vector3d other) => IsParallelTo(other, Math.PI / 180.0);
-        public int IsParallelTo(Vector3d other, double angleTolerance)
-        {
-            double l = Length * other.Length;
-            if (l <= 0) return 0;
-            double c = (this * other) / l;
-            double ct = Math.Cos(angleTolerance);
-            return c >= ct ? 1 : c <= -ct ? -1 : 0;
-        }
-
         public static Vector3d CrossProduct(Vector3d a, Vector3d b) =>
             new Vector3d(a.m_y * b.m_z - a.m_z * b.m_y, a.m_z * b.m_x - a.m_x * b.m_z, a.m_x * b.m_y - a.m_y * b.m_x);
 
-        /// <summary>Angle between two vectors in radians (0..pi).</summary>
-        public static double VectorAngle(Vector3d a, Vector3d b)
-        {
-            if (!a.Unitize() || !b.Unitize()) return RhinoMath.UnsetValue;
-            double d = a * b;
-            if (d > 1) d = 1; else if (d < -1) d = -1;
-            return Math.Acos(d);
-        }
-
-        /// <summary>Angle between two vectors in radians (0..2pi) measured in the given plane.</summary>
-        public static double VectorAngle(Vector3d a, Vector3d b, Plane plane)
-        {
-            Point3d pa = plane.Origin + a, pb = plane.Origin + b;
-            plane.ClosestParameter(pa, out double ax, out double ay);
-            plane.ClosestParameter(pb, out double bx, out double by);
-            double r = Math.Atan2(by, bx) - Math.Atan2(ay, ax);
-            if (r < 0) r += 2 * Math.PI;
-            return r;
-        }
-
-        public static double Multiply(Vector3d a, Vector3d b) => a * b;
-        public static Vector3d Multiply(Vector3d v, double t) => v * t;
-        public static Vector3d Add(Vector3d a, Vector3d b) => a + b;
-        public static Vector3d Subtract(Vector3d a, Vector3d b) => a - b;
-        public static Vector3d Negate(Vector3d v) => -v;
-
         public static Vector3d operator +(Vector3d a, Vector3d b) => new Vector3d(a.m_x + b.m_x, a.m_y + b.m_y, a.m_z + b.m_z);
         public static Vector3d operator -(Vector3d a, Vector3d b) => new Vector3d(a.m_x - b.m_x, a.m_y - b.m_y, a.m_z - b.m_z);
-        public static Vector3d operator -(Vector3d v) => new Vector3d(-v.m_x, -v.m_y, -v.m_z);
         public static double operator *(Vector3d a, Vector3d b) => a.m_x * b.m_x + a.m_y * b.m_y + a.m_z * b.m_z;
         public static Vector3d operator *(Vector3d v, double t) => new Vector3d(v.m_x * t, v.m_y * t, v.m_z * t);
         public static Vector3d operator *(double t, Vector3d v) => v * t;
@@ -122,7 +66,6 @@ namespace Rhino.Geometry
         public static Vector3d operator *(Transform t, Vector3d v) { v.Transform(t); return v; }
         public static bool operator ==(Vector3d a, Vector3d b) => a.m_x == b.m_x && a.m_y == b.m_y && a.m_z == b.m_z;
         public static bool operator !=(Vector3d a, Vector3d b) => !(a == b);
-        public static implicit operator Vector3d(Vector3f v) => new Vector3d(v.X, v.Y, v.Z);
 
         public bool Equals(Vector3d other) => this == other;
         public override bool Equals(object obj) => obj is Vector3d v && this == v;

@@ -80,13 +80,14 @@ namespace EltaFen
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time)
         {
             // RobotTCP처럼 Raw-Descript으로 구성된 명령어는 시뮬레이팅을 제공하지 않습니다.
-            return null;
+            return GetSimulateState(preCMD, arm, real_current_time, out List<Transform> _);
         }
 
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time, out List<Transform> Accumulate_ZeroToRootToJoint_m_List)
         {
-            Accumulate_ZeroToRootToJoint_m_List = new List<Transform>() { Transform.Identity };
-            return null;
+            // 팔은 움직이지 않고 이전 CMD 의 관절값과 목표에 머문다
+            arm.GetArmTrfmSequence(this.JVG, out Accumulate_ZeroToRootToJoint_m_List);
+            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, new Vector3d(0, 0, 0));
         }
 
         protected override double GetTimeNeeded(X_CMD_Computed pre_cmd_cpt)
@@ -348,7 +349,7 @@ namespace EltaFen
             string Alpha = "A" + tokens[1];
             string Beta = "B" + tokens[2];
             string Gamma = "G" + tokens[3];
-            string Delta_wc = "D" + tokens[4];
+            string Delta_wc = "D" + tokens.ElementAtOrDefault(4);
             if (chromos == "INTER")
             {
                 string Type = "T" + chromos + Delta_wc;
@@ -1194,7 +1195,7 @@ namespace EltaFen
             string Alpha = "A" + tokens[1];
             string Beta = "B" + tokens[2];
             string Gamma = "G" + tokens[3];
-            string Delta_wc = "D" + tokens[4];
+            string Delta_wc = "D" + tokens.ElementAtOrDefault(4);
             if (chromos == "INTER")
             {
                 string Type = "T" + chromos + Delta_wc;

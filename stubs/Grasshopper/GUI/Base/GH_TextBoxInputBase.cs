@@ -14,8 +14,5 @@ namespace Grasshopper.GUI.Base
 
     public class GH_ColourPickerEventArgs : EventArgs
     {
-        public GH_ColourPickerEventArgs(Color colour) { Colour = colour; }
-
-        public Color Colour { get; }
     }
 }

@@ -10,19 +10,10 @@ namespace Grasshopper.GUI.Canvas
 
     public enum GH_CanvasChannel
     {
-        Groups = 0,
-        Wires = 10,
-        Objects = 20,
-        Overlay = 30,
-        First = Groups,
-        Last = Overlay,
     }
 
     public enum GH_ObjectResponse
     {
         Ignore = 0,
-        Capture = 1,
-        Release = 2,
-        Handled = 3,
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for Grasshopper's Grasshopper.Kernel.GH_Attributes<T>, Grasshopper.Kernel.Attributes.GH_ComponentAttributes
-// and GH_FloatingParamAttributes: an object's canvas side. There is no canvas here: layout keeps the bounds, drawing
-// is a no-op and mouse events are ignored.
+// and GH_FloatingParamAttributes: an object's canvas side. There is no canvas here: layout and drawing
+// are no-ops and mouse events are ignored.
 using System.Drawing;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
@@ -9,15 +9,7 @@ namespace Grasshopper.Kernel
 {
     public abstract class GH_Attributes<T> : IGH_Attributes where T : class, IGH_DocumentObject
     {
-        protected GH_Attributes(T owner) { Owner = owner; }
-
-        public T Owner { get; }
-        public IGH_DocumentObject DocObject => Owner;
-        public RectangleF Bounds { get; set; }
-        public PointF Pivot { get; set; }
-
-        public void ExpireLayout() { }
-        public void PerformLayout() { Layout(); }
+        protected GH_Attributes(T owner) { }
 
         protected virtual void Layout() { }
         protected virtual void Render(GH_Canvas canvas, Graphics graphics, GH_CanvasChannel channel) { }

@@ -8,15 +8,10 @@ namespace Grasshopper.Kernel.Data
     {
         readonly int[] m_indices;
 
-        public GH_Path() : this(0) { }
         public GH_Path(params int[] args) { m_indices = args == null || args.Length == 0 ? new[] { 0 } : (int[])args.Clone(); }
         public GH_Path(GH_Path other) { m_indices = (int[])other.m_indices.Clone(); }
 
         public int[] Indices => (int[])m_indices.Clone();
-        public int Length => m_indices.Length;
-        public int this[int index] => m_indices[index];
-
-        public GH_Path AppendElement(int element) => new GH_Path(m_indices.Concat(new[] { element }).ToArray());
 
         public int CompareTo(GH_Path other)
         {

@@ -18,7 +18,6 @@ namespace Grasshopper.Kernel.Types
         }
 
         public abstract bool IsValid { get; }
-        public virtual string IsValidWhyNot => IsValid ? string.Empty : "Data is not valid.";
         public abstract string TypeName { get; }
         public abstract string TypeDescription { get; }
         public abstract IGH_Goo Duplicate();

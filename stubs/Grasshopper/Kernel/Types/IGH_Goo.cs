@@ -6,7 +6,6 @@ namespace Grasshopper.Kernel.Types
     public interface IGH_Goo : GH_ISerializable
     {
         bool IsValid { get; }
-        string IsValidWhyNot { get; }
         string TypeName { get; }
         string TypeDescription { get; }
         IGH_Goo Duplicate();

@@ -13,14 +13,6 @@ namespace Rhino.Geometry.Collections
 
         public int Count => m_points.Count;
 
-        public Point3f this[int index]
-        {
-            get { Point3d p = m_points[index]; return new Point3f((float)p.X, (float)p.Y, (float)p.Z); }
-            set { m_points[index] = value; }
-        }
-
-        public int Add(double x, double y, double z) => Add(new Point3d(x, y, z));
-        public int Add(float x, float y, float z) => Add(new Point3d(x, y, z));
         public int Add(Point3d vertex)
         {
             m_points.Add(vertex);
@@ -34,7 +26,6 @@ namespace Rhino.Geometry.Collections
         }
 
         public Point3d Point3dAt(int index) => m_points[index];
-        public Point3d[] ToPoint3dArray() => m_points.ToArray();
     }
 
     [Serializable]
@@ -51,8 +42,6 @@ namespace Rhino.Geometry.Collections
             set { m_faces[index] = value; }
         }
 
-        public int AddFace(int vertex1, int vertex2, int vertex3) => AddFace(new MeshFace(vertex1, vertex2, vertex3));
-        public int AddFace(int vertex1, int vertex2, int vertex3, int vertex4) => AddFace(new MeshFace(vertex1, vertex2, vertex3, vertex4));
         public int AddFace(MeshFace face)
         {
             m_faces.Add(face);

@@ -41,9 +41,9 @@ namespace PtpComputation
 
         public override float FinishedTime => this._finished_time;
 
-        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float time, float ot)
+        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
         {
-            return base.GetSimulateStateRobotCmd(cmd_former, time, ot);
+            return base.GetSimulateStateRobotCmd(cmd_former, maximal_degree_per_time_sec, acceleration);
         }
     }
 }

@@ -81,7 +81,7 @@ namespace PtpCommands
         public float ComputeTime(MyCore.CMDComputeState prefilled_cmd, float maximal_angle_delta)
         {
             float timeNeeded = 0;
-            timeNeeded = maximal_angle_delta * (1 / AngularVelocity);
+            timeNeeded = 3000f * maximal_angle_delta * (1 / AngularVelocity);
             return timeNeeded;
         }
 

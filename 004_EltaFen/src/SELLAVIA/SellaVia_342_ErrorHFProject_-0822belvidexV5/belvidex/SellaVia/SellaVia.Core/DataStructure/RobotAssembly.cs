@@ -100,7 +100,7 @@ namespace EltaFen
         public Rhino.Geometry.Transform ZeroOffset_inv { get { Tsw_m.TryGetInverse(out Rhino.Geometry.Transform inv); return inv; } }
 
         /// <summary>Control cycles per second of the robot controller</summary>
-        public double ControllerFrequency { get; set; } = 250;
+        public double ControllerFrequency { get; } = 250;
 
         /// <summary>Moves the command targets by the transform</summary>
         public void ShiftTasks(List<X_CMD> xCMDs, Rhino.Geometry.Transform shift)
