@@ -10,7 +10,7 @@ namespace EltaFen.Tests
     public class ArmXDKinematicsTests
     {
         // A six-joint arm in ArmXD's joint layout: [0],[1] virtual root/column, [2..7] revolute (limits +-170 deg), [8],[9] virtual.
-        static ArmXD SixJointArm(Plane root)
+        internal static ArmXD SixJointArm(Plane root)
         {
             double[] alpha = { 0, 0, -90, 0, 90, -90, 90, 0, 0, 0 };
             var joints = new List<RobotJoint>();

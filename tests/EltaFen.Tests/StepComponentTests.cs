@@ -14,22 +14,10 @@ namespace EltaFen.Tests
     // J3: the Step6DoFArm component run through the host stand-in: the Step offline program (JSON) and the task format.
     public class StepComponentTests
     {
-        // A six-joint arm in ArmXD's joint layout ([2..7] revolute), tool 0.1 m along the flange's Z.
+        // The six-joint arm of the kinematics tests, on a UR controller.
         static ArmXD SixJointArm()
         {
-            double[] alpha = { 0, 0, -90, 0, 90, -90, 90, 0, 0, 0 };
-            var joints = new List<RobotJoint>();
-            for (int j = 0; j < 10; j++)
-                joints.Add(j >= 2 && j < 8 ? new RobotJoint(j, alpha[j], 90, 'R', -170, 170) : new RobotJoint(j, 0, 90, '0'));
-            var links = new List<Transform>
-            {
-                Transform.Identity, Transform.Identity, Transform.Translation(0, 0, 0.4),
-                Transform.Translation(0.025, 0, 0), Transform.Translation(0.455, 0, 0), Transform.Translation(0.035, 0, 0),
-                Transform.Translation(0, 0, 0.42), Transform.Identity, Transform.Translation(0, 0, 0.08),
-                Transform.Identity, Transform.Identity
-            };
-            var tool = new EndEffector(new MyMath.RigidTransform(new MyMath.Quat(1, 0, 0, 0), new MyMath.Vec3f(0, 0, 0.1f)), new MyMath.Vec3f(0, 0, 1), (LinkGroup)null);
-            var arm = new ArmXD(joints, links, tool, Plane.WorldXY, new List<LinkGroup>(), new List<double> { 0, 0, 0, -90, 90, 0, 45, 0, 0, 0 });
+            ArmXD arm = ArmXDKinematicsTests.SixJointArm(Plane.WorldXY);
             arm.System = CommonValues.RobotUR;
             return arm;
         }

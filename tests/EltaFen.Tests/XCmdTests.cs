@@ -10,23 +10,8 @@ namespace EltaFen.Tests
     // J5: the X_CMD family solved on an ArmXD (GetComputedCMD), simulated (GetSimulateState), timed, printed; ArmTaskFormat.
     public class XCmdTests
     {
-        // Six revolute joints [2..7] (limits +-170 deg) between virtual root/column [0],[1] and gantry/end [8],[9].
-        static ArmXD Arm()
-        {
-            double[] alpha = { 0, 0, -90, 0, 90, -90, 90, 0, 0, 0 };
-            var joints = new List<RobotJoint>();
-            for (int j = 0; j < 10; j++)
-                joints.Add(j >= 2 && j < 8 ? new RobotJoint(j, alpha[j], 90, 'R', -170, 170) : new RobotJoint(j, 0, 90, '0'));
-            var links = new List<Transform>
-            {
-                Transform.Identity, Transform.Identity, Transform.Translation(0, 0, 0.4),
-                Transform.Translation(0.025, 0, 0), Transform.Translation(0.455, 0, 0), Transform.Translation(0.035, 0, 0),
-                Transform.Translation(0, 0, 0.42), Transform.Identity, Transform.Translation(0, 0, 0.08),
-                Transform.Identity, Transform.Identity
-            };
-            var tool = new EndEffector(new MyMath.RigidTransform(new MyMath.Quat(1, 0, 0, 0), new MyMath.Vec3f(0, 0, 0.1f)), new MyMath.Vec3f(0, 0, 1), (LinkGroup)null);
-            return new ArmXD(joints, links, tool, Plane.WorldXY, new List<LinkGroup>(), new List<double> { 0, 0, 0, -90, 90, 0, 45, 0, 0, 0 });
-        }
+        // The six-joint arm of the kinematics tests: revolute joints [2..7] (limits +-170 deg) between virtual [0],[1] and [8],[9].
+        static ArmXD Arm() => ArmXDKinematicsTests.SixJointArm(Plane.WorldXY);
 
         static readonly List<double> PoseA = new List<double> { 0, 0, 20, -70, 100, 30, 60, -40, 0, 0 };
 
