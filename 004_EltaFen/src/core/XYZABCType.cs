@@ -34,12 +34,10 @@ namespace EltaFen
         {
         }
 
-        // the KUKA pose (mm, ZYX Euler A B C in degrees) of a transform in mm
+        // the KUKA pose (mm, ZYX Euler A B C in degrees) of a transform in mm, as Pose_mm_AndId.TargetMatrix_mm reads one
         public static Pos_XYZ_Euler_ZYX_KUKA TransfromToXYZABC_KUKA(Transform m)
         {
-            double a = Math.Atan2(m.M10, m.M00);
-            double b = Math.Atan2(-m.M20, Math.Sqrt(m.M21 * m.M21 + m.M22 * m.M22));
-            double c = Math.Atan2(m.M21, m.M22);
+            m.GetYawPitchRoll(out double a, out double b, out double c);
             return new Pos_XYZ_Euler_ZYX_KUKA(m.M03, m.M13, m.M23, a * 180.0 / Math.PI, b * 180.0 / Math.PI, c * 180.0 / Math.PI);
         }
         public Pos_XYZ_Euler_ZYX_KUKA(Transform m)
