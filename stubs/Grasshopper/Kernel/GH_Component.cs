@@ -20,7 +20,6 @@ namespace Grasshopper.Kernel
             Params = new GH_ComponentParamServer();
             RegisterInputParams(new GH_InputParamManager(this));
             RegisterOutputParams(new GH_OutputParamManager(this));
-            CreateAttributes();
         }
 
         public GH_ComponentParamServer Params { get; }
