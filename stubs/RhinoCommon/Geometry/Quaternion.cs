@@ -35,8 +35,7 @@ namespace Rhino.Geometry
 
         public void SetRotation(Plane plane0, Plane plane1)
         {
-            Transform r = Transform.ChangeBasis(plane1, Plane.WorldXY) * Transform.ChangeBasis(Plane.WorldXY, plane0);
-            this = FromMatrix(r);
+            this = FromMatrix(Transform.PlaneToPlane(plane0, plane1));
         }
 
         /// <summary>Unit quaternion for the rotation part of a transform (Shepperd's method).</summary>
