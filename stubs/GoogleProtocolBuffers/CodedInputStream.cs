@@ -24,6 +24,7 @@ namespace Google.ProtocolBuffers
         private int position;
         private int limit;
         private uint lastTag;
+        private int lastTagStart;
 
         private CodedInputStream(byte[] buffer, int offset, int length)
         {
@@ -51,6 +52,7 @@ namespace Google.ProtocolBuffers
                 fieldTag = lastTag = 0;
                 return false;
             }
+            lastTagStart = position;
             fieldTag = lastTag = ReadRawVarint32();
             if (WireFormat.GetTagFieldNumber(fieldTag) == 0)
                 throw InvalidProtocolBufferException.InvalidTag();
@@ -114,14 +116,11 @@ namespace Google.ProtocolBuffers
         /// <summary>Reads the value of a field whose tag was just read and returns the field's bytes (tag and value) as on the wire.</summary>
         internal byte[] ReadRawField(uint tag)
         {
-            int start = position;
+            int start = lastTagStart;
             SkipFieldValue(tag);
-            MemoryStream field = new MemoryStream();
-            uint t = tag;
-            while (t > 0x7F) { field.WriteByte((byte)((t & 0x7F) | 0x80)); t >>= 7; }
-            field.WriteByte((byte)t);
-            field.Write(buffer, start, position - start);
-            return field.ToArray();
+            byte[] field = new byte[position - start];
+            Array.Copy(buffer, start, field, 0, field.Length);
+            return field;
         }
 
         private void SkipFieldValue(uint tag)
