@@ -1,5 +1,4 @@
-// Stand-in for Grasshopper's Grasshopper.Kernel.GH_Document and GH_UndoUtil: the document objects are added to
-// (which tells each object it was added) and its undo records.
+// Stand-in for Grasshopper's Grasshopper.Kernel.GH_Document and GH_UndoUtil: a document and its undo records.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +8,7 @@ namespace Grasshopper.Kernel
     {
         public GH_Document()
         {
-            UndoUtil = new GH_UndoUtil(this);
+            UndoUtil = new GH_UndoUtil();
         }
 
         public GH_UndoUtil UndoUtil { get; }
@@ -17,10 +16,9 @@ namespace Grasshopper.Kernel
 
     public class GH_UndoUtil
     {
-        readonly GH_Document m_document;
         readonly List<KeyValuePair<Guid, string>> m_records = new List<KeyValuePair<Guid, string>>();
 
-        internal GH_UndoUtil(GH_Document document) { m_document = document; }
+        internal GH_UndoUtil() { }
 
         public Guid RecordGenericObjectEvent(string name, IGH_DocumentObject obj)
         {
