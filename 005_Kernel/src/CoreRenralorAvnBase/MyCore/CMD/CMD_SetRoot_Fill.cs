@@ -80,8 +80,7 @@ namespace SetRootCommands
 
         public void ComputeFrames(MyCore.CMDComputeState prefilled_cmd, MyMath.Frame root_frame, out MyMath.Frame real_tcp, out MyMath.Frame real_wrist)
         {
-            real_wrist = MyCore.CMD_Common.GetWristFromAngle(Robot, prefilled_cmd.Ang6, root_frame);
-            real_tcp = real_wrist * ToolFrame;
+            MyCore.CMD_Common.GetTCPFromAngle(Robot, prefilled_cmd.Ang6, ToolFrame, root_frame, out real_tcp, out real_wrist);
         }
 
         public int ComputePoseId(MyCore.CMDComputeState prefilled_cmd)

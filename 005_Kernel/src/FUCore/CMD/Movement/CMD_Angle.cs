@@ -43,8 +43,8 @@ namespace MyCore
         public override CMDComputeState GetCompStateFirst(Frame rootfr, PureRobot robot)
         {
             CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, robot, 0, 0, null, Common_Value.InitialDefaultWorkBase, robot.ToolFrame, rootfr);
-            Frame wrist = robot.GetWristFromAngle(ang6, rootfr);
-            return new FilledComputeState(ffill, rootfr, wrist * robot.ToolFrame, wrist, robot.GetPoseIDFromWristAngle(ang6, wrist), 0, 0);
+            CMD_Common.GetTCPFromAngle(robot, ang6, robot.ToolFrame, rootfr, out Frame tcp, out Frame wrist);
+            return new FilledComputeState(ffill, rootfr, tcp, wrist, robot.GetPoseIDFromWristAngle(ang6, wrist), 0, 0);
         }
 
 
