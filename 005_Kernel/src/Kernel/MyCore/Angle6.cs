@@ -38,17 +38,21 @@ namespace MyCore
         {
             List<Angle6Radian> res = new List<Angle6Radian>();
             for (int mask = 0; mask < 64; mask++)
-            {
-                float[] a = new float[6];
-                for (int i = 0; i < 6; i++)
-                {
-                    a[i] = (float)Math.IEEERemainder(of[i], 2 * Math.PI);
-                    if ((mask >> i & 1) == 1)
-                        a[i] += (float)(a[i] > 0 ? -2 * Math.PI : 2 * Math.PI);
-                }
-                res.Add(new Angle6Radian(a) { Robot = Robot });
-            }
+                res.Add(MinimumAng(mask));
             return res;
+        }
+
+        /// <summary>the set GetMinimumAngs lists at index mask: joint i in [-π, π], moved by 2π to the other sign where bit i of mask is set</summary>
+        private Angle6Radian MinimumAng(int mask)
+        {
+            float[] a = new float[6];
+            for (int i = 0; i < 6; i++)
+            {
+                a[i] = (float)Math.IEEERemainder(of[i], 2 * Math.PI);
+                if ((mask >> i & 1) == 1)
+                    a[i] += (float)(a[i] > 0 ? -2 * Math.PI : 2 * Math.PI);
+            }
+            return new Angle6Radian(a) { Robot = Robot };
         }
 
         public List<Angle6Radian> GetMinimumAngs(GeneralLimit[] limit)
@@ -58,7 +62,8 @@ namespace MyCore
 
         public void GetMinimumAng(int index, out Angle6Radian ang)
         {
-            ang = GetMinimumAngs()[index];
+            if (index < 0 || index >= 64) throw new ArgumentOutOfRangeException(nameof(index));
+            ang = MinimumAng(index);
         }
 
         public bool IsInsideLimit(GeneralLimit[] limit)
