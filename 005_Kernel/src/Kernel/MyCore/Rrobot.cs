@@ -92,7 +92,7 @@ namespace MyCore
 		/// <summary>joint angles for wrist frame M (in the robot's base) in pose id poseid, inside the joint limits</summary>
 		public Angle6Radian GetIKFromTF(RigidTransform M, int poseid)
 		{
-			Angle6Radian ang = GetIKSolutions(ToFrame(ToMatrix(M)), null)[poseid];
+			Angle6Radian ang = GetIKSolutions(M.GetFrame(), null)[poseid];
 			if (ang == null)
 				throw new ArgumentException("pose id " + poseid + ": the target is out of the robot's reach or beyond its joint limits");
 			return ang;
@@ -165,9 +165,10 @@ namespace MyCore
 					double vx = a2 + a3 * Math.Cos(t3) + s3 * d4 * Math.Sin(t3), vy = a3 * Math.Sin(t3) - s3 * d4 * Math.Cos(t3);
 					double t2 = Math.Atan2(Z, R) - Math.Atan2(vy, vx);
 					double[] th = { t1, t2, t3, 0, 0, 0 };
+					DHParamerterSet[] dps = ComputeDHParameters(new Angle6Radian(th.Select(x => (float)x).ToArray()));
 					double[,] t03 = Trans(0, 0, 0);
 					for (int i = 0; i < 3; i++)
-						t03 = Mul(t03, ComputeDHParameters(new Angle6Radian(th.Select(x => (float)x).ToArray()))[i].Matrix);
+						t03 = Mul(t03, dps[i].Matrix);
 					double[,] n = Mul(Transpose(Mul(t03, RotX(alpha3))), t6);
 					double c5 = -s4 * s5 * n[2, 2], s5abs = Math.Sqrt(n[0, 2] * n[0, 2] + n[1, 2] * n[1, 2]);
 					for (int wrist = 0; wrist < 2; wrist++)
