@@ -1,4 +1,3 @@
-using System;
 using Rhino.Geometry;
 
 namespace MyMath
@@ -10,10 +9,8 @@ namespace MyMath
         /// </summary>
         public static double[] ToEulerAngles(Quaternion q)
         {
-            double w = q.A, x = q.B, y = q.C, z = q.D;
-            double roll = Math.Atan2(2 * (w * x + y * z), 1 - 2 * (x * x + y * y));
-            double pitch = Math.Asin(Math.Max(-1.0, Math.Min(1.0, 2 * (w * y - z * x))));
-            double yaw = Math.Atan2(2 * (w * z + x * y), 1 - 2 * (y * y + z * z));
+            q.GetRotation(out Transform rotation);
+            rotation.GetYawPitchRoll(out double yaw, out double pitch, out double roll);
             return new double[] { roll, pitch, yaw };
         }
     }

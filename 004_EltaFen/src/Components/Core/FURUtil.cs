@@ -869,12 +869,13 @@ namespace EltaFen
             A_deg = a_deg; B_deg = b_deg; C_deg = c_deg;
         }
 
-        /// <summary>Position and Euler XYZ angles (R = Rz(C) Ry(B) Rx(A), as MyMath.Euler_XYZ_deg) of a transform in mm</summary>
+        /// <summary>Position and Euler XYZ angles (R = Rz(C) Ry(B) Rx(A), as MyMath.Euler_XYZ_deg) of a transform in mm: the KUKA Z-Y-X angles in the other order</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Pos_XYZ_Euler_XYZ_Step(Transform tf_mm)
-            : this(tf_mm.M03, tf_mm.M13, tf_mm.M23, Math.Atan2(tf_mm.M21, tf_mm.M22) * 180.0 / Math.PI,
-                   Math.Asin(Math.Max(-1.0, Math.Min(1.0, -tf_mm.M20))) * 180.0 / Math.PI, Math.Atan2(tf_mm.M10, tf_mm.M00) * 180.0 / Math.PI)
         {
+            Pos_XYZ_Euler_ZYX_KUKA xyzabc = Pos_XYZ_Euler_ZYX_KUKA.TransfromToXYZABC_KUKA(tf_mm);
+            X_mm = xyzabc.X_mm; Y_mm = xyzabc.Y_mm; Z_mm = xyzabc.Z_mm;
+            A_deg = xyzabc.C; B_deg = xyzabc.B; C_deg = xyzabc.A;
         }
 
         public double A_deg, B_deg, C_deg;

@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using MyCore;
 using Rhino.Geometry;
@@ -31,15 +30,12 @@ namespace EltaFen
         }
 
         /// <summary>
-        /// Text of a plane: origin and the Z-Y-X Euler angles [deg] of its axes, "x,y,z,a,b,c"
+        /// Text of a plane: origin and the Z-Y-X Euler angles [deg] of its axes (the KUKA A, B, C), "x,y,z,a,b,c"
         /// </summary>
         public static string ToFurobUVW(this Plane plane)
         {
-            Vector3d x = plane.XAxis, y = plane.YAxis, z = plane.ZAxis;
-            double a = Math.Atan2(x.Y, x.X) * 180.0 / Math.PI;
-            double b = Math.Asin(Math.Max(-1.0, Math.Min(1.0, -x.Z))) * 180.0 / Math.PI;
-            double c = Math.Atan2(y.Z, z.Z) * 180.0 / Math.PI;
-            return string.Format(CultureInfo.InvariantCulture, "{0:0.###},{1:0.###},{2:0.###},{3:0.###},{4:0.###},{5:0.###}", plane.OriginX, plane.OriginY, plane.OriginZ, a, b, c);
+            Pos_XYZ_Euler_ZYX_KUKA p = Pos_XYZ_Euler_ZYX_KUKA.TransfromToXYZABC_KUKA(Transform.ChangeBasis(plane, Plane.WorldXY));
+            return string.Format(CultureInfo.InvariantCulture, "{0:0.###},{1:0.###},{2:0.###},{3:0.###},{4:0.###},{5:0.###}", p.X_mm, p.Y_mm, p.Z_mm, p.A, p.B, p.C);
         }
     }
 }
