@@ -83,12 +83,9 @@ namespace EltaFen
         public ArmJoint_Value(int j, double value_m_rad, double negLimit_mm_deg, double posLimit_mm_deg) : base(value_m_rad)
         {
             J = j;
-            Value_m_rad = value_m_rad;
             NegLimit = negLimit_mm_deg;
             PosLimit = posLimit_mm_deg;
         }
-
-        public override double Value_m_rad { get; set; }
 
         public override double Value_mm_deg => Value_m_rad * 180.0 / Math.PI;
 
@@ -100,12 +97,6 @@ namespace EltaFen
             => new ArmJoint_Value(J, prejoint.Value_m_rad + (Value_m_rad - prejoint.Value_m_rad) * localpercent, NegLimit, PosLimit);
 
         public override double GetDifference(Joint_Value prejoint) => Value_m_rad - prejoint.Value_m_rad;
-
-        protected override void Scale(float s) { Value_m_rad *= s; }
-
-        protected override void Add(Joint_Value jv) { Value_m_rad += jv.Value_m_rad; }
-
-        protected override void Minus(Joint_Value jv) { Value_m_rad -= jv.Value_m_rad; }
 
         /// <summary>Value [deg or mm]</summary>
         public double V { get => Value_mm_deg; set => SetValue(value); }
@@ -194,10 +185,7 @@ namespace EltaFen
         {
             JointValueGroup result = jvg.GetCopy();
             for (int i = 0; i < 6; i++) result.JointValueList[i + 2].Value_m_rad = theta[i, 0];
-            int[] fixedIndex = { 0, 1, 8, 9 };
-            for (int i = 0; fixed_values_mm_deg != null && i < fixed_values_mm_deg.Count && i < fixedIndex.Length && fixedIndex[i] < result.Count; i++)
-                result.JointValueList[fixedIndex[i]].SetValue(fixed_values_mm_deg[i]);
-            return result;
+            return fixed_values_mm_deg == null ? result : result + result.WithFixedValues(fixed_values_mm_deg);
         }
     }
 
