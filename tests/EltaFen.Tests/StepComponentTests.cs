@@ -93,6 +93,38 @@ namespace EltaFen.Tests
             finally { File.Delete(path); }
         }
 
+        // J14: the task format the component gives: the home transition's state at a slider, and the file of the arm's state at each step
+        [Fact]
+        public void TaskFormatGivesTheHomeStateAndWritesTheArmStateOfEachStep()
+        {
+            var commands = new List<X_CMD> { new X_CMD_PTJ(Tcp_mm(20, -70, 100, 30, 60, -40), 30, 0), new X_CMD_LINE(Tcp_mm(25, -65, 95, 25, 55, -35), 50), new X_CMD_Wait(0.5) };
+            var task = (ArmXDWrapperListTaskFormat)Output(Run(new RobotPackage(SixJointArm()), commands, "1", null), 0);
+            Plane Fk(IEnumerable<double> ten_deg) => Tcp_mm(ten_deg.Skip(2).Take(6).ToArray());
+            foreach (double s in new[] { 0, 0.5, 1 })
+            {
+                X_Arm_State state = task.GetState_1st(s, out List<Transform> t);
+                Plane fk = Fk(state.JointGroup.JointValueList.Select(v => v.Value_mm_deg));
+                Assert.True(fk.Origin.DistanceTo(state.RealTCP_mm.Origin) < 1e-9 && fk.XAxis.EpsilonEquals(state.RealTCP_mm.XAxis, 1e-9), $"{s}: {fk} vs {state.RealTCP_mm}");
+                Assert.True(new Point3d(t.Last().M03, t.Last().M13, t.Last().M23).DistanceTo(fk.Origin * 0.001) < 1e-9, $"{s}: {t.Last()}");
+            }
+
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Assert.True(task.GenerateOfflineProgram("cell.txt", dir));
+                double[][] rows = File.ReadAllLines(Path.Combine(dir, "cell.txt")).Select(l => l.Split(' ').Select(double.Parse).ToArray()).ToArray();
+                Assert.Equal(2 + commands.Count, rows.Length);
+                Assert.Equal(rows[0], rows[1]);
+                for (int i = 0; i < commands.Count; i++)
+                {
+                    Plane reached = Fk(rows[2 + i]), target = task.ComputedCMDs[i].Space_Target_m;
+                    Assert.True(reached.Origin.DistanceTo(target.Origin) < 1e-3 && reached.XAxis.EpsilonEquals(target.XAxis, 1e-5), $"{i}: {reached} vs {target}");
+                }
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
         [Theory]
         [InlineData("empty path", "OfflineOutputJsonPath is empty, ignoring JSON output mode 0", null)]
         [InlineData("missing folder", null, "Step6DoFArm: an input is missing or the commands could not be written")]

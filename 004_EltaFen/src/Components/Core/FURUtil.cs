@@ -1073,7 +1073,17 @@ namespace EltaFen
         /// </summary>
         public void JointValUpdateFromPose(RobotPackage package, object tra_state)
         {
-            throw new NotImplementedException();
+            // the main robot's inverse kinematics from its joint values (or the state's) to the pose zero -> root -> tool [m]
+            ArmXD arm = new ArmXD(package.MainRobot, false);
+            JointValueGroup pre_jvg = this.JointGroup ?? arm.PrevJoint;
+            Plane tcp_m = Plane.WorldXY;
+            tcp_m.Transform(this.KinState.Pose_ZeroToRoot_m * this.KinState.Pose_RootToTool_m);
+            Transform tcp = Transform.Identity, tcp_inv = Transform.Identity;
+            arm.GetArmTrfmSequence(pre_jvg);
+            arm.IKSolver(tcp_m, out _, ref tcp, ref tcp_inv, ref pre_jvg, out JointValueGroup jvg, null, 1e-6f, 1e-6f, 50);
+            arm.GetArmTrfmSequence(jvg);
+            this.JointGroup = jvg;
+            this.RealTCP_mm = arm.ArmOpt.CalPlane;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

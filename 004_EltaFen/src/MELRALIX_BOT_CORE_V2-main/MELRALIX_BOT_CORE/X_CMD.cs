@@ -24,7 +24,9 @@ namespace EltaFen
         // 작업 형식 (ArmXDWrapperListTaskFormat) 이 읽는 명령의 정보: 움직임 종류, 목표, 외부축, 표시, 말단 장치, 메시지, 변수
         public CommandType Command { get; set; }
         public Robtarget Robtarget { get; set; } = new Robtarget();
-        public Transform[] ExtAxes { get; set; }
+        public Transform[] ExtAxes { get; set; } = NoExtAxes;
+        // 외부축 없이 만든 명령의 외부축 (움직이지 않음)
+        static readonly Transform[] NoExtAxes = { Transform.Identity, Transform.Identity };
         public object Tag { get; set; }
         public EE_Type EndEffector { get; set; }
         public string Message { get; set; }
@@ -44,9 +46,13 @@ namespace EltaFen
                 new MyMath.Vec3f(plane_mm.OriginX * 0.001, plane_mm.OriginY * 0.001, plane_mm.OriginZ * 0.001));
         }
 
+        // 이 명령의 움직임: 목표 TCP (mm); 목표 자세가 없는 명령 (관절값, Wait, Text) 은 Unset
         public TimerJVG ToTimerJVG()
         {
-            throw new NotImplementedException();
+            if (Robtarget.Pose.Equals(default(MyMath.RigidTransform)))
+                return new TimerJVG();
+            Transform pose_m = Robtarget.Pose.ToTransform();
+            return new TimerJVG { Target_mm = new Plane(new Point3d(pose_m.M03 * 1000.0, pose_m.M13 * 1000.0, pose_m.M23 * 1000.0), new Vector3d(pose_m.M00, pose_m.M10, pose_m.M20), new Vector3d(pose_m.M01, pose_m.M11, pose_m.M21)) };
         }
 
         // 명령 목록의 설정(configuration)을 미리 계산합니다: 앞의 count 개 명령에 순서 번호 (Tag) 를 매깁니다 (이미 있으면 그대로).
@@ -927,8 +933,16 @@ namespace EltaFen
         // 이전 관절 상태 번호에서 새 관절 상태 번호로 가는 움직임 (축 설정 번호, 움직임 종류)
         public TimerJVG(int prevJointValIndex, int newJointValIndex, int axisConfigIndex, MotionType motion, int a, int b)
         {
-            throw new NotImplementedException();
+            this.PrevJointValIndex = prevJointValIndex;
+            this.NewJointValIndex = newJointValIndex;
+            this.AxisConfigIndex = axisConfigIndex;
+            this.Motion = motion;
         }
+
+        public int PrevJointValIndex { get; }
+        public int NewJointValIndex { get; }
+        public int AxisConfigIndex { get; }
+        public MotionType Motion { get; }
 
         // 이 관절값으로 도달해야 하는 TCP (mm); 관절값만 주어진 움직임은 Unset
         public Plane Target_mm { get; set; } = Plane.Unset;

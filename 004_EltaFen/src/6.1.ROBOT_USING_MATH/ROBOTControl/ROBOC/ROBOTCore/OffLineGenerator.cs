@@ -3,6 +3,9 @@ using Rhino.Geometry;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 
 namespace EltaFen
 {
@@ -53,8 +56,16 @@ namespace EltaFen
         /// <summary>writes the lines of one arm state reached through the timed joint groups</summary>
         public virtual void GetState(X_Arm_State state, List<TimerJVG> timerJVGs, string basename, Transform[][] accumulatedTransforms, string filedir)
         {
-            throw new NotImplementedException();
+            // one line of the state's joint values [deg or mm] in basename.txt in filedir (given with a Windows separator at its end); the first state of a file starts it anew
+            string path = Path.Combine(filedir.TrimEnd('\\'), basename + ".txt");
+            string line = string.Join(" ", state.JointGroup.JointValueList.Select(v => v.Value_mm_deg.ToString("R", CultureInfo.InvariantCulture))) + Environment.NewLine;
+            if (path == m_statePath)
+                File.AppendAllText(path, line);
+            else
+                File.WriteAllText(path, line);
+            m_statePath = path;
         }
+        private string m_statePath;
         /// <summary>
         /// 该方法调用能够生成指定的代码
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using MyMath;
 
 namespace EltaFen
@@ -166,10 +167,30 @@ namespace EltaFen
         }
 
         /// <summary>The state at the 0..1 slider and its index among the joint value groups</summary>
-        public Tuple<X_Arm_State, int> JointValueGroup_To_state(List<TimerJVG> timerJVGs, double controllerFrequency, double simulationSliderZeroToOne, object tra_state) { throw new NotImplementedException(); }
+        public Tuple<X_Arm_State, int> JointValueGroup_To_state(List<TimerJVG> timerJVGs, double controllerFrequency, double simulationSliderZeroToOne, object tra_state)
+        {
+            // the controller cycle at the slider, then the first joint value group finished by its time
+            double time_s = Math.Round(simulationSliderZeroToOne * timerJVGs[timerJVGs.Count - 1].FinishedTime_s * controllerFrequency) / controllerFrequency;
+            int index = timerJVGs.FindIndex(t => t.FinishedTime_s >= time_s - 0.5 / controllerFrequency);
+            ArmXD arm = new ArmXD(MainRobot, false);
+            arm.GetArmTrfmSequence(timerJVGs[index].JVG);
+            var state = new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), timerJVGs[index].JVG, arm.ArmOpt.CalPlane, Rhino.Geometry.Vector3d.Zero);
+            state.KinState.Joint_Val_Index = index;
+            return Tuple.Create(state, index);
+        }
 
         /// <summary>For each joint value group, the accumulated transforms from the zero through the root to the end effector</summary>
-        public Rhino.Geometry.Transform[][] ArmTransform(X_Arm_State state, List<TimerJVG> timerJVGs) { throw new NotImplementedException(); }
+        public Rhino.Geometry.Transform[][] ArmTransform(X_Arm_State state, List<TimerJVG> timerJVGs)
+        {
+            // the arm's accumulated joint frames, then the tool, each taken from the zero through the state's root
+            ArmXD arm = new ArmXD(MainRobot, false);
+            return timerJVGs.Select(t =>
+            {
+                arm.GetArmTrfmSequence(t.JVG, out List<Rhino.Geometry.Transform> joints_m);
+                joints_m.Add(arm.GetFK_TCP(joints_m));
+                return joints_m.Select(j => state.KinState.Pose_ZeroToRoot_m * j).ToArray();
+            }).ToArray();
+        }
 
         /// <summary>[0]: zero to root, [1]: root to tool, each accumulated</summary>
         public Rhino.Geometry.Transform[][] ComputeCumulativeArmTf(X_CMD_Computed computed)
