@@ -101,5 +101,19 @@ namespace ABBRealtime.Tests
             NetworkScanner.Unregister(robot);
             Assert.False(read.Read(chunk));
         }
+
+        [Fact]
+        public void ControllerTypeNotFound_IsSavedWithItsAddress()
+        {
+            GH_LooseChunk chunk = new GH_LooseChunk("goo");
+            chunk.SetString("IPAddress", Address);
+            NetworkScanner.Unregister(robot);
+            ABBControllerType goo = new ABBControllerType();
+            Assert.False(goo.Read(chunk));
+            GH_LooseChunk saved = new GH_LooseChunk("goo");
+            Assert.True(goo.Write(saved));
+            NetworkScanner.Register(robot);
+            Assert.True(goo.Read(saved));
+        }
     }
 }

@@ -337,5 +337,23 @@ namespace Kernel.Tests
             Assert.InRange(body.KState.Pos.Z, 0.45, 0.55);
             Assert.InRange(body.KState.Vel.Norm, 0, 0.2);
         }
+
+        // J8: one step of a vertex hitting the floor (restitution 0) applies one impulse and stops the vertex.
+        [Theory]
+        [InlineData(2, 1, 1, 1, 0, 0, 0, -0.001, 0, 0, -1, 0, 0, 0, 0, 0, 0, 0, 0)]
+        [InlineData(3, 0.02, 0.03, 0.04, 0.1, 0.05, -0.05, 0.049, 0.2, 0, -0.8, 0, 0.5, 0, 0.2, -0.4989, 2.994, -3.492, 0.026)]
+        public void J8_RigidMesh_ContactStopsTheVertex(double m, float ix, float iy, float iz, float rx, float ry, float rz, float z,
+            float vx, float vy, float vz, float wx, float wy, float wz, float ex, float evz, float ewx, float ewy, float ewz)
+        {
+            var r = new Vec3f(rx, ry, rz);
+            var inertia = new Mat3x3(new float[,] { { ix, 0, 0 }, { 0, iy, 0 }, { 0, 0, iz } });
+            var body = new RigidMesh(m, inertia, new List<FastFace>(), new List<Vec3f> { r }, Quat.Identity, new Vec3f(0, 0, z), new Vec3f(vx, vy, vz), new Vec3f(wx, wy, wz));
+            body.Update(new List<Face> { new Face(new List<Vec3f> { new Vec3f(-5, -5, 0), new Vec3f(5, -5, 0), new Vec3f(0, 5, 0) }, new Vec3f(0, 0, 1)) }, 0.01);
+            var s = body.KState;
+            float[] e = { ex, 0, evz, ewx, ewy, ewz }, a = { s.Vel.X, s.Vel.Y, s.Vel.Z, s.Omg.X, s.Omg.Y, s.Omg.Z };
+            for (int i = 0; i < 6; i++)
+                Assert.True(Math.Abs(e[i] - a[i]) < 1e-3, $"{i}: expected {e[i]}, got {a[i]}");
+            Assert.True((s.Vel + new Mat3x3(s.Rot) * s.Omg.CrossProduct(r)).Z > -1e-3);
+        }
     }
 }

@@ -145,6 +145,30 @@ namespace MyMath.Tests
             Near(shift, TwistCommon.MatrixExp6(tw), 1e-5f);
         }
 
+        // J7: a half turn (a tool pointing down) has a log of pi about its axis, and its exp gives the frame back.
+        [Theory]
+        [InlineData(1, 0, 0, 0, -1, 0)]
+        [InlineData(-1, 0, 0, 0, 1, 0)]
+        public void MatrixLog6_HalfTurn_GivesPiAboutItsAxis(float xx, float xy, float xz, float yx, float yy, float yz)
+        {
+            var t = new Frame(new Vec3f(0.5f, 0.1f, 0.3f), new Vec3f(xx, xy, xz), new Vec3f(yx, yy, yz)).GetTFRigid();
+            var tw = TwistCommon.MatrixLog6(t);
+            Near((float)Math.PI, tw.Theta, 1e-6f);
+            Near(1, Math.Abs(xx > 0 ? tw.Unit_Omg_rad_s.X : tw.Unit_Omg_rad_s.Y), 1e-6f);
+            Near(t, TwistCommon.MatrixExp6(tw), 1e-5f);
+        }
+
+        // J7: GetTwist keeps both velocities as given; its exp turns 2 rad about z through q, where v = -w x q.
+        [Fact]
+        public void GetTwist_KeepsBothVelocities()
+        {
+            var tw = Twist.GetTwist(new Vec3f(0, 0, 2), new Vec3f(0.2f, -0.4f, 0));
+            Near(new Vec3f(0.2f, -0.4f, 0), tw.LinearVelocity, 1e-6f);
+            Near(new Vec3f(0, 0, 2), tw.AngularVelocity, 1e-6f);
+            Near(RigidTransform.RotationAround(2, new Vec3f(0, 0, 1), new Vec3f(0.2f, 0.1f, 0)), TwistCommon.MatrixExp6(tw), 1e-5f);
+            Near(RigidTransform.FromPureRotZ(2), TwistCommon.MatrixExp6(Twist.GetTwist(new Vec3f(0, 0, 2), new Vec3f(0, 0, 0))), 1e-5f);
+        }
+
         [Fact]
         public void PrismaticJoint_SlidesAlongItsAxis()
         {

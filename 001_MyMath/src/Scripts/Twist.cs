@@ -87,7 +87,7 @@ namespace MyMath
     {
       var theta = omg.Norm;
       var norm_omg = omg*(1.0f/theta);
-      var norm_vel = vel*(1.0f/vel.Norm);
+      var norm_vel = vel*(1.0f/theta);
 
       var result = new Twist(norm_omg, norm_vel, theta);
       return result;

@@ -82,10 +82,11 @@ namespace MyMath
       var tmp3 = R[1, 0] - R[0, 1];
       if (tmp1+tmp2+tmp3==0 && trace == -1)
       {
-        var tmp4 = (float)(1.0/Math.Sqrt(2.0f*(1.0f+R[2,2])));
-        var tmp5 = R[0, 2] * tmp4;
-        var tmp6 = R[1, 2] * tmp4;
-        var tmp7 = (1 + R[2, 2]) * tmp4;
+        var k = 1 + R[2, 2] != 0 ? 2 : 1 + R[1, 1] != 0 ? 1 : 0;
+        var tmp4 = (float)(1.0/Math.Sqrt(2.0f*(1.0f+R[k,k])));
+        var tmp5 = (R[0, k] + (k == 0 ? 1 : 0)) * tmp4;
+        var tmp6 = (R[1, k] + (k == 1 ? 1 : 0)) * tmp4;
+        var tmp7 = (R[2, k] + (k == 2 ? 1 : 0)) * tmp4;
         var omghat = new Vec3f(tmp5, tmp6, tmp7);
         var theta = (float)Math.PI;
         return new Axis_Angle_rad(omghat, theta);

@@ -14,6 +14,8 @@ namespace ABBRealtime
 {
     public class ABBControllerType : GH_Goo<ABBController>
     {
+        private string m_address;
+
         public ABBControllerType()
         {
             
@@ -59,14 +61,14 @@ namespace ABBRealtime
 
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
         {
-            writer.SetString("IPAddress", Value.Controller.IPAddress.ToString());
+            writer.SetString("IPAddress", Value.Controller?.IPAddress.ToString() ?? m_address);
             return true;
         }
 
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
             NetworkScanner scanner = new NetworkScanner();
-            Value = new ABBController(ABBCOMCommon.GetTheFirstController(scanner, reader.GetString("IPAddress"), scanner.Controllers));
+            Value = new ABBController(ABBCOMCommon.GetTheFirstController(scanner, m_address = reader.GetString("IPAddress"), scanner.Controllers));
             return Value.Controller != null;
         }
 

@@ -69,9 +69,7 @@ namespace MyCore
             var dvel = new Vec3f(0f, 0f, 0f);
             var domg = new Vec3f(0f, 0f, 0f);
             this.Collision(faces_local, dt, ref dvel, ref domg);
-            this.KState.Vel += dvel / 2;
-            this.Collision(faces_local, dt, ref dvel, ref domg);
-            this.KState.Vel += dvel / 2;
+            this.KState.Vel += dvel;
             this.KState.Omg += domg;
 
             var pos = this.KState.Pose.Pos;
