@@ -59,7 +59,8 @@ namespace MathCommon
         /// <summary>The pose state the angles carry (a getter: its callers read RobotState and the compare values after it)</summary>
         public int GetMuKValue() => RobotState;
 
-        public void GetRealMuKValueCompare() { throw new System.NotImplementedException(); }
+        /// <summary>The pose-state compare value the angles carry (a getter like GetMuKValue: its caller reads the angles after it)</summary>
+        public int GetRealMuKValueCompare() => StateCompare;
 
         public override void SetValue(double value_deg_mm) { throw new System.NotImplementedException(); }
 

@@ -303,29 +303,29 @@ namespace EltaFen
         /// <summary>
         /// 直线加速度 mm/s2
         /// </summary>
-        public double LineAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public double LineAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_lineAcc; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_lineAcc = value; } }
 
         /// <summary>
         /// 姿态角加速度 rad/s2
         /// </summary>
-        public double OriAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public double OriAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_oriAcc; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_oriAcc = value; } }
 
         /// <summary>
         /// 直线速度 mm/s
         /// </summary>
-        public double LineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public double LineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_lineVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_lineVel = value; } }
         /// <summary>
         /// 姿态角速度 rad/s
         /// </summary>
-        public double OriVel_deg_s { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public double OriVel_deg_s { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_oriVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_oriVel = value; } }
         /// <summary>
         /// 外部轴线速度 mm/s
         /// </summary>
-        public double EALineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public double EALineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_eaLineVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_eaLineVel = value; } }
         /// <summary>
         /// 外部轴角速度 rad/s
         /// </summary>
-        public double EAOriVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return 0; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public double EAOriVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_eaOriVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_eaOriVel = value; } }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel, double lineAcc, double oriAcc)
         {

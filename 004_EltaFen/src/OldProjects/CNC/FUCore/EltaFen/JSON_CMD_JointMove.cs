@@ -4,7 +4,7 @@ namespace EltaFen
 {
     /// <summary>
     /// The JSON_CMD of a JointCommand: the kernel's Angle command, its arguments the robot's angle command text (Ang)
-    /// and the external axes (Ext).
+    /// and the external axes (Ext), with the six angles [rad] (ang6) and angular velocity [rad/s] (angv) the kernel reads.
     /// </summary>
     public class JSON_CMD_JointMove : JSON_CMD
     {

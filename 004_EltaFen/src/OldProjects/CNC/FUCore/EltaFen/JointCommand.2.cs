@@ -27,11 +27,12 @@ namespace EltaFen
         }
 
         /// <summary>
-        /// Brings two joint poses of the same arm to a common turn, so that the second can be interpolated from the first.
+        /// Turns two joint poses of the same arm into the start (from) and the move (to), so that from.Add(to.MultiWithXXX(t))
+        /// goes from the first pose (t = 0) to the second (t = 1).
         /// </summary>
         public static void InterpolateSameArm(ref Angleof6Axis from, ref Angleof6Axis to)
         {
-            throw new NotImplementedException();
+            to = to - from;
         }
     }
 }

@@ -162,7 +162,7 @@ namespace EltaFen
                 Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis a = (Angleof6Axis)(angleof6Axis - angleof6Axis2).Abs();
+                Angleof6Axis a = (Angleof6Axis)angleof6Axis2.Abs();
                 double num = Math.Max(MoveVel.RotationalVelocity_radPs, 1E-10);
                 double val = (new double[]
                 {
@@ -178,7 +178,7 @@ namespace EltaFen
                 {
                     num2 = Math.Max(ExternalAxis.Max * 1000.0 / num, val);
                 }
-                double a1 = Math.Max(num2, (angleof6Axis2 - angleof6Axis).Length / Math.Max(MoveVel.LineVel, 1E-10));
+                double a1 = Math.Max(num2, angleof6Axis2.Length / Math.Max(MoveVel.LineVel, 1E-10));
                 return Math.Max(a1, 0.001);
             }
             if (JointValueList.Count == 1)
@@ -217,6 +217,10 @@ namespace EltaFen
             JSON_CMD_JointMove json_CMD_JointMove = new JSON_CMD_JointMove();
             json_CMD_JointMove.Ang = AngCommand();
             json_CMD_JointMove.Ext = ExternalAxis.ToStringSpace_m_ext_rad();
+            Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointValueList[0];
+            json_CMD_JointMove.ang6 = new Angle6Radian(new float[] { (float)angleof6Axis.Ax1, (float)angleof6Axis.Ax2, (float)angleof6Axis.Ax3, (float)angleof6Axis.Ax4, (float)angleof6Axis.Ax5, (float)angleof6Axis.Ax6 });
+            json_CMD_JointMove.angv = (float)MoveVel.RotationalVelocity_radPs;
+            json_CMD_JointMove.Id = id;
             return json_CMD_JointMove;
         }
 
