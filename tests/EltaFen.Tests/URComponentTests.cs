@@ -16,8 +16,8 @@ namespace EltaFen.Tests
     public class URComponentTests
     {
         // UR5 in ArmXD's joint layout ([2..7] the six joints, UR's DH values as link translations): at zero joints its TCP
-        // is UR5's (-817.25, -191.45, -5.491) mm.
-        static ArmXD UR5()
+        // is UR5's (-817.25, -191.45, -5.491) mm. Another UR's DH values [m] give that UR.
+        internal static ArmXD UR5(double d1 = 0.089159, double a2 = -0.425, double a3 = -0.39225, double d4 = 0.10915, double d5 = 0.09465, double d6 = 0.0823)
         {
             double[] alpha = { 0, 0, 90, 0, 0, 90, -90, 0, 0, 0 };
             var joints = new List<RobotJoint>();
@@ -25,9 +25,9 @@ namespace EltaFen.Tests
                 joints.Add(j >= 2 && j < 8 ? new RobotJoint(j, alpha[j], 90, 'R', -360, 360) : new RobotJoint(j, 0, 90, '0'));
             var links = new List<Transform>
             {
-                Transform.Identity, Transform.Identity, Transform.Identity, Transform.Translation(0, 0.089159, 0),
-                Transform.Translation(-0.425, 0, 0), Transform.Translation(-0.39225, 0, 0), Transform.Translation(0, 0.10915, 0),
-                Transform.Translation(0, -0.09465, 0), Transform.Translation(0, 0, 0.0823), Transform.Identity, Transform.Identity
+                Transform.Identity, Transform.Identity, Transform.Identity, Transform.Translation(0, d1, 0),
+                Transform.Translation(a2, 0, 0), Transform.Translation(a3, 0, 0), Transform.Translation(0, d4, 0),
+                Transform.Translation(0, -d5, 0), Transform.Translation(0, 0, d6), Transform.Identity, Transform.Identity
             };
             var tool = new EndEffector(new MyMath.RigidTransform(new MyMath.Quat(1, 0, 0, 0), new MyMath.Vec3f(0, 0, 0)), new MyMath.Vec3f(0, 0, 1), (LinkGroup)null);
             var arm = new ArmXD(joints, links, tool, Plane.WorldXY, new List<LinkGroup>(), new List<double> { 0, 0, 0, -60, 80, -110, -90, 0, 0, 0 });

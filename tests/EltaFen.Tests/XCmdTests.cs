@@ -59,6 +59,22 @@ namespace EltaFen.Tests
             Assert.Equal(line.JVG.ToString(), end.JointGroup.ToString());
         }
 
+        // A 250 mm LINE turned 20 deg from a regular UR10 pose ends in the configuration a move along the line reaches (joint
+        // values of a 2000-step tracking of the line, computed apart with UR10's DH), at the target.
+        [Fact]
+        public void LongLineEndsWhereAMoveAlongTheLineEnds()
+        {
+            ArmXD arm = URComponentTests.UR5(0.1273, -0.612, -0.5723, 0.163941, 0.1157, 0.0922);
+            X_CMD_Computed pre = Solve(new X_CMD_Joint(new List<double> { 0, 0, -45, -120, 100, -100, -90, 30, 0, 0 }, 30, 0), arm, null);
+            Plane b = Shifted(Tcp(arm, pre.JVG), 200, 0, 150);
+            b.Rotate(20 * Math.PI / 180, Vector3d.ZAxis, b.Origin);
+            X_CMD_Computed line = Solve(new X_CMD_LINE(b, 60), arm, pre);
+
+            Assert.True(line.Error_Info.IsErrorPasses());
+            double[] along = { -100.93, -128.41, 78.48, -48.06, -60.99, -43.86 };
+            Assert.All(Enumerable.Range(0, 6), i => Assert.Equal(along[i], line.JVG[i + 2].Value_mm_deg, 1.0));
+        }
+
         // Each kind from the one before: PTJ / PTJoint reach their plane by IK, Joint takes its values, FIXVAL kinds hold the fixed
         // axes [0],[1],[8],[9], CustomText and Wait stay; times from the velocities; a state inside a joint move is between its ends.
         [Fact]

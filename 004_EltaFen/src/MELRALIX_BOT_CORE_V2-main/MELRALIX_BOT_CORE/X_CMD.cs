@@ -669,10 +669,13 @@ namespace EltaFen
             CMD_cmp_error_info error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane);
 
             TimerJVG timer_jvg = new TimerJVG();
+            // 이전 TCP 에서 목표까지 선을 따라 10 mm 씩 (많아야 50 걸음) 나아가는 평면을 한 걸음씩 풀고, 끝에서 목표로 수렴한다
+            double steps = Math.Min(Math.Ceiling(preArm.ArmOpt.CalPlane.Origin.DistanceTo(target_mm.Origin) / 10.0), 50);
             // Loop setting ( Computing arm move ~ critical )
             while (!error_info.IsErrorPasses() && error_info.iter < 100)
             {
-                JointValueGroup temp = current_jv + newArm.GetJointValueSecond(error_info.CalPlane);
+                double percent = (error_info.iter + 1) / steps;
+                JointValueGroup temp = current_jv + newArm.GetJointValueSecond(percent < 1 ? UtilityF.InterpolationBetweenPlanes(preArm.ArmOpt.CalPlane, error_info.CalPlane, percent) : error_info.CalPlane);
                 newArm.GetArmTrfmSequence(temp.Clone());
                 current_jv = temp;
 
