@@ -257,6 +257,7 @@ namespace EltaFen
             object tra_state = new object();
             var _curr_arm_state = ArmXDWrapper1.GetClampArmState(tra_state);
             var TransitionTimerJVGs_1stCopy = TransitionTimerJVGs_1st;
+            offLineGenerator.StatePath = null; // each program writes its states anew
             if (TransitionTimerJVGs_1stCopy != null)
             {
                 var homs_1st = this.ArmXDWrapper.JointValueGroup_To_state(TransitionTimerJVGs_1stCopy, this.ArmXDWrapper.ControllerFrequency, 0, tra_state).Item1;

@@ -112,7 +112,8 @@ namespace EltaFen.Tests
             Directory.CreateDirectory(dir);
             try
             {
-                Assert.True(task.GenerateOfflineProgram("cell.txt", dir));
+                // a second save, as when a downstream component solves once more, writes the file anew
+                Assert.True(task.GenerateOfflineProgram("cell.txt", dir) && task.GenerateOfflineProgram("cell.txt", dir));
                 double[][] rows = File.ReadAllLines(Path.Combine(dir, "cell.txt")).Select(l => l.Split(' ').Select(double.Parse).ToArray()).ToArray();
                 Assert.Equal(2 + commands.Count, rows.Length);
                 Assert.Equal(rows[0], rows[1]);

@@ -59,8 +59,8 @@ namespace EltaFen.Tests
             Assert.Equal(line.JVG.ToString(), end.JointGroup.ToString());
         }
 
-        // A 250 mm LINE turned 20 deg from a regular UR10 pose ends in the configuration a move along the line reaches (joint
-        // values of a 2000-step tracking of the line, computed apart with UR10's DH), at the target.
+        // A 250 mm LINE (and a fixed-value LINE) turned 20 deg from a regular UR10 pose ends in the configuration a move along the
+        // line reaches (joint values of a 2000-step tracking of the line, computed apart with UR10's DH), at the target.
         [Fact]
         public void LongLineEndsWhereAMoveAlongTheLineEnds()
         {
@@ -68,11 +68,13 @@ namespace EltaFen.Tests
             X_CMD_Computed pre = Solve(new X_CMD_Joint(new List<double> { 0, 0, -45, -120, 100, -100, -90, 30, 0, 0 }, 30, 0), arm, null);
             Plane b = Shifted(Tcp(arm, pre.JVG), 200, 0, 150);
             b.Rotate(20 * Math.PI / 180, Vector3d.ZAxis, b.Origin);
-            X_CMD_Computed line = Solve(new X_CMD_LINE(b, 60), arm, pre);
-
-            Assert.True(line.Error_Info.IsErrorPasses());
-            double[] along = { -100.93, -128.41, 78.48, -48.06, -60.99, -43.86 };
-            Assert.All(Enumerable.Range(0, 6), i => Assert.Equal(along[i], line.JVG[i + 2].Value_mm_deg, 1.0));
+            foreach (X_CMD cmd in new X_CMD[] { new X_CMD_LINE(b, 60), new X_CMD_LINE_Fixed_Value(b, 60) { Raw_FixedValues_mm_deg = new List<double> { 0, 0, 0, 0 } } })
+            {
+                X_CMD_Computed line = Solve(cmd, arm, pre);
+                Assert.True(line.Error_Info.IsErrorPasses());
+                double[] along = { -100.93, -128.41, 78.48, -48.06, -60.99, -43.86 };
+                Assert.All(Enumerable.Range(0, 6), i => Assert.Equal(along[i], line.JVG[i + 2].Value_mm_deg, 1.0));
+            }
         }
 
         // Each kind from the one before: PTJ / PTJoint reach their plane by IK, Joint takes its values, FIXVAL kinds hold the fixed

@@ -470,7 +470,7 @@ namespace EltaFen
             // Loop setting ( Computing arm move ~ critical )
             while (!error_info.IsErrorPasses() && error_info.iter < 100)
             {
-                JointValueGroup temp = GetNewPrevJointGroup(current_jv + newArm.GetJointValueSecond(error_info.CalPlane), fixed_values_mm_deg);
+                JointValueGroup temp = GetNewPrevJointGroup(current_jv + newArm.GetJointValueSecond(GetLineStepPlane(preArm.ArmOpt.CalPlane, error_info)), fixed_values_mm_deg);
                 newArm.GetArmTrfmSequence(temp);
 
                 // Update jointgroup
@@ -669,13 +669,10 @@ namespace EltaFen
             CMD_cmp_error_info error_info = new CMD_cmp_error_info(target_mm, newArm.ArmOpt.CalPlane, arm.ArmOpt.CalPlane);
 
             TimerJVG timer_jvg = new TimerJVG();
-            // 이전 TCP 에서 목표까지 선을 따라 10 mm 씩 (많아야 50 걸음) 나아가는 평면을 한 걸음씩 풀고, 끝에서 목표로 수렴한다
-            double steps = Math.Min(Math.Ceiling(preArm.ArmOpt.CalPlane.Origin.DistanceTo(target_mm.Origin) / 10.0), 50);
             // Loop setting ( Computing arm move ~ critical )
             while (!error_info.IsErrorPasses() && error_info.iter < 100)
             {
-                double percent = (error_info.iter + 1) / steps;
-                JointValueGroup temp = current_jv + newArm.GetJointValueSecond(percent < 1 ? UtilityF.InterpolationBetweenPlanes(preArm.ArmOpt.CalPlane, error_info.CalPlane, percent) : error_info.CalPlane);
+                JointValueGroup temp = current_jv + newArm.GetJointValueSecond(GetLineStepPlane(preArm.ArmOpt.CalPlane, error_info));
                 newArm.GetArmTrfmSequence(temp.Clone());
                 current_jv = temp;
 
@@ -1026,6 +1023,13 @@ namespace EltaFen
         protected double GetLineTimeNeeded(X_CMD_Computed pre_cmd_cpt, double line_vel_m_s)
         {
             return line_vel_m_s > 0 ? pre_cmd_cpt.Space_Target_m.Origin.DistanceTo(this.Space_Target_m.Origin) * 0.001 / line_vel_m_s : 0;
+        }
+
+        // LINE 의 Newton 한 걸음이 겨누는 평면: 이전 TCP 에서 목표까지 선을 따라 10 mm 씩 (많아야 50 걸음) 나아가는 평면, 끝에서는 목표
+        protected static Plane GetLineStepPlane(Plane pre_tcp_mm, CMD_cmp_error_info error_info)
+        {
+            double percent = (error_info.iter + 1) / Math.Min(Math.Ceiling(pre_tcp_mm.Origin.DistanceTo(error_info.CalPlane.Origin) / 10.0), 50);
+            return percent < 1 ? UtilityF.InterpolationBetweenPlanes(pre_tcp_mm, error_info.CalPlane, percent) : error_info.CalPlane;
         }
 
         // LINE 의 시간비 보간: 관절값은 이전 CMD 에서 end_joint 까지, TCP 평면은 이전 목표에서 이 목표까지

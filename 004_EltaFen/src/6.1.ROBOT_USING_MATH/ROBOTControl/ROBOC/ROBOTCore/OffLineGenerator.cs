@@ -59,13 +59,14 @@ namespace EltaFen
             // one line of the state's joint values [deg or mm] in basename.txt in filedir (given with a Windows separator at its end); the first state of a file starts it anew
             string path = Path.Combine(filedir.TrimEnd('\\'), basename + ".txt");
             string line = string.Join(" ", state.JointGroup.JointValueList.Select(v => v.Value_mm_deg.ToString("R", CultureInfo.InvariantCulture))) + Environment.NewLine;
-            if (path == m_statePath)
+            if (path == StatePath)
                 File.AppendAllText(path, line);
             else
                 File.WriteAllText(path, line);
-            m_statePath = path;
+            StatePath = path;
         }
-        private string m_statePath;
+        /// <summary>the file GetState wrote its last state to; null starts the next state's file anew</summary>
+        public string StatePath { get; set; }
         /// <summary>
         /// 该方法调用能够生成指定的代码
         /// </summary>
