@@ -275,6 +275,7 @@ namespace EltaFen
 
                 var new_arm_state = new X_Arm_State(_curr_arm_state.KinState.Joint_Val_Index, new X_Arm_Kinematic_State(accumulatedTransforms[0][accumulatedTransforms[0].Length - 1], new[] { accumulatedTransforms[1][accumulatedTransforms[1].Length - 1], timerjvgs.cmd.ExtAxes[0], timerjvgs.cmd.ExtAxes[1] }, timerjvgs.WorldAxisConfig));
                 new_arm_state.Accumulate_ZeroToRootToTool_m = (new_arm_state.KinState.Pose_ZeroToRoot_m * new_arm_state.KinState.Pose_RootToTool_m);
+                new_arm_state.JointGroup = timerjvgs.JVG; // the inverse kinematics starts from the command's computed joints
                 new_arm_state.JointValUpdateFromPose(ArmXDWrapper1, tra_state);
                 var ToolOffsets = timerjvgs.cmd.Robtarget.EndEffector.GetType().ToString().Split('.');
                 var ToolOffsetName = ToolOffsets[ToolOffsets.Length - 1];

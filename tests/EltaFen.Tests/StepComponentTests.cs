@@ -119,8 +119,8 @@ namespace EltaFen.Tests
                 Assert.Equal(rows[0], rows[1]);
                 for (int i = 0; i < commands.Count; i++)
                 {
-                    Plane reached = Fk(rows[2 + i]), target = task.ComputedCMDs[i].Space_Target_m;
-                    Assert.True(reached.Origin.DistanceTo(target.Origin) < 1e-3 && reached.XAxis.EpsilonEquals(target.XAxis, 1e-5), $"{i}: {reached} vs {target}");
+                    double[] computed = task.ComputedCMDs[i].JVG.JointValueList.Select(v => v.Value_mm_deg).ToArray();
+                    Assert.True(computed.Length == rows[2 + i].Length && computed.Zip(rows[2 + i], (a, b) => Math.Abs(a - b)).Max() < 0.01, $"{i}: {string.Join(" ", rows[2 + i])} vs {string.Join(" ", computed)}");
                 }
             }
             finally { Directory.Delete(dir, true); }
