@@ -10,7 +10,7 @@ namespace EltaFen.Tests
     public class ArmXDKinematicsTests
     {
         // A six-joint arm in ArmXD's joint layout: [0],[1] virtual root/column, [2..7] revolute (limits +-170 deg), [8],[9] virtual.
-        internal static ArmXD SixJointArm(Plane root)
+        internal static ArmXD SixJointArm(Plane root, bool withTool = true)
         {
             double[] alpha = { 0, 0, -90, 0, 90, -90, 90, 0, 0, 0 };
             var joints = new List<RobotJoint>();
@@ -23,7 +23,7 @@ namespace EltaFen.Tests
                 Transform.Translation(0, 0, 0.42), Transform.Identity, Transform.Translation(0, 0, 0.08),
                 Transform.Identity, Transform.Identity
             };
-            var tool = new EndEffector(new MyMath.RigidTransform(new MyMath.Quat(1, 0, 0, 0), new MyMath.Vec3f(0, 0, 0.1f)), new MyMath.Vec3f(0, 0, 1), (LinkGroup)null);
+            var tool = !withTool ? null : new EndEffector(new MyMath.RigidTransform(new MyMath.Quat(1, 0, 0, 0), new MyMath.Vec3f(0, 0, 0.1f)), new MyMath.Vec3f(0, 0, 1), (LinkGroup)null);
             return new ArmXD(joints, links, tool, root, new List<LinkGroup>(), new List<double> { 0, 0, 0, -90, 90, 0, 45, 0, 0, 0 });
         }
 
@@ -80,6 +80,24 @@ namespace EltaFen.Tests
                     Assert.Equal(fdBody[r], body[r, k], 4);
                 }
             }
+        }
+
+        // An arm without a tool (as Read gives when none was stored) has its TCP at the flange; a copy sets its preview.
+        [Fact]
+        public void ArmWithoutToolHasItsTcpAtTheFlange()
+        {
+            ArmXD arm = SixJointArm(Plane.WorldXY), bare = SixJointArm(Plane.WorldXY, false);
+            var values = new List<double> { 0, 0, 20, -70, 100, 30, 60, -40, 0, 0 };
+            Plane flange = TcpPlane_m(bare, bare.GetJointValueGroup(values));
+            AssertSamePlane(new Plane(flange.Origin + 0.1 * flange.ZAxis, flange.XAxis, flange.YAxis), TcpPlane_m(arm, arm.GetJointValueGroup(values)), 1e-6);
+            var theta = new Matrix(6, 1);
+            for (int i = 0; i < 6; i++) theta[i, 0] = values[i + 2] * System.Math.PI / 180;
+            bare.Get_Jacobian_Body(theta, out _, out Transform tcp, out _);
+            Assert.True(flange.Origin.DistanceTo(new Point3d(tcp.M03, tcp.M13, tcp.M23)) < 1e-6);
+
+            var copy = new ArmXD(arm, false);
+            copy.GetArmTrfmSequence(copy.PrevJoint, out List<Transform> frames);
+            copy.SetPreviewMesh(copy.PrevJoint, frames);
         }
 
         [Fact]

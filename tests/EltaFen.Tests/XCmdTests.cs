@@ -140,10 +140,26 @@ namespace EltaFen.Tests
             Assert.StartsWith("ErrorBound", new X_CMD_PTJ(p).ToString()); // both velocities given
             Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> PTJ 100(Pose output meter, m/s), FIXVAL A10 B20 G30 TLEFT",
                 new X_CMD_PTJoint_FixedValue(p, 0) { SetFixedValues_mm_deg = new List<double> { 0, 10, 20, 30, 40 } }.ToString());
+            // fixed values not given (yet): no FIXVAL clause; fewer than four: the missing ones empty
+            Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> LINE 100", new X_CMD_LINE_Fixed_Value(p).ToString());
+            Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> PTJ 10(Pose output meter, rad/s)", new X_CMD_PTJoint_FixedValue(p, 10, 0).ToString());
+            Assert.Equal("PLN(100,200,300,90,0,0, uvw) -> LINE 100, FIXVAL A5 B G TRIGHT", new X_CMD_LINE_Fixed_Value(p) { Raw_FixedValues_mm_deg = new List<double> { 1, 5 } }.ToString());
+            Assert.Equal("X_CMD_LINE", new X_CMD_type(new X_CMD_LINE(p)).TypeName);
+            Assert.Equal("X_CMD", new X_CMD_type().TypeName);
             Assert.Equal("Joint", new X_CMD_Joint(new List<double>(), 1, 0).ToString());
             Assert.Equal("MoveJ", new X_CMD_CustomText("MoveJ").ToString());
             Assert.Null(new X_CMD_CustomText("").ToString());
             Assert.Equal("Wait: 1.5s", new X_CMD_Wait(1.5).ToString());
+        }
+
+        [Fact]
+        public void VelocitiesAreEqualWhenTheirValuesAre()
+        {
+            var v = new MovementVel(100, 10, 0, 0);
+            Assert.Equal(v, v.DeepCopy());
+            Assert.NotEqual(v, new MovementVel(50, 10, 0, 0));
+            Assert.NotEqual(new MovementVel(0.5, "move", MovementVel.Moveable_PTP), new MovementVel(0.5, "move", MovementVel.Moveable_LIN));
+            Assert.False(v.Equals(null));
         }
 
         [Fact]

@@ -53,7 +53,7 @@ namespace EltaFen
         {
             get
             {
-                return this.Value.Name;
+                return this.Value?.Name ?? "X_CMD";
             }
         }
 
@@ -185,11 +185,12 @@ namespace EltaFen
                 Value = null;
                 return true;
             }
-            else
+            else if (source is X_CMD)
             {
                 Value = (X_CMD)source;
                 return true;
             }
+            return false;
         }
     }
 

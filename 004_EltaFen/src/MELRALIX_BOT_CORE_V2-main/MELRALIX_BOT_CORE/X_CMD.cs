@@ -36,6 +36,7 @@ namespace EltaFen
         {
             X_CMD copy = (X_CMD)this.MemberwiseClone();
             copy.Robtarget = new Robtarget { Pose = Robtarget.Pose, ExtAxes = Robtarget.ExtAxes, EndEffector = Robtarget.EndEffector, EndEffector_Posed = Robtarget.EndEffector_Posed };
+            copy.CommandVariable = new List<Tuple<string, double>>(CommandVariable);
             return copy;
         }
 
@@ -350,11 +351,15 @@ namespace EltaFen
         {
             // Make FixedValues use for Command LINE_FIXED
             string fixedTypeStr;
+            if (this.Raw_FixedValues_mm_deg == null || this.Raw_FixedValues_mm_deg.Count == 0)
+            {
+                return base.ToString(); // no fixed values: no FIXVAL (none given yet: the arm's defaults are set when computed)
+            }
             string[] tokens = this.Raw_FixedValues_mm_deg.Select(v => v.ToString()).ToArray();
             string chromos = Chromos_Type_Conv(tokens[0]);
-            string Alpha = "A" + tokens[1];
-            string Beta = "B" + tokens[2];
-            string Gamma = "G" + tokens[3];
+            string Alpha = "A" + tokens.ElementAtOrDefault(1);
+            string Beta = "B" + tokens.ElementAtOrDefault(2);
+            string Gamma = "G" + tokens.ElementAtOrDefault(3);
             string Delta_wc = "D" + tokens.ElementAtOrDefault(4);
             if (chromos == "INTER")
             {
@@ -974,7 +979,7 @@ namespace EltaFen
             {
                 if (this.JVG != null)
                 {
-                    this._jvg = value.Clone();
+                    this._jvg = value?.Clone();
                 }
                 else
                 {
@@ -1211,11 +1216,15 @@ namespace EltaFen
         {
             // Make FixedValues use for Command LINE_FIXED
             string fixedTypeStr;
+            if (this.SetFixedValues_mm_deg == null || this.SetFixedValues_mm_deg.Count == 0)
+            {
+                return base.ToString(); // no fixed values: no FIXVAL (none given yet: the arm's defaults are set when computed)
+            }
             string[] tokens = this.SetFixedValues_mm_deg.Select(v => v.ToString()).ToArray();
             string chromos = Chromos_Type_Conv(tokens[0]);
-            string Alpha = "A" + tokens[1];
-            string Beta = "B" + tokens[2];
-            string Gamma = "G" + tokens[3];
+            string Alpha = "A" + tokens.ElementAtOrDefault(1);
+            string Beta = "B" + tokens.ElementAtOrDefault(2);
+            string Gamma = "G" + tokens.ElementAtOrDefault(3);
             string Delta_wc = "D" + tokens.ElementAtOrDefault(4);
             if (chromos == "INTER")
             {

@@ -29,7 +29,7 @@ namespace EltaFen
         public bool IsOutOfLimit;
         public int ErrorJointID;
         public JointValueGroup PrevJoint;
-        private RobotStaticMass previewRobotStaticMass;
+        private RobotStaticMass previewRobotStaticMass = new RobotStaticMass();
         private ToolPreview IndigoTool_flastic = new ToolPreview();
 
         /// <summary>Index of the joint with id J in the joint group</summary>
@@ -190,7 +190,7 @@ namespace EltaFen
         public virtual Transform GetFK_TCP(List<Transform> accumulate_zero2root2joint_m_List)
         {
             // accumulate_zero2root2joint_m_List里面已经包含了末端工具的mmat 是 jointGroup.Count + 1的个数
-            return (accumulate_zero2root2joint_m_List[jointGroup.Count - 1] * jointGroup.get(jointGroup.Count - 1).DHM) * this.Tool_m.EEDHM;
+            return (accumulate_zero2root2joint_m_List[jointGroup.Count - 1] * jointGroup.get(jointGroup.Count - 1).DHM) * (this.Tool_m?.EEDHM ?? Transform.Identity);
         }
         public virtual Matrix Get_Jacobian_Body(Matrix thetaMat, out List<Transform> ExpoProductAccumulate_TF_m_List, out Transform zero2root2tool_TF_space_m, out Transform zero2root2tool_TF_space_m_inv)
         {
@@ -868,7 +868,7 @@ namespace EltaFen
                 joint_tf = acc * TFMaker.Generate(Transform.Identity, 90.0 - joint.DHm.Beta + angle * Rad2Deg, joint.DHm.Alpha);
                 acc = joint_tf * this.mmat_m[i + 1];
             }
-            tcp_world_m = tsb * joint_tf * this.Tool_m.EEDHM;
+            tcp_world_m = tsb * joint_tf * (this.Tool_m?.EEDHM ?? Transform.Identity);
             return frames;
         }
 

@@ -327,12 +327,18 @@ namespace EltaFen
         /// </summary>
         public double EAOriVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_eaOriVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_eaOriVel = value; } }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel, double lineAcc, double oriAcc)
+        public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel, double lineAcc, double oriAcc) : this(linevel, orivel, ealinevel, eaorivel)
         {
+            LineAcc = lineAcc;
+            OriAcc = oriAcc;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel)
         {
+            LineVel = linevel;
+            OriVel_deg_s = orivel;
+            EALineVel = ealinevel;
+            EAOriVel = eaorivel;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MovementVel()
@@ -374,7 +380,8 @@ namespace EltaFen
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
-            return true;
+            return obj is MovementVel v && v.LineAcc == LineAcc && v.OriAcc == OriAcc && v.LineVel == LineVel && v.OriVel_deg_s == OriVel_deg_s && v.EALineVel == EALineVel && v.EAOriVel == EAOriVel
+                && v.Moveable == Moveable && v.Comment == Comment && v.RotationalVelocity_radPs == RotationalVelocity_radPs;
         }
     }
 }
