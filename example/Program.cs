@@ -50,6 +50,11 @@ namespace Example
             Console.WriteLine("categories:");
             foreach (string cat in Instances.ComponentServer.Categories)
                 Console.WriteLine($"  {cat}: icon {Size(Instances.ComponentServer.GetCategoryIcon(cat))}, symbol '{Instances.ComponentServer.GetCategorySymbolName(cat)}'");
+            if (urArgs != null && urComponent == null || stepArgs != null && stepComponent == null)
+            {
+                Console.WriteLine("the plug-ins hold no Format_UR6DoFArmComponent / Step6DoFArmComponent for the job");
+                return 1;
+            }
             if (urArgs != null)
                 URJob.Run((IGH_Component)urComponent, urArgs[0], urArgs[1]);
             if (stepArgs != null)

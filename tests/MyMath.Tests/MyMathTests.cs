@@ -83,6 +83,7 @@ namespace MyMath.Tests
             var t = RigidTransform.Translate(new Vec3f(1, 2, 3)) * new Euler_ZYX_deg(30, 20, 10).RigidTF;
             Near(RigidTransform.CreateIdentity(), t * t.GetInverse(), 1e-5f);
             Near(RigidTransform.CreateIdentity(), t.GetInverse() * t, 1e-5f);
+            Assert.True(new RotationTransform(t * t.GetInverse()).IsIdentity);
 
             // rotation by 90 deg about Z around centre (1,0,0): the point (2,0,0) goes to (1,1,0)
             var r = RigidTransform.RotationAround(90 * Deg, new Vec3f(0, 0, 2), new Vec3f(1, 0, 0));
@@ -97,6 +98,13 @@ namespace MyMath.Tests
             Near(RigidTransform.CreateIdentity(), (f * f.GetInverse()).GetTFRigid(), 1e-5f);
             Near(f.GetTFRigid().GetInverse(), f.GetInverse().GetTFRigid(), 1e-5f);
             Near(new Vec3f(3, -1, 2), f.RelativeTransTo(new Frame(new Vec3f(2, 3, 2), Vec3f.XAxis(), Vec3f.YAxis())).Origin, 1e-5f);
+
+            // a copy changed by its setters leaves the original as it was
+            var copy = t;
+            copy.SetTranslate(new Vec3f(0, 0, 0));
+            copy.SetRotation(RotationTransform.CreateDefault());
+            Near(RigidTransform.Translate(new Vec3f(1, 2, 3)) * new Euler_ZYX_deg(30, 20, 10).RigidTF, t, 1e-6f);
+            Near(RigidTransform.CreateIdentity(), copy, 0);
         }
 
         [Fact]
@@ -158,6 +166,15 @@ namespace MyMath.Tests
             Near(t, TwistCommon.MatrixExp6(tw), 1e-5f);
         }
 
+        // J7: a half turn about (0,1,3)/sqrt(10), whose float trace is a rounding off -1, has a log of pi about that axis.
+        [Fact]
+        public void SO3ToOmghatTheta_HalfTurnWithRoundedTrace_GivesItsAxis()
+        {
+            var log = TwistCommon.SO3ToOmghatTheta(new RotationTransform(new float[,] { { -1, 0, 0 }, { 0, -0.8f, 0.6f }, { 0, 0.6f, 0.8f } }));
+            Near((float)Math.PI, log.Angle_rad, 1e-6f);
+            Near(new Vec3f(0, (float)Math.Sqrt(0.1), (float)Math.Sqrt(0.9)), log.Axis, 1e-5f);
+        }
+
         // J7: GetTwist keeps both velocities as given; its exp turns 2 rad about z through q, where v = -w x q.
         [Fact]
         public void GetTwist_KeepsBothVelocities()
@@ -167,6 +184,10 @@ namespace MyMath.Tests
             Near(new Vec3f(0, 0, 2), tw.AngularVelocity, 1e-6f);
             Near(RigidTransform.RotationAround(2, new Vec3f(0, 0, 1), new Vec3f(0.2f, 0.1f, 0)), TwistCommon.MatrixExp6(tw), 1e-5f);
             Near(RigidTransform.FromPureRotZ(2), TwistCommon.MatrixExp6(Twist.GetTwist(new Vec3f(0, 0, 2), new Vec3f(0, 0, 0))), 1e-5f);
+            // no angular velocity: a slide of |v| along v
+            var slide = Twist.GetTwist(new Vec3f(0, 0, 0), new Vec3f(0, 3, 4));
+            Near(5, slide.Theta, 1e-6f);
+            Near(RigidTransform.Translate(new Vec3f(0, 3, 4)), TwistCommon.MatrixExp6(slide), 1e-5f);
         }
 
         [Fact]

@@ -278,6 +278,7 @@ namespace MyMath
 
     public void SetRotation(RotationTransform rm)
     {
+      _mat = (float[,])_mat.Clone();
       _mat[0, 0] = rm[0, 0];
       _mat[0, 1] = rm[0, 1];
       _mat[0, 2] = rm[0, 2];
@@ -291,6 +292,7 @@ namespace MyMath
 
     public void SetTranslate(Vec3f vp)
     {
+      _mat = (float[,])_mat.Clone();
       _mat[0, 3] = vp.X;
       _mat[1, 3] = vp.Y;
       _mat[2, 3] = vp.Z;

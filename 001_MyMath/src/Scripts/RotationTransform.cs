@@ -95,7 +95,7 @@ namespace MyMath
 
     private bool IsNearlyZero(double a)
     {
-      var e = float.Epsilon;
+      var e = 1e-6f;
       return Math.Abs(0.0 - a) < e;
     }
 

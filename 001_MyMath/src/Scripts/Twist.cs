@@ -85,7 +85,7 @@ namespace MyMath
     /// </summary>
     public static Twist GetTwist(Vec3f omg, Vec3f vel)
     {
-      var theta = omg.Norm;
+      var theta = omg.IsZero ? vel.Norm : omg.Norm;
       var norm_omg = omg*(1.0f/theta);
       var norm_vel = vel*(1.0f/theta);
 

@@ -80,9 +80,9 @@ namespace MyMath
       var tmp1 = R[2, 1] - R[1, 2];
       var tmp2 = R[0, 2] - R[2, 0];
       var tmp3 = R[1, 0] - R[0, 1];
-      if (tmp1+tmp2+tmp3==0 && trace == -1)
+      if (Math.Abs(tmp1+tmp2+tmp3) < 1e-6f && Math.Abs(trace + 1) < 1e-6f)
       {
-        var k = 1 + R[2, 2] != 0 ? 2 : 1 + R[1, 1] != 0 ? 1 : 0;
+        var k = 1 + R[2, 2] > 1e-6f ? 2 : 1 + R[1, 1] > 1e-6f ? 1 : 0;
         var tmp4 = (float)(1.0/Math.Sqrt(2.0f*(1.0f+R[k,k])));
         var tmp5 = (R[0, k] + (k == 0 ? 1 : 0)) * tmp4;
         var tmp6 = (R[1, k] + (k == 1 ? 1 : 0)) * tmp4;

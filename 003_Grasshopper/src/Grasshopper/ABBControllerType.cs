@@ -28,7 +28,7 @@ namespace ABBRealtime
 
         public ABBControllerType(ABBControllerType ct)
         {
-            Value = new ABBController(ct.Value.Controller);
+            Value = ct.Value == null ? null : new ABBController(ct.Value.Controller);
         }
 
         public override ABBController Value
@@ -61,7 +61,7 @@ namespace ABBRealtime
 
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
         {
-            writer.SetString("IPAddress", Value.Controller?.IPAddress.ToString() ?? m_address);
+            writer.SetString("IPAddress", Value?.Controller?.IPAddress.ToString() ?? m_address);
             return true;
         }
 

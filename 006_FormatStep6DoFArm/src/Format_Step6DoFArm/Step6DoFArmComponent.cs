@@ -130,6 +130,8 @@ namespace Format_Step6DoFArm
                 ReportRuntimeIssue();
                 return;
             }
+            if (offLineGenerator == null)
+                return;
 
             string jsonOutputMode = "";
             string jsonFilePath = "";

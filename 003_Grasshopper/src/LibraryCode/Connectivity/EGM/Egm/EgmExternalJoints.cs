@@ -349,12 +349,13 @@ namespace abb
                                 tag = _jointsFieldTags[field_ordinal];
                             else
                             {
-                                if (unknownFields != null)
+                                if (unknownFields == null)
                                 {
-                                    this.UnknownFields = unknownFields.Build();
+                                    unknownFields = Google.ProtocolBuffers.UnknownFieldSet.CreateBuilder(this.UnknownFields);
                                 }
 
-                                return this;
+                                ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+                                continue;
                             }
                         }
 
