@@ -133,6 +133,7 @@ namespace EltaFen
             PosY_OnCanvas = Convert.ToInt32(innerBounds.Y);
             RectWidth = Convert.ToInt32(innerBounds.Width);
             RectHeight= Convert.ToInt32(innerBounds.Height);
+            this.RecF = new RectangleF(this.PosX_OnCanvas, this.PosY_OnCanvas, this.RectWidth, this.RectHeight);
         }
 
 
@@ -159,26 +160,33 @@ namespace EltaFen
             {
                 if (!this.IsMouseAbove && !this.IsMouseDown)
                 {
-                    Pen pen = new Pen(backfillColor);
-                    Brush brush = new SolidBrush(backfillColor);
-                    graphics.FillRectangle(brush, RecF);
-                    graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
+                    using (Pen pen = new Pen(FillColor))
+                    using (Brush brush = new SolidBrush(FillColor))
+                    {
+                        graphics.FillRectangle(brush, RecF);
+                        graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
+                    }
                 }
                 else
                 {
-                    Pen pen = new Pen(FillColor);
-                    Brush brush = new SolidBrush(FillColor);
-                    graphics.FillRectangle(brush, RecF);
-                    graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
+                    Color color = this.IsMouseDown ? MouseDownColor : backfillColor;
+                    using (Pen pen = new Pen(color))
+                    using (Brush brush = new SolidBrush(color))
+                    {
+                        graphics.FillRectangle(brush, RecF);
+                        graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
+                    }
 
                 }
             }
             else
             {
-                Pen pen = new Pen(Color.DimGray);
-                Brush brush = new SolidBrush(Color.DimGray);
-                graphics.FillRectangle(brush, RecF);
-                graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
+                using (Pen pen = new Pen(Color.DimGray))
+                using (Brush brush = new SolidBrush(Color.DimGray))
+                {
+                    graphics.FillRectangle(brush, RecF);
+                    graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
+                }
             }
 
 
@@ -206,6 +214,7 @@ namespace EltaFen
                     sender.Refresh();
 
                 }
+                this.isMouseMove = false;
             }
         }
 

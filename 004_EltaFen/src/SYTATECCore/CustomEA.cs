@@ -227,15 +227,17 @@ namespace EltaFen
         }
         public CustomEAPartType(CustomEAPart cep)
         {
+            Value = cep;
         }
         public CustomEAPartType(CustomEAPartType ceptype)
         {
+            Value = ceptype.Value;
         }
 
         /// <summary>
         /// 重写gh数据值
         /// </summary>
-        public override CustomEAPart Value { get { return null; } set { } }
+        public override CustomEAPart Value { get { return m_value; } set { m_value = value; } }
 
         /// <summary>
         /// 重写GH数据是否可用
@@ -287,7 +289,13 @@ namespace EltaFen
         /// <summary>
         /// 类型转换
         /// </summary>
-        public override bool CastFrom(object source) { return true; }
+        public override bool CastFrom(object source)
+        {
+            CustomEAPart part = source as CustomEAPart ?? (source as CustomEAPartType)?.Value;
+            if (part == null) return false;
+            Value = part;
+            return true;
+        }
     }
 
     /// <summary>
@@ -301,15 +309,17 @@ namespace EltaFen
         }
         public CustomEAPartGroupType(CustomEAPartGroup ceag)
         {
+            Value = ceag;
         }
         public CustomEAPartGroupType(CustomEAPartGroupType ceagtype)
         {
+            Value = ceagtype.Value;
         }
 
         /// <summary>
         /// 重写GH数据值
         /// </summary>
-        public override CustomEAPartGroup Value {get { return null; } set { } }
+        public override CustomEAPartGroup Value {get { return m_value; } set { m_value = value; } }
 
         /// <summary>
         /// 重写GH数据是否可用
@@ -361,7 +371,13 @@ namespace EltaFen
         /// <summary>
         /// 类型转换
         /// </summary>
-        public override bool CastFrom(object source) { return true; }
+        public override bool CastFrom(object source)
+        {
+            CustomEAPartGroup group = source as CustomEAPartGroup ?? (source as CustomEAPartGroupType)?.Value;
+            if (group == null) return false;
+            Value = group;
+            return true;
+        }
     }
 
     /// <summary>

@@ -63,7 +63,7 @@ namespace EltaFen
 
         public XYZABCType(Pos_XYZ_Euler_ZYX_KUKA xyzabc) { this.m_value = xyzabc; }
 
-        public XYZABCType(XYZABCType xYZABCType) { this.m_value = xYZABCType.Value; }
+        public XYZABCType(XYZABCType xYZABCType) { var v = xYZABCType.Value; this.m_value = v == null ? null : new Pos_XYZ_Euler_ZYX_KUKA(v.X_mm, v.Y_mm, v.Z_mm, v.A, v.B, v.C); }
 
 
 
@@ -196,7 +196,9 @@ namespace EltaFen
             }
             else
             {
-                Value = (Pos_XYZ_Euler_ZYX_KUKA)source;
+                Pos_XYZ_Euler_ZYX_KUKA pose = source as Pos_XYZ_Euler_ZYX_KUKA ?? (source as XYZABCType)?.Value;
+                if (pose == null) return false;
+                Value = pose;
                 return true;
             }
         }

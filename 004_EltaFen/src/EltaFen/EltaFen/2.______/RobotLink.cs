@@ -91,7 +91,7 @@ namespace EltaFen
         {
             var tempMeshList = LinkList_mm.Select(i => new SingleLink(i)).ToList();
             var tempMassInertia = this.MassInertia_m_kg?.DeepCopy();
-            return new LinkGroup(tempMeshList, tempMassInertia);
+            return new LinkGroup(tempMeshList, tempMassInertia, this.Name);
         }
 
         public override string ToString()
@@ -147,6 +147,7 @@ namespace EltaFen
         public override IGH_Goo Duplicate() => new LinkGroupType(this);
         public override string ToString()
         {
+            if (Value == null) return "Null RobotComponentPart";
             return Value.ToString();
         }
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
@@ -166,6 +167,9 @@ namespace EltaFen
 
         public override bool CastFrom(Object source)
         {
+            LinkGroup group = source as LinkGroup ?? (source as LinkGroupType)?.Value;
+            if (group == null) return false;
+            Value = group;
             return true;
         }
         #endregion

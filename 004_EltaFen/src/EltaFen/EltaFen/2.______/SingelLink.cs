@@ -186,6 +186,9 @@ namespace EltaFen
 
         public override bool CastFrom(Object source)
         {
+            SingleLink link = source as SingleLink ?? (source as SingleLinkType)?.Value;
+            if (link == null) return false;
+            Value = link;
             return true;
         }
         #endregion

@@ -276,6 +276,7 @@ namespace EltaFen
 
         public override string ToString()
         {
+            if (Value?.Robot == null) return "Null Robot";
             return Value.ToString();
         }
 
@@ -296,12 +297,12 @@ namespace EltaFen
         public override bool CastTo<Q>(ref Q target)
         {
             bool success;
-            if (typeof(Q).IsAssignableFrom(m_value.Robot.GetType()))
+            if (m_value?.Robot != null && typeof(Q).IsAssignableFrom(m_value.Robot.GetType()))
             {
                 target = (Q)((object)m_value.Robot);
                 success = true;
             }
-            else if (typeof(Q).IsAssignableFrom(typeof(RobotWrapper)))
+            else if (m_value != null && typeof(Q).IsAssignableFrom(typeof(RobotWrapper)))
             {
                 target = (Q)((object)m_value);
                 success = true;

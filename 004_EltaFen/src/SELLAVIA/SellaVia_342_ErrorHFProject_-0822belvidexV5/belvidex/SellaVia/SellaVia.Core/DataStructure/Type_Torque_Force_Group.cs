@@ -45,6 +45,7 @@ namespace EltaFen
 
         public override string ToString()
         {
+            if (this.Value == null) return "Null Torque_Force_Group";
             return this.Value.ToString();
         }
 
@@ -60,11 +61,16 @@ namespace EltaFen
 
         public override bool CastTo<Q>(ref Q target)
         {
+            if (!(Value is Q)) return false;
+            target = (Q)(object)Value;
             return true;
         }
 
         public override bool CastFrom(object source)
         {
+            Torque_Force_Group tfg = source as Torque_Force_Group ?? (source as Torque_Force_GroupType)?.Value;
+            if (tfg == null) return false;
+            Value = tfg;
             return true;
         }
     }
