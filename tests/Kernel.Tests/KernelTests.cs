@@ -221,6 +221,28 @@ namespace Kernel.Tests
             Assert.False(r.MOT_SLVDIR_Elmo(r.GetWristFromAngle(a, Root), Root.GetInverse(), id, a, new Ang6EC(0, 0, 0, 0, 0, 0), ref res));
         }
 
+        [Fact]
+        public void DefaultRobot_IKGivesBackTheAngles()
+        {
+            PureRobot r = new PureRobot();
+            Angle6Radian a = new Angle6Radian(new float[] { 0.3f, -0.5f, 0.8f, 0.2f, 0.6f, -0.4f }) { Robot = r };
+            Assert.Equal(a.of, r.GetIKFromTF(r.GetWristFromAngle(a, Frame.WorldXY).GetTFRigid(), r.CalcPoseConfig(a)).of, new FloatNear());
+        }
+
+        [Fact]
+        public void JointValueArithmetic_LeavesItsOperands()
+        {
+            JointValueGroup a = new JointValueGroup(new List<Joint_Value> { new MoveJoint_Value(1), new MoveJoint_Value(2) });
+            JointValueGroup b = new JointValueGroup(new List<Joint_Value> { new MoveJoint_Value(10), new MoveJoint_Value(20) });
+            Func<JointValueGroup, double[]> v = g => g.JointValueList.Select(j => j.Value_m_rad).ToArray();
+            Assert.Equal(new double[] { 11, 22 }, v(a + b));
+            Assert.Equal(new double[] { -9, -18 }, v(a - b));
+            Assert.Equal(new double[] { 2, 4 }, v(2f * a));
+            Assert.Equal(new double[] { 1, 2 }, v((a + b) - b));
+            Assert.Equal(new double[] { 1, 2 }, v(a));
+            Assert.Equal(new double[] { 10, 20 }, v(b));
+        }
+
         class FloatNear : IEqualityComparer<float>
         {
             public bool Equals(float x, float y) => Math.Abs(x - y) < 1e-3;
@@ -274,9 +296,8 @@ namespace Kernel.Tests
         public async Task J10_HttpClientWithProgress_ReportsLinesAndBytes()
         {
             string text = "{\"pos\":[1,2]}\nabc_xyz ~|\n";
-            var (http, url) = Serve(r => text);
+            var (http, url) = Serve(r => r.Url.AbsolutePath == "/tail" ? "a\nlast" : text);
             var events = new List<ProgressChangedEventArgs>();
-            using (http)
             using (var c = new HttpClientWithProgress(url + "stream"))
             {
                 c.ProgressChanged += (s, e) => events.Add(e);
@@ -285,6 +306,16 @@ namespace Kernel.Tests
             Assert.Equal(new[] { "{\"pos\":[1,2]}", "abc_xyz ~|" }, events.Take(2).Select(e => e.Text));
             Assert.Equal(text.Length, events.Last().BytesRead);
             Assert.Equal(text.Length, events.Last().TotalBytes);
+            // a last line without its newline is reported too
+            events.Clear();
+            using (http)
+            using (var c = new HttpClientWithProgress(url + "tail"))
+            {
+                c.ProgressChanged += (s, e) => events.Add(e);
+                await c.StartDownload();
+                Assert.Equal("last", c.receivedstr);
+            }
+            Assert.Equal(new[] { "a", "last" }, events.Where(e => e.TotalBytes == 0).Select(e => e.Text));
         }
 
         [Fact]

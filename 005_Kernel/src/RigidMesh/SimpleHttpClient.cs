@@ -52,9 +52,8 @@ namespace MyCore
 
         public void Dispose()
         {
+            this.httpClient?.Dispose();
             this.httpClient = null;
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
 
         private static CancellationToken CreateToken(double delay_second)

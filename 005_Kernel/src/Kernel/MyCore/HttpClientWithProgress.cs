@@ -22,14 +22,14 @@ namespace MyCore
 
 		public async Task StartDownload()
 		{
-			_httpClient = new HttpClient { Timeout = TimeSpan.FromSeconds(50) };
+			_httpClient = _httpClient ?? new HttpClient { Timeout = TimeSpan.FromSeconds(50) };
 			using(var response = await _httpClient.GetAsync(_downloadUrl, HttpCompletionOption.ResponseHeadersRead))
 				await ProcessContentStream(response);
 		}
 
 		public async Task StartDelet()
 		{
-			_httpClient = new HttpClient { Timeout = TimeSpan.FromSeconds(50) };
+			_httpClient = _httpClient ?? new HttpClient { Timeout = TimeSpan.FromSeconds(50) };
 			using(var response = await _httpClient.DeleteAsync(_downloadUrl))
 				await ProcessContentStream(response);
 		}
@@ -57,6 +57,12 @@ namespace MyCore
 				if (bytesRead == 0)
 				{
 					isMoreToRead = false;
+					if(sw.GetStringBuilder().Length > 0)
+					{
+						receivedstr = sw.ToString();
+						if(ProgressChanged != null)
+							ProgressChanged.Invoke(this, new ProgressChangedEventArgs(0, 0, receivedstr));
+					}
 					TriggerProgressChanged(totalDownloadSize, totalBytesRead);
 					continue;
 

@@ -105,19 +105,21 @@ namespace MyCore
 		}
 		public static JointValueGroup operator +(JointValueGroup jvg1, JointValueGroup jvg2)
 		{
+			JointValueGroup jvg = jvg2.GetCopy();
 			for (int i = 0;i < jvg1.Count;i++)
 			{
-				jvg2.jointValueList[i] += jvg1[i];
+				jvg.jointValueList[i] += jvg1[i];
 			}
-			return jvg2;
+			return jvg;
 		}
 		public static JointValueGroup operator -(JointValueGroup jvg1, JointValueGroup jvg2)
 		{
+			JointValueGroup jvg = jvg1.GetCopy();
 			for (int i = 0;i < jvg1.Count;i++)
 			{
-				jvg1.jointValueList[i] -= jvg2[i];
+				jvg.jointValueList[i] -= jvg2[i];
 			}
-			return jvg1;
+			return jvg;
 		}
 		public static explicit operator Ang(JointValueGroup jvg)
 		{

@@ -59,19 +59,22 @@ namespace MyCore
 
 		public static Joint_Value operator *(float s, Joint_Value jointValue)
 		{
-			jointValue.Scale(s);
-			return jointValue;
+			Joint_Value jv = jointValue.GetCopy();
+			jv.Scale(s);
+			return jv;
 		}
 
 		public static Joint_Value operator +(Joint_Value jv1, Joint_Value jv2)
 		{
-			jv1.Add(jv2);
-			return jv1;
+			Joint_Value jv = jv1.GetCopy();
+			jv.Add(jv2);
+			return jv;
 		}
 		public static Joint_Value operator -(Joint_Value jv1, Joint_Value jv2)
 		{
-			jv1.Minus(jv2);
-			return jv1;
+			Joint_Value jv = jv1.GetCopy();
+			jv.Minus(jv2);
+			return jv;
 		}
 
 	}

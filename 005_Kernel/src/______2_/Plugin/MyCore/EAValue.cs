@@ -37,7 +37,7 @@ namespace MyCore
 
         public JToken ToJSON() => JArray.FromObject(ToData());
 
-        public string ToVectorString() => e1 + "," + e2 + "," + e3 + "," + e4;
+        public string ToVectorString() => System.FormattableString.Invariant($"{e1},{e2},{e3},{e4}");
 
         public string ToString(string prefix) => prefix + " (" + ToVectorString() + ")";
     }

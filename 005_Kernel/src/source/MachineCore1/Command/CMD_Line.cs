@@ -45,7 +45,7 @@ namespace MyCore
 
         public override string ToString()
         {
-            return string.Format("O_MovL[{0},({1}),{2} ,{3},{4}]", this.TargetPose.ToArrayString(), 
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "O_MovL[{0},({1}),{2} ,{3},{4}]", this.TargetPose.ToArrayString(), 
                                                                  this.ExternalAxis.ToVectorString(), 
                                                                  this.linv, 
                                                                  this.zone, 
