@@ -54,6 +54,8 @@ namespace MyCore
         {
             this.httpClient?.Dispose();
             this.httpClient = null;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         private static CancellationToken CreateToken(double delay_second)
