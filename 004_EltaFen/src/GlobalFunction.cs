@@ -35,11 +35,38 @@ namespace EltaFen
             this.X = m.M03;
             this.Y = m.M13;
             this.Z = m.M23;
-            this.Qw = Math.Sqrt(1 + m.M00 + m.M11 + m.M22) / 2.0;
-            var w4 = 4.0 * this.Qw;
-            this.Q1 = (m.M21 - m.M12) / w4;
-            this.Q2 = (m.M02 - m.M20) / w4;
-            this.Q3 = (m.M10 - m.M01) / w4;
+            if (m.M00 + m.M11 + m.M22 > 0)
+            {
+                this.Qw = Math.Sqrt(1 + m.M00 + m.M11 + m.M22) / 2.0;
+                var w4 = 4.0 * this.Qw;
+                this.Q1 = (m.M21 - m.M12) / w4;
+                this.Q2 = (m.M02 - m.M20) / w4;
+                this.Q3 = (m.M10 - m.M01) / w4;
+            }
+            else if (m.M00 > m.M11 && m.M00 > m.M22)
+            {
+                this.Q1 = Math.Sqrt(1 + m.M00 - m.M11 - m.M22) / 2.0;
+                var x4 = 4.0 * this.Q1;
+                this.Qw = (m.M21 - m.M12) / x4;
+                this.Q2 = (m.M01 + m.M10) / x4;
+                this.Q3 = (m.M02 + m.M20) / x4;
+            }
+            else if (m.M11 > m.M22)
+            {
+                this.Q2 = Math.Sqrt(1 + m.M11 - m.M00 - m.M22) / 2.0;
+                var y4 = 4.0 * this.Q2;
+                this.Qw = (m.M02 - m.M20) / y4;
+                this.Q1 = (m.M01 + m.M10) / y4;
+                this.Q3 = (m.M12 + m.M21) / y4;
+            }
+            else
+            {
+                this.Q3 = Math.Sqrt(1 + m.M22 - m.M00 - m.M11) / 2.0;
+                var z4 = 4.0 * this.Q3;
+                this.Qw = (m.M10 - m.M01) / z4;
+                this.Q1 = (m.M02 + m.M20) / z4;
+                this.Q2 = (m.M12 + m.M21) / z4;
+            }
         }
 
         public override string ToString()
@@ -262,7 +289,7 @@ namespace EltaFen
             {
                 var homs_1st = this.ArmXDWrapper.JointValueGroup_To_state(TransitionTimerJVGs_1stCopy, this.ArmXDWrapper.ControllerFrequency, 0, tra_state).Item1;
                 var accumulatedZeroToRootToEE_m = ArmXDWrapper1.ArmTransform(homs_1st, TransitionTimerJVGs_1stCopy);
-                homs_1st.Accumulate_ZeroToRootToTool_m = accumulatedZeroToRootToEE_m[accumulatedZeroToRootToEE_m.Length - 1][accumulatedZeroToRootToEE_m[0].Length - 1];
+                homs_1st.Accumulate_ZeroToRootToTool_m = accumulatedZeroToRootToEE_m[0][accumulatedZeroToRootToEE_m[0].Length - 1];
                 offLineGenerator.GetState(_curr_arm_state, TransitionTimerJVGs_1stCopy, Path.GetFileNameWithoutExtension(mainfilename), Enumerable.Reverse(accumulatedZeroToRootToEE_m).ToArray(), Path.GetDirectoryName(filedir) + "\\");
                 offLineGenerator.GetState(homs_1st, TransitionTimerJVGs_1stCopy, Path.GetFileNameWithoutExtension(mainfilename), accumulatedZeroToRootToEE_m.ToArray(), Path.GetDirectoryName(filedir) + "\\");
             }
@@ -419,6 +446,7 @@ namespace EltaFen
         public override bool CastTo<Q>(ref Q target)
         {
             object ptr = Value;
+            if (!(ptr is Q)) return false;
             target = (Q)ptr;
             return true;
         }
@@ -482,7 +510,7 @@ namespace EltaFen
 
         public override string ToString()
         {
-            return $"{_tool_pose_m}, {_localVec} with{ToolMeshes_mm.Count} links.";
+            return $"{_tool_pose_m}, {_localVec} with{ToolMeshes_mm?.Count ?? 0} links.";
         }
 
         public LinkGroup GetRobotMeshGroupCopy()
@@ -492,7 +520,7 @@ namespace EltaFen
 
         public List<SingleLink> GetRobotMeshListCopy()
         {
-            return _robot_links_group.Select(i => new SingleLink(i)).ToList();
+            return _robot_links_group?.Select(i => new SingleLink(i)).ToList();
         }
     }
 
@@ -526,7 +554,7 @@ namespace EltaFen
         //This two function will be called if someone want to see the members content
         public override string ToString()
         {
-            return Value.GetType().Name + ": with " + Value.ToolMeshes_mm.Count + " meshes...";
+            return Value.GetType().Name + ": with " + (Value.ToolMeshes_mm?.Count ?? 0) + " meshes...";
         }
 
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
@@ -546,6 +574,7 @@ namespace EltaFen
         public override bool CastTo<Q>(ref Q target)
         {
             object ptr = Value;
+            if (!(ptr is Q)) return false;
             target = (Q)ptr;
             return true;
         }

@@ -22,6 +22,7 @@ namespace EltaFen
 
         public PointSetType(PointSetType psetType)
         {
+            if (psetType.Value == null) return;
             this.m_value = new PointSet(psetType.Value.Radius);
             psetType.Value.Points.ForEach(x => this.Value.Points.Add(x));
         }

@@ -24,6 +24,7 @@ namespace EltaFen
 
         public PoseAndIdType(PoseAndIdType ct)
         {
+            if (ct.m_value == null) return;
             this.m_value = new Pose_mm_AndId(ct.m_value.X_mm, ct.m_value.Y_mm, ct.m_value.Z_mm, ct.m_value.A, ct.m_value.B, ct.m_value.C,ct.m_value.Index);
         }
 
@@ -77,6 +78,7 @@ namespace EltaFen
             writer.SetDouble("A_rx", Value.A);
             writer.SetDouble("B_ry", Value.B);
             writer.SetDouble("C_rz", Value.C);
+            writer.SetInt32("Index", Value.Index);
             return base.Write(writer);
         }
 
@@ -90,7 +92,9 @@ namespace EltaFen
             double a = reader.GetDouble("A_rx");
             double b = reader.GetDouble("B_ry");
             double c = reader.GetDouble("C_rz");
-            m_value = new Pose_mm_AndId(x_mm, y_mm, z_mm, a, b, c,-1);
+            int index = -1;
+            reader.TryGetInt32("Index", ref index);
+            m_value = new Pose_mm_AndId(x_mm, y_mm, z_mm, a, b, c,index);
             return base.Read(reader);
         }
 
@@ -110,7 +114,7 @@ namespace EltaFen
             
             if (typeof(Q).IsAssignableFrom(typeof(ActionPoint)))            //target应该当成什么类型进行返回
             {
-               
+                target = (Q)(object)new ActionPoint("REN" + Value.Index, RoboDK.API.Item.ITEM_TYPE_TARGET, Value.Index, new Point3d(Value.X_mm, Value.Y_mm, Value.Z_mm), 0);
                 return true;
             }
             return false;

@@ -82,7 +82,7 @@ namespace EltaFen
             }
             get
             {
-                return new RotVector_rad(this.A, this.B, this.C);
+                return new RotVector_rad(degreesToRadians(this.A), degreesToRadians(this.B), degreesToRadians(this.C));
             }
         }
 
@@ -138,7 +138,7 @@ namespace EltaFen
             }
             get
             {
-                return System.Numerics.Quaternion.CreateFromYawPitchRoll((float)degreesToRadians(A), (float)degreesToRadians(B), (float)degreesToRadians(C)).GetRHQuaternion();
+                return (System.Numerics.Quaternion.CreateFromAxisAngle(System.Numerics.Vector3.UnitZ, (float)degreesToRadians(A)) * System.Numerics.Quaternion.CreateFromAxisAngle(System.Numerics.Vector3.UnitY, (float)degreesToRadians(B)) * System.Numerics.Quaternion.CreateFromAxisAngle(System.Numerics.Vector3.UnitX, (float)degreesToRadians(C))).GetRHQuaternion();
             }
         }
 

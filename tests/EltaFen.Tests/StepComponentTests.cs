@@ -126,6 +126,22 @@ namespace EltaFen.Tests
             finally { Directory.Delete(dir, true); }
         }
 
+        // A half turn (trace -1) gives its quaternion, not NaN; the end effector goos cast only to their own type.
+        [Fact]
+        public void ABBPoseOfAHalfTurnAndEndEffectorCasts()
+        {
+            var q = new ABBPose(Transform.Rotation(Math.PI, new Vector3d(0, 1, 1), Point3d.Origin));
+            double s = Math.Sign(q.Q3);
+            Assert.True(new[] { q.Qw * s, q.Q1 * s, q.Q2 * s - Math.Sqrt(0.5), q.Q3 * s - Math.Sqrt(0.5) }.All(d => Math.Abs(d) < 1e-9), q.ToString());
+
+            string text = null;
+            var tool = new EndEffector(default(MyMath.RigidTransform), new MyMath.Vec3f(0, 0, 1));
+            EndEffector asTool = null;
+            Assert.True(new EndEffectorType(tool).CastTo(ref asTool) && asTool == tool);
+            Assert.False(new EndEffectorType(tool).CastTo(ref text));
+            Assert.False(new EndEffector_LinkGroupType(new EndEffector_SingleLink(default(MyMath.RigidTransform), new MyMath.Vec3f(0, 0, 1))).CastTo(ref text));
+        }
+
         [Theory]
         [InlineData("empty path", "OfflineOutputJsonPath is empty, ignoring JSON output mode 0", null)]
         [InlineData("missing folder", null, "Step6DoFArm: an input is missing or the commands could not be written")]

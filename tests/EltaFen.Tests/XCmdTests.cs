@@ -175,15 +175,16 @@ namespace EltaFen.Tests
             Assert.Equal(2 * 30 - 1, path.Count);
         }
 
-        // Error path: an unreachable LINE ends and is reported by the task.
+        // Error path: an unreachable LINE ends and is reported by the task, also when a later command is solved.
         [Fact]
         public void UnreachableTargetIsReported()
         {
             ArmXD arm = Arm();
             Plane a = Tcp(arm, arm.GetJointValueGroup(PoseA)), far = Shifted(a, 3000, 0, 0);
-            var task = new ArmTaskFormat(arm, new List<X_CMD> { new X_CMD_LINE(a), new X_CMD_LINE(far) }, null, (t, map) => null);
+            var task = new ArmTaskFormat(arm, new List<X_CMD> { new X_CMD_LINE(a), new X_CMD_LINE(far), new X_CMD_LINE(a) }, null, (t, map) => null);
             Assert.Equal("The Joint Values Command Cannot Achive tcp Cmd", task.ErrorInfo);
             Assert.False(task.ComputedCMDs[1].Error_Info.IsErrorPasses());
+            Assert.True(task.ComputedCMDs[2].Error_Info.IsErrorPasses());
         }
 
         // Zero velocity: the command takes no time and every state is its end state.

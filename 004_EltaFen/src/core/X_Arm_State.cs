@@ -52,8 +52,6 @@ namespace EltaFen
                     this.ErrorInfo = "This Command cannot be solved with this Arm" + "\n" + cmd.ToString()+"\n"+"Seqence:  "+ this.ComputedCMDs.Count.ToString();
                     return;
                 }
-                else
-                    this.ErrorInfo = null;
                 pre = c;
                 this.ComputedCMDs.Add(c);
                 foreach(TimerJVG t in eachtimerjvgs)

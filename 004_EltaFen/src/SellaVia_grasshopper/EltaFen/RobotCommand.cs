@@ -248,7 +248,7 @@ namespace EltaFen
         {
             string[] str = new string[] { "January", "February", "March"
                 , "April", "May", "June", "July", "August","September","October","November","December"};
-            int m = month % 12;
+            int m = (month - 1) % 12;
             return str[m];
         }
 

@@ -172,7 +172,7 @@ namespace EltaFen
                     a.Ax4,
                     a.Ax5,
                     a.Ax6
-                }.Max() * 180.0 / Math.PI) / num;
+                }.Max()) / num;
                 double num2 = 0.0;
                 if (num != 0.0)
                 {

@@ -78,7 +78,7 @@ namespace EltaFen
         /// </summary>
         public override string ToString()
         {
-            return Value.ToString();
+            return Value?.ToString();
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace EltaFen
 
         public override RobotCmd DeepCopy()
         {
-            return new SetRootFrameCommand(this.root_frame);
+            return (RobotCmd)System.Activator.CreateInstance(GetType(), this.root_frame);
         }
 
         public override string ToString()
@@ -81,7 +81,7 @@ namespace EltaFen
 
         public override RobotCmd DeepCopy()
         {
-            return new SetToolCommand(this.Id, TCP);
+            return (RobotCmd)System.Activator.CreateInstance(GetType(), this.Id, TCP);
         }
 
         public override string ToString()
