@@ -20,28 +20,24 @@ namespace abb.egm
 
 			protected override Builder ThisBuilder
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return this;
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder()
 			{
 				result = DefaultInstance;
 				resultIsReadOnly = true;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal Builder(EgmFeedBack cloneFrom)
 			{
 				result = cloneFrom;
 				resultIsReadOnly = true;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			private EgmFeedBack PrepareBuilder()
 			{
 				if (resultIsReadOnly)
@@ -56,7 +52,6 @@ namespace abb.egm
 
 			public override bool IsInitialized
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return true;
@@ -65,14 +60,12 @@ namespace abb.egm
 
 			protected override EgmFeedBack MessageBeingBuilt
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return PrepareBuilder();
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override Builder Clear()
 			{
 				result = EgmFeedBack.DefaultInstance;
@@ -80,7 +73,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override Builder Clone()
 			{
 				if (resultIsReadOnly)
@@ -92,7 +84,6 @@ namespace abb.egm
 
 			public override MessageDescriptor DescriptorForType
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return EgmFeedBack.Descriptor;
@@ -101,14 +92,12 @@ namespace abb.egm
 
 			public override EgmFeedBack DefaultInstanceForType
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return EgmFeedBack.DefaultInstance;
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override EgmFeedBack BuildPartial()
 			{
 				if (resultIsReadOnly)
@@ -119,7 +108,6 @@ namespace abb.egm
 				return result.MakeReadOnly();
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override Builder MergeFrom(IMessage other)
 			{
 				if (other is EgmFeedBack egmFeedBack)
@@ -130,7 +118,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override Builder MergeFrom(EgmFeedBack other)
 			{
 				if (other == EgmFeedBack.DefaultInstance)
@@ -158,13 +145,11 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override Builder MergeFrom(ICodedInputStream input)
 			{
 				return MergeFrom(input, ExtensionRegistry.Empty);
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override Builder MergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry)
 			{
 				PrepareBuilder();
@@ -277,7 +262,6 @@ namespace abb.egm
 
 			public bool HasJoints
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.hasJoints;
@@ -286,19 +270,16 @@ namespace abb.egm
 
 			public EgmJoints Joints
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.Joints;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					SetJoints(value);
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetJoints(EgmJoints value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -308,7 +289,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetJoints(EgmJoints.Builder builderForValue)
 			{
 				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
@@ -318,7 +298,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder MergeJoints(EgmJoints value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -335,7 +314,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder ClearJoints()
 			{
 				PrepareBuilder();
@@ -346,7 +324,6 @@ namespace abb.egm
 
 			public bool HasCartesian
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.hasCartesian;
@@ -355,19 +332,16 @@ namespace abb.egm
 
 			public EgmPose Cartesian
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.Cartesian;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					SetCartesian(value);
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetCartesian(EgmPose value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -377,7 +351,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetCartesian(EgmPose.Builder builderForValue)
 			{
 				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
@@ -387,7 +360,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder MergeCartesian(EgmPose value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -404,7 +376,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder ClearCartesian()
 			{
 				PrepareBuilder();
@@ -415,7 +386,6 @@ namespace abb.egm
 
 			public bool HasExternalJoints
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.hasExternalJoints;
@@ -424,19 +394,16 @@ namespace abb.egm
 
 			public EgmJoints ExternalJoints
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.ExternalJoints;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					SetExternalJoints(value);
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetExternalJoints(EgmJoints value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -446,7 +413,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetExternalJoints(EgmJoints.Builder builderForValue)
 			{
 				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
@@ -456,7 +422,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder MergeExternalJoints(EgmJoints value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -473,7 +438,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder ClearExternalJoints()
 			{
 				PrepareBuilder();
@@ -484,7 +448,6 @@ namespace abb.egm
 
 			public bool HasTime
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.hasTime;
@@ -493,19 +456,16 @@ namespace abb.egm
 
 			public EgmClock Time
 			{
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
 					return result.Time;
 				}
-				[MethodImpl(MethodImplOptions.NoInlining)]
 				set
 				{
 					SetTime(value);
 				}
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetTime(EgmClock value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -515,7 +475,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder SetTime(EgmClock.Builder builderForValue)
 			{
 				ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
@@ -525,7 +484,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder MergeTime(EgmClock value)
 			{
 				ThrowHelper.ThrowIfNull(value, "value");
@@ -542,7 +500,6 @@ namespace abb.egm
 				return this;
 			}
 
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			public Builder ClearTime()
 			{
 				PrepareBuilder();
@@ -584,14 +541,12 @@ namespace abb.egm
 
 		private int memoizedSerializedSize = -1;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private EgmFeedBack()
 		{
 		}
 
 		public static EgmFeedBack DefaultInstance
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return defaultInstance;
@@ -600,7 +555,6 @@ namespace abb.egm
 
 		public override EgmFeedBack DefaultInstanceForType
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return DefaultInstance;
@@ -609,7 +563,6 @@ namespace abb.egm
 
 		protected override EgmFeedBack ThisMessage
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this;
@@ -618,7 +571,6 @@ namespace abb.egm
 
 		public static MessageDescriptor Descriptor
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return Egm.FeedBackDescriptor;
@@ -627,7 +579,6 @@ namespace abb.egm
 
 		protected override FieldAccessorTable<EgmFeedBack, Builder> InternalFieldAccessors
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return Egm.FeedBackFieldAccessors;
@@ -636,7 +587,6 @@ namespace abb.egm
 
 		public bool HasJoints
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return hasJoints;
@@ -645,7 +595,6 @@ namespace abb.egm
 
 		public EgmJoints Joints
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return joints ?? EgmJoints.DefaultInstance;
@@ -654,7 +603,6 @@ namespace abb.egm
 
 		public bool HasCartesian
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return hasCartesian;
@@ -663,7 +611,6 @@ namespace abb.egm
 
 		public EgmPose Cartesian
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return cartesian ?? EgmPose.DefaultInstance;
@@ -672,7 +619,6 @@ namespace abb.egm
 
 		public bool HasExternalJoints
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return hasExternalJoints;
@@ -681,7 +627,6 @@ namespace abb.egm
 
 		public EgmJoints ExternalJoints
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return externalJoints ?? EgmJoints.DefaultInstance;
@@ -690,7 +635,6 @@ namespace abb.egm
 
 		public bool HasTime
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return hasTime;
@@ -699,7 +643,6 @@ namespace abb.egm
 
 		public EgmClock Time
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return time ?? EgmClock.DefaultInstance;
@@ -708,14 +651,12 @@ namespace abb.egm
 
 		public override bool IsInitialized
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return true;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void WriteTo(ICodedOutputStream output)
 		{
 			string[] fieldNames = egmFeedBackFieldNames;
@@ -740,7 +681,6 @@ namespace abb.egm
 
 		public override int SerializedSize
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				int num = memoizedSerializedSize;
@@ -771,104 +711,87 @@ namespace abb.egm
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int CountPresentFields()
 		{
 			int num = (HasJoints ? 1 : 0);
 			return num + (HasCartesian ? 1 : 0) + (HasExternalJoints ? 1 : 0) + (HasTime ? 1 : 0);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(ByteString data)
 		{
 			return CreateBuilder().MergeFrom(data).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(ByteString data, ExtensionRegistry extensionRegistry)
 		{
 			return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(byte[] data)
 		{
 			return CreateBuilder().MergeFrom(data).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(byte[] data, ExtensionRegistry extensionRegistry)
 		{
 			return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(Stream input)
 		{
 			return CreateBuilder().MergeFrom(input).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(Stream input, ExtensionRegistry extensionRegistry)
 		{
 			return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseDelimitedFrom(Stream input)
 		{
 			return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseDelimitedFrom(Stream input, ExtensionRegistry extensionRegistry)
 		{
 			return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(ICodedInputStream input)
 		{
 			return CreateBuilder().MergeFrom(input).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static EgmFeedBack ParseFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry)
 		{
 			return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private EgmFeedBack MakeReadOnly()
 		{
 			return this;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Builder CreateBuilder()
 		{
 			return new Builder();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Builder ToBuilder()
 		{
 			return CreateBuilder(this);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Builder CreateBuilderForType()
 		{
 			return new Builder();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Builder CreateBuilder(EgmFeedBack prototype)
 		{
 			return new Builder(prototype);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		static EgmFeedBack()
 		{
 			defaultInstance = new EgmFeedBack().MakeReadOnly();
