@@ -4,24 +4,20 @@ using MyCore;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using Newtonsoft.Json;
-using System.Runtime.CompilerServices;
 
 namespace EltaFen
 {
     public class AngType : GH_Goo<Ang>
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public AngType()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public AngType(Ang ang)
         {
             base.Value = ang;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public AngType(AngType angType)
         {
             base.Value = angType.Value;
@@ -29,43 +25,35 @@ namespace EltaFen
 
         public override Ang Value
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.m_value; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { this.m_value = value; }
         }
 
         public override bool IsValid
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return true; }
         }
 
         public override string TypeName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return "Ang"; }
         }
 
         public override string TypeDescription
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return "Ang type"; }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override IGH_Goo Duplicate()
         {
             return (this.Value == null) ? new AngType() : new AngType(this);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return (this.Value == null) ? "Nulll" : this.Value.ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Write(GH_IWriter writer)
         {
             if (this.Value == null)
@@ -84,7 +72,6 @@ namespace EltaFen
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public object Deserialize(Type type, GH_IReader reader, string key)
         {
             object result;
@@ -92,7 +79,6 @@ namespace EltaFen
             return result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Read(GH_IReader reader)
         {
             double data = reader.GetDouble("X");
@@ -110,7 +96,6 @@ namespace EltaFen
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastTo<Q>(ref Q target)
         {
             if (this.m_value == null)
@@ -136,7 +121,6 @@ namespace EltaFen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastFrom(object source)
         {
             if (source == null)

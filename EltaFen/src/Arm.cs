@@ -5,7 +5,6 @@ using MyCore;
 using MyMath;
 using Rhino.Geometry;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace EltaFen
 {
@@ -31,12 +30,10 @@ namespace EltaFen
 
 		public virtual Transform Zero2Flange_When_Joints_equal_zero_TF_m
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.zero2FlangeTF;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.zero2FlangeTF = value;
@@ -45,12 +42,10 @@ namespace EltaFen
 
 		public virtual List<RobotJoint> Joints_space_m_rad
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.joints;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected set
 			{
 				this.joints = value;
@@ -59,12 +54,10 @@ namespace EltaFen
 
 		public virtual List<Matrix> MassCenterList_m
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.massCenterList;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected set
 			{
 				this.massCenterList = value;
@@ -73,12 +66,10 @@ namespace EltaFen
 
 		public virtual List<Matrix> GMassList_kg_m
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.gMassList;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected set
 			{
 				this.gMassList = value;
@@ -87,12 +78,10 @@ namespace EltaFen
 
 		public virtual List<LinkGroup> LinkGroupList
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.linkGroupList;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.linkGroupList = value;
@@ -101,12 +90,10 @@ namespace EltaFen
 
 		public virtual EndEffector Tool
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.tool;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.tool = value;
@@ -115,12 +102,10 @@ namespace EltaFen
 
 		public virtual Plane Root_m
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.root;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.root = value;
@@ -129,12 +114,10 @@ namespace EltaFen
 
 		public List<SingleLink> RobotMeshForPreview
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return this.robotMeshForPreview;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				this.robotMeshForPreview = value;
@@ -143,7 +126,6 @@ namespace EltaFen
 
 		public abstract BoundingBox GetBoundingBox();
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected Arm()
 		{
 		}

@@ -5,7 +5,6 @@ using MyCore;
 using MyMath;
 using Rhino.Geometry;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace EltaFen
 {
@@ -35,7 +34,6 @@ namespace EltaFen
 
 		public virtual RobotJoint S1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (Joints_space_m_rad == null) ? new RobotJoint() : Joints_space_m_rad[0];
@@ -44,7 +42,6 @@ namespace EltaFen
 
 		public virtual RobotJoint S2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (Joints_space_m_rad == null) ? new RobotJoint() : Joints_space_m_rad[1];
@@ -53,7 +50,6 @@ namespace EltaFen
 
 		public virtual RobotJoint S3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (Joints_space_m_rad == null) ? new RobotJoint() : Joints_space_m_rad[2];
@@ -62,7 +58,6 @@ namespace EltaFen
 
 		public virtual RobotJoint S4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (Joints_space_m_rad == null) ? new RobotJoint() : Joints_space_m_rad[3];
@@ -71,7 +66,6 @@ namespace EltaFen
 
 		public virtual RobotJoint S5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (Joints_space_m_rad == null) ? new RobotJoint() : Joints_space_m_rad[4];
@@ -80,7 +74,6 @@ namespace EltaFen
 
 		public virtual RobotJoint S6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (Joints_space_m_rad == null) ? new RobotJoint() : Joints_space_m_rad[5];
@@ -89,7 +82,6 @@ namespace EltaFen
 
 		public virtual LinkGroup Geo0
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (LinkGroupList != null && LinkGroupList.Count >= 7) ? LinkGroupList[0] : new LinkGroup();
@@ -98,7 +90,6 @@ namespace EltaFen
 
 		public virtual LinkGroup Geo1
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (LinkGroupList != null && LinkGroupList.Count >= 7) ? LinkGroupList[1] : new LinkGroup();
@@ -107,7 +98,6 @@ namespace EltaFen
 
 		public virtual LinkGroup Geo2
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (LinkGroupList != null && LinkGroupList.Count >= 7) ? LinkGroupList[2] : new LinkGroup();
@@ -116,7 +106,6 @@ namespace EltaFen
 
 		public virtual LinkGroup Geo3
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (LinkGroupList != null && LinkGroupList.Count >= 7) ? LinkGroupList[3] : new LinkGroup();
@@ -125,7 +114,6 @@ namespace EltaFen
 
 		public virtual LinkGroup Geo4
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (LinkGroupList != null && LinkGroupList.Count >= 7) ? LinkGroupList[4] : new LinkGroup();
@@ -134,7 +122,6 @@ namespace EltaFen
 
 		public virtual LinkGroup Geo5
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (LinkGroupList != null && LinkGroupList.Count >= 7) ? LinkGroupList[5] : new LinkGroup();
@@ -143,14 +130,12 @@ namespace EltaFen
 
 		public virtual LinkGroup Geo6
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return (LinkGroupList != null && LinkGroupList.Count >= 7) ? LinkGroupList[6] : new LinkGroup();
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected Arm6D()
 		{
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using System.Threading;
 
 using Rhino.Geometry;
@@ -24,19 +23,16 @@ namespace EltaFen
         private double finishedTimeInSeconds;
         private MathCommon.Angleof6Axis angles;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TimeAngle(double finishedTimeInSeconds, MathCommon.Angleof6Axis angles)
         {
         }
 
         public double FinishedTimeInSeconds
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -46,12 +42,10 @@ namespace EltaFen
 
         public MathCommon.Angleof6Axis Angles
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(MathCommon.Angleof6Axis); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -65,7 +59,6 @@ namespace EltaFen
 
         private EAValue eAValue;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TimeEA(double finishedTimeInSeconds, EAValue eAxis)
         {
         }
@@ -73,12 +66,10 @@ namespace EltaFen
 
         public double FinishedTimeInSeconds
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -88,12 +79,10 @@ namespace EltaFen
 
         public EAValue EAValue
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(EAValue); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -123,13 +112,11 @@ namespace EltaFen
             this.TCP_Norm = tcp_norm;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static implicit operator EndEffector(RobotTool self)
         {
             return default(EndEffector); 
@@ -137,12 +124,10 @@ namespace EltaFen
 
         public ToolUsage Usage
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(ToolUsage); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -152,12 +137,10 @@ namespace EltaFen
 
         public Vec3f TCP_Norm
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Vec3f); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -167,12 +150,10 @@ namespace EltaFen
 
         public virtual List<SingleLink> ToolMeshes_mm
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -182,12 +163,10 @@ namespace EltaFen
 
         public virtual SingleLink ToolCollideProxy
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(SingleLink); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -197,37 +176,31 @@ namespace EltaFen
 
         public virtual List<CollideCyl> CollideCylinder
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public LinkGroup GetRobotMeshGroupCopy()
         {
             return default(LinkGroup); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<SingleLink> GetRobotMeshListCopy()
         {
             return null; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public RobotTool GetCopy()
         {
             return default(RobotTool); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public RobotTool GetScale(double scale)
         {
             return default(RobotTool); 
@@ -237,29 +210,24 @@ namespace EltaFen
 
     public class ToolParamType : GH_Goo<RobotTool>
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ToolParamType()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ToolParamType(RobotTool c)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ToolParamType(ToolParamType ct)
         {
         }
 
         public override RobotTool Value
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(RobotTool); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -269,7 +237,6 @@ namespace EltaFen
 
         public override bool IsValid
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return true; 
@@ -279,7 +246,6 @@ namespace EltaFen
 
         public override string TypeName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
@@ -289,50 +255,42 @@ namespace EltaFen
 
         public override string TypeDescription
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override IGH_Goo Duplicate()
         {
             return default(IGH_Goo); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Write(GH_IWriter writer)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Read(GH_IReader reader)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ScriptVariable()
         {
             return default(object); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastTo<Q>(ref Q target)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastFrom(object source)
         {
             return true; 
@@ -341,29 +299,24 @@ namespace EltaFen
 
     public class TwistType : GH_Goo<Twist>
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TwistType()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TwistType(Twist screwtheta)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public TwistType(TwistType screwThetaType)
         {
         }
 
         public override Twist Value
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Twist); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -373,7 +326,6 @@ namespace EltaFen
 
         public override bool IsValid
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return true; 
@@ -383,7 +335,6 @@ namespace EltaFen
 
         public override string TypeName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
@@ -393,44 +344,37 @@ namespace EltaFen
 
         public override string TypeDescription
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override IGH_Goo Duplicate()
         {
             return default(IGH_Goo); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Write(GH_IWriter writer)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Read(GH_IReader reader)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastTo<Q>(ref Q target)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastFrom(object source)
         {
             return true; 
@@ -439,35 +383,29 @@ namespace EltaFen
 
     public static class UDPTools
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Tobyte(uint value, ref byte[] buf, uint p)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static uint Frombyte(ref byte[] buf, uint p)
         {
             return default(uint); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static IPEndPoint gen_addr(string ip, int port)
         {
             return default(IPEndPoint); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void enableReuseAddres(Socket sock)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Socket udp()
         {
             return default(Socket); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Socket udp(int port)
         {
             return default(Socket); 
@@ -479,7 +417,6 @@ namespace EltaFen
 
     public class URPose
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public URPose(Transform m)
         {
             this.X = m.M03;
@@ -508,7 +445,6 @@ namespace EltaFen
 
         public double Rz;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return string.Format(System.Globalization.CultureInfo.InvariantCulture, "p[{0}, {1}, {2}, {3}, {4}, {5}]", Math.Round(X, 6), Math.Round(Y, 6), Math.Round(Z, 6), Math.Round(Rx, 6), Math.Round(Ry, 6), Math.Round(Rz, 6));
@@ -525,7 +461,6 @@ namespace EltaFen
 
         private string version;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FUR_GH_MacAddr_Ver()
         {
         }
@@ -533,12 +468,10 @@ namespace EltaFen
         [JsonProperty(PropertyName = "app")]
         public string App
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -549,12 +482,10 @@ namespace EltaFen
         [JsonProperty(PropertyName = "mac")]
         public string MacAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -565,12 +496,10 @@ namespace EltaFen
         [JsonProperty(PropertyName = "hostversion")]
         public string RHVer
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -581,12 +510,10 @@ namespace EltaFen
         [JsonProperty(PropertyName = "version")]
         public string Version
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -596,13 +523,11 @@ namespace EltaFen
 
     public static class VectorCommon
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Vec3f ToVec3f(this Vector3f v)
         {
             return default(Vec3f); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Vec3f ToVec3f(this Point3f p)
         {
             return default(Vec3f); 
@@ -613,7 +538,6 @@ namespace EltaFen
     {
         private double waitTime;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override RobotCmd DeepCopy()
         {
             return default(RobotCmd); 
@@ -621,36 +545,30 @@ namespace EltaFen
 
         public virtual double WaitTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public WaitCommand(double t)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override double GetNeededTimeInSeconds(RobotCmd previous = null)
         {
             return default(double); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override JSON_CMD ConvetToJSONCMD(int id)
         {
             return default(JSON_CMD); 
@@ -661,7 +579,6 @@ namespace EltaFen
     {
         public WaitCommandKUKA(double t) : base(t) { }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
@@ -672,7 +589,6 @@ namespace EltaFen
     {
         public WaitCommandABB(double t) : base(t) { }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
@@ -683,7 +599,6 @@ namespace EltaFen
     {
         public WaitCommandUR(double t) : base(t) { }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
@@ -703,29 +618,24 @@ namespace EltaFen
 
     public class WorkBaseType : GH_Goo<WorkBase>
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public WorkBaseType()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public WorkBaseType(WorkBase c)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public WorkBaseType(WorkBaseType ct)
         {
         }
 
         public override WorkBase Value
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(WorkBase); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -735,7 +645,6 @@ namespace EltaFen
 
         public override bool IsValid
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return true; 
@@ -745,7 +654,6 @@ namespace EltaFen
 
         public override string TypeName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
@@ -755,50 +663,42 @@ namespace EltaFen
 
         public override string TypeDescription
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override IGH_Goo Duplicate()
         {
             return default(IGH_Goo); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default(string); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Write(GH_IWriter writer)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Read(GH_IReader reader)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ScriptVariable()
         {
             return default(object); 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastTo<Q>(ref Q target)
         {
             return true; 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastFrom(object source)
         {
             return true; 
@@ -811,19 +711,16 @@ namespace EltaFen
 
         private string id;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected WorkerInstance()
         {
         }
 
         public CancellationToken CancellationToken
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(CancellationToken); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -833,12 +730,10 @@ namespace EltaFen
 
         public string Id
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -862,7 +757,6 @@ namespace EltaFen
     [Serializable]
     public class Pos_XYZ_Euler_XYZ_Step
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Pos_XYZ_Euler_XYZ_Step(double x_mm, double y_mm, double z_mm, double a_deg, double b_deg, double c_deg)
         {
             X_mm = x_mm; Y_mm = y_mm; Z_mm = z_mm;
@@ -870,7 +764,6 @@ namespace EltaFen
         }
 
         /// <summary>Position and Euler XYZ angles (R = Rz(C) Ry(B) Rx(A), as MyMath.Euler_XYZ_deg) of a transform in mm: the KUKA Z-Y-X angles in the other order</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Pos_XYZ_Euler_XYZ_Step(Transform tf_mm)
         {
             Pos_XYZ_Euler_ZYX_KUKA xyzabc = Pos_XYZ_Euler_ZYX_KUKA.TransfromToXYZABC_KUKA(tf_mm);
@@ -888,7 +781,6 @@ namespace EltaFen
 
         public double Z_mm;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Transform GetRotationTransform()
         {
             return default(Transform); 
@@ -897,7 +789,6 @@ namespace EltaFen
 
     public class CMD_cmp_error_info
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public CMD_cmp_error_info()
         {
         }
@@ -981,19 +872,16 @@ namespace EltaFen
 
         private string rhVer;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public XDofUserLogin()
         {
         }
 
         public string MacAddr
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -1003,12 +891,10 @@ namespace EltaFen
 
         public string FURVer
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -1018,12 +904,10 @@ namespace EltaFen
 
         public string RHVer
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return null; 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 ;
@@ -1086,7 +970,6 @@ namespace EltaFen
             this.RealTCP_mm = arm.ArmOpt.CalPlane;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public X_Arm_State(JointValueGroup jointGroup, Plane calcuRealTCP_m, double currentTime)
         {
         }

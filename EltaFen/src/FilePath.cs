@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 
 
 
@@ -13,19 +12,14 @@ namespace EltaFen
         private string dir;
         public string FileName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return filename; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { filename = value; }
         }
         public string Dir
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return dir; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { dir = value; }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FilePath(string filename, string dir)
         {
         }

@@ -4,33 +4,27 @@ using MathCommon;
 using Rhino.DocObjects;
 using Rhino.Geometry;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace EltaFen
 {
     public static class GeoCommon
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Vec3f ToVec3f(this Point3d p)
         {
             return new Vec3f((float)p.X, (float)p.Y, (float)p.Z);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Vector3d ToVector3d(this Point3d point)
         {
             return default(Vector3d);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<Face> ConvertToFaces(this List<Mesh> meshes)
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<Face> ConvertToFaces(this Mesh mesh)
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static RigidMesh ConvertToRigidMesh(this Mesh mesh, double mass, Mat3x3 refInert)
         {
             return null;
@@ -45,7 +39,6 @@ namespace EltaFen
         private double m_zoneData;
         private MovementVel m_moveVel;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Angleof6Axis GetAngle(int robotstate)
         {
             return null;
@@ -55,28 +48,24 @@ namespace EltaFen
         /// 获取程序中的转角
         /// </summary>
         /// <returns></returns>
-        public virtual string Turn { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual string Turn { get { return null; } set { } }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetRobotStateAndAngleof6(RobotCmd preCmd)
         {
 
         }
 
-        public virtual Plane FileTCP { [MethodImpl(MethodImplOptions.NoInlining)]get { return default(Plane); } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual Plane FileTCP { get { return default(Plane); } set { } }
 
-        public virtual Plane RawTCP { [MethodImpl(MethodImplOptions.NoInlining)]get { return default(Plane); } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual Plane RawTCP { get { return default(Plane); } set { } }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Plane GetRealTCP(WorkBase wbase, Robot6D robot)
         {
             return default(Plane);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected MoveCommand()
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MoveCommand(Plane targetPl, EAValue eaxis, MovementVel movementVel, double zonedata, int state, string turn)
         {
         }
@@ -85,7 +74,6 @@ namespace EltaFen
         /// </summary>
         public virtual Transform TargetPlaneMatrix
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Transform);
@@ -96,7 +84,6 @@ namespace EltaFen
         /// </summary>
         public virtual Transform TargetPlaneMatrixForFile
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Transform);
@@ -107,22 +94,18 @@ namespace EltaFen
         /// </summary>
         public virtual double ZoneData
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return 0; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         /// <summary>
         /// 当前位置运动速度
         /// </summary>
-        public MovementVel MoveVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public MovementVel MoveVel { get { return null; } set { } }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string PoseToString()
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override JSON_CMD ConvetToJSONCMD(int id)
         {
             return null;
@@ -131,21 +114,18 @@ namespace EltaFen
 
     public class LineCommandKUKA : LineCommand
     {
-        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABC { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABC { get => null; }
 
-        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABCForFile { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABCForFile { get => null; }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string PoseToString()
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string PoseToStringForFile()
         {
             return null;
@@ -153,21 +133,18 @@ namespace EltaFen
     }
     public class PTPCommandKUKA : PTPCommand
     {
-        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABC { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABC { get => null; }
 
-        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABCForFile { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+        public virtual Pos_XYZ_Euler_ZYX_KUKA xYZABCForFile { get => null; }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string PoseToString()
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string PoseToStringForFile()
         {
             return null;
@@ -175,21 +152,19 @@ namespace EltaFen
     }
     public class LineCommandABB : LineCommand
     {
-        public virtual ABBPose P { [MethodImpl(MethodImplOptions.NoInlining)]get => null; }
+        public virtual ABBPose P { get => null; }
         private Matrix m_userMx = null;
         /// <summary>
         /// 用户坐标系
         /// </summary>
-        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual Matrix userMx { get => null; set { } }
         public virtual ABBPose PForFile {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => null;
         }
         /// <summary>
         /// 抄襲其他命令實現
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
@@ -200,28 +175,25 @@ namespace EltaFen
     {
         public virtual ABBPose P
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => null;
         }
         private Matrix m_userMx = null;
         /// <summary>
         /// 用户坐标系
         /// </summary>
-        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual Matrix userMx { get => null; set { } }
 
         /// <summary>
         /// 导出文件的中的目标点
         /// </summary>
         public virtual ABBPose PForFile
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => null;
         }
         /// <summary>
         /// 抄襲其他命令實現
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
@@ -232,7 +204,6 @@ namespace EltaFen
     {
         public virtual URPose P
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => null;
         }
 
@@ -241,20 +212,18 @@ namespace EltaFen
         /// </summary>
         public virtual URPose PForFile
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => null;
         }
         private Matrix m_userMx = null;
         /// <summary>
         /// 用户坐标系
         /// </summary>
-        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual Matrix userMx { get => null; set { } }
 
         /// <summary>
         /// 抄襲其他命令實現
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
@@ -264,7 +233,6 @@ namespace EltaFen
     {
         public virtual URPose P
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => null;
         }
         /// <summary>
@@ -272,19 +240,17 @@ namespace EltaFen
         /// </summary>
         public virtual URPose PForFile
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get => null;
         }
         private Matrix m_userMx = null;
         /// <summary>
         /// 用户坐标系
         /// </summary>
-        public virtual Matrix userMx { [MethodImpl(MethodImplOptions.NoInlining)]get => null; [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public virtual Matrix userMx { get => null; set { } }
         /// <summary>
         /// 抄襲其他命令實現
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
@@ -303,36 +269,34 @@ namespace EltaFen
         /// <summary>
         /// 直线加速度 mm/s2
         /// </summary>
-        public double LineAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_lineAcc; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_lineAcc = value; } }
+        public double LineAcc { get { return m_lineAcc; } set { m_lineAcc = value; } }
 
         /// <summary>
         /// 姿态角加速度 rad/s2
         /// </summary>
-        public double OriAcc { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_oriAcc; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_oriAcc = value; } }
+        public double OriAcc { get { return m_oriAcc; } set { m_oriAcc = value; } }
 
         /// <summary>
         /// 直线速度 mm/s
         /// </summary>
-        public double LineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_lineVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_lineVel = value; } }
+        public double LineVel { get { return m_lineVel; } set { m_lineVel = value; } }
         /// <summary>
         /// 姿态角速度 rad/s
         /// </summary>
-        public double OriVel_deg_s { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_oriVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_oriVel = value; } }
+        public double OriVel_deg_s { get { return m_oriVel; } set { m_oriVel = value; } }
         /// <summary>
         /// 外部轴线速度 mm/s
         /// </summary>
-        public double EALineVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_eaLineVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_eaLineVel = value; } }
+        public double EALineVel { get { return m_eaLineVel; } set { m_eaLineVel = value; } }
         /// <summary>
         /// 外部轴角速度 rad/s
         /// </summary>
-        public double EAOriVel { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_eaOriVel; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_eaOriVel = value; } }
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double EAOriVel { get { return m_eaOriVel; } set { m_eaOriVel = value; } }
         public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel, double lineAcc, double oriAcc) : this(linevel, orivel, ealinevel, eaorivel)
         {
             LineAcc = lineAcc;
             OriAcc = oriAcc;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MovementVel(double linevel, double orivel, double ealinevel, double eaorivel)
         {
             LineVel = linevel;
@@ -340,7 +304,6 @@ namespace EltaFen
             EALineVel = ealinevel;
             EAOriVel = eaorivel;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MovementVel()
         {
 
@@ -367,17 +330,14 @@ namespace EltaFen
         {
             return DeepCopy();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()
         {
             return 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Equals(object obj)
         {
             return obj is MovementVel v && v.LineAcc == LineAcc && v.OriAcc == OriAcc && v.LineVel == LineVel && v.OriVel_deg_s == OriVel_deg_s && v.EALineVel == EALineVel && v.EAOriVel == EAOriVel

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using MyCore;
 using Rhino.Geometry;
 
@@ -10,7 +9,6 @@ namespace EltaFen
         public JointValueGroup JointValues;
         public Plane TargetPlane;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public IKSolveState()
         { }
     }

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 
 
 
@@ -8,7 +7,6 @@ namespace EltaFen
     {
         public int Id;
         public MovementVel Vel;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public IdVel(int id, MovementVel vel)
         {
             this = default(IdVel);

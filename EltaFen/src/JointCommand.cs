@@ -8,7 +8,6 @@ using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using Math = System.Math;
 
@@ -18,7 +17,6 @@ namespace EltaFen
     {
         private MovementVel moveVel;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Angleof6Axis GetAngle(int robotstate = 0)
         {
             robotstate = RobotState;
@@ -30,7 +28,6 @@ namespace EltaFen
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Plane GetRealTCP()
         {
             return default(Plane);
@@ -38,19 +35,16 @@ namespace EltaFen
 
         public MovementVel MoveVel
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.moveVel;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.moveVel = value;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetRobotStateAndAngleof6(RobotCmd preCmd)
         {
             if (preCmd != null && preCmd.JointValueList.Count == 1)
@@ -60,7 +54,6 @@ namespace EltaFen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override RobotCmd DeepCopy()
         {
             Angleof6Axis Ang6A =  (Angleof6Axis)this.JointValueList.JointValueList[0];
@@ -68,13 +61,11 @@ namespace EltaFen
             return new JointCommand(Ang6A.DeepCopy(), eAValue, this.MoveVel.DeepCopy());
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Point3d GetTCPOriginRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot)
         {
             return new Point3d();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Point3d GetTCPPosition(RobotCmd previousCmd, double localPercent, Robot6D robot)
         {
             double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
@@ -95,7 +86,6 @@ namespace EltaFen
             return new Point3d();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override RobotSimState GetSimulateStateRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot, double time)
         {
             double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
@@ -130,7 +120,6 @@ namespace EltaFen
             return robotSimState;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Angleof6Axis GetAngleof6AxisFromPreviousCmd(RobotCmd previousCmd, double localPercent)
         {
             double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
@@ -150,7 +139,6 @@ namespace EltaFen
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override double GetNeededTimeInSeconds(RobotCmd previousCmd)
         {
             if (previousCmd == null)
@@ -188,7 +176,6 @@ namespace EltaFen
             return 0.0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string PoseToString()
         {
             StringBuilder stringBuilder = new StringBuilder();
@@ -199,19 +186,16 @@ namespace EltaFen
             return stringBuilder.ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return "JointCMD: " + MoveVel.ToString() + PoseToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual string AngCommand()
         {
             return default(string);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override MyCore.JSON_CMD ConvetToJSONCMD(int id)
         {
             JSON_CMD_JointMove json_CMD_JointMove = new JSON_CMD_JointMove();
@@ -224,7 +208,6 @@ namespace EltaFen
             return json_CMD_JointMove;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommand(List<double> jointvalues_deg, EAValue eAxis, MovementVel vel)
         {
             if (jointvalues_deg == null || jointvalues_deg.Count != 6)
@@ -243,7 +226,6 @@ namespace EltaFen
             this.moveVel = vel;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommand(MyCore.Ang6AD ang, EAValue eAxis, MovementVel vel)
         {
             if (ang == null)
@@ -256,7 +238,6 @@ namespace EltaFen
             this.moveVel = vel;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommand(Angleof6Axis angleof6, EAValue eAxis, MovementVel vel)
         {
             base.ExternalAxis = eAxis.Copy();
@@ -264,7 +245,6 @@ namespace EltaFen
             this.moveVel = vel;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommand()
         {
         }

@@ -5,14 +5,12 @@ using MyCore;
 using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Math = System.Math;
 
 namespace EltaFen
 {
 	public class JointCommandABB : JointCommand
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override Plane GetRealTCP()
 		{
 			Angleof6Axis angleof6Axis = (Angleof6Axis)JointValueList.JointValueList[0];
@@ -132,7 +130,6 @@ namespace EltaFen
 			return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(array[0], array[4], array[8]), new Vector3d(array[1], array[5], array[9]));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public JointCommandABB(Angleof6Axis angleof6, EAValue eAxis, MovementVel vel)
 		{
 			base.ExternalAxis = eAxis.Copy();
@@ -140,7 +137,6 @@ namespace EltaFen
 			base.MoveVel = (MovementVel)vel.Copy();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string AngCommand()
 		{
 			return JoingCommandUtility.ABBAngCommand(((Angleof6Axis)JointValueList.JointValueList[0]).ToStringSpace_m());

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
@@ -14,18 +13,15 @@ namespace EltaFen
 {
     public class JointCommandType: GH_Goo<JointCommand>
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommandType()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommandType(JointCommand c)
         {
             base.Value = c;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointCommandType(JointCommandType ct)
         {
             base.Value = ct.Value;
@@ -33,43 +29,35 @@ namespace EltaFen
         
         public override JointCommand Value
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.m_value; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { this.m_value = value; }
         }
 
         public override bool IsValid
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return true; }
         }
 
         public override string TypeName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return "JointCommand"; }
         }
 
         public override string TypeDescription
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return "JointCommandType"; }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override IGH_Goo Duplicate()
         {
             return (this.Value == null) ? new JointCommandType() : new JointCommandType(this);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return (this.Value == null) ? "Nulll" : this.Value.ToString();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Write(GH_IWriter writer)
         {
             if (this.Value == null)
@@ -107,7 +95,6 @@ namespace EltaFen
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Read(GH_IReader reader)
         {
             double data = reader.GetDouble("X");
@@ -151,13 +138,11 @@ namespace EltaFen
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ScriptVariable()
         {
             return this.m_value;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastTo<Q>(ref Q target)
         {
             if (this.m_value == null)
@@ -183,7 +168,6 @@ namespace EltaFen
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastFrom(object source)
         {
             if (source == null)

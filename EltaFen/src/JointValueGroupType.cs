@@ -7,7 +7,6 @@ using Rhino.Geometry;
 using Rhino.Geometry.Collections;
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 
 namespace EltaFen
@@ -17,17 +16,14 @@ namespace EltaFen
         /// <summary>
         /// default constructor
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointValueGroupType() : base() { }
 
         /// <summary>
         /// Custom constructor, constructs goo from defined value.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointValueGroupType(JointValueGroup jointValueGroup)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public JointValueGroupType(JointValueGroupType jointValueGroupType)
         {
         }
@@ -35,47 +31,40 @@ namespace EltaFen
         /// <summary>
         /// get if the value is valid and not empty.
         /// </summary>
-        public override bool IsValid { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
-        public override string TypeName { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
-        public override string TypeDescription { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+        public override bool IsValid { get { return true; } }
+        public override string TypeName { get { return null; } }
+        public override string TypeDescription { get { return null; } }
 
         /// <summary>
         /// defines the method to create a deep copy of the Type
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override IGH_Goo Duplicate() { return null; }
 
         /// <summary>
         /// Defines the method to turn the data into a readable string
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString(){ return null; }
 
         /// <summary>
         /// Defines the method to extract a data instance from the Type
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Write(GH_IO.Serialization.GH_IWriter writer){ return true; }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public object Deserialize(Type type, GH_IO.Serialization.GH_IReader reader, String key){ return null; }
 
         /// <summary>
         /// Defines the method to extract a data instance from the Type
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Read(GH_IO.Serialization.GH_IReader reader){ return true; }
 
         /// <summary>
         /// full goo to suit the the upper component's param
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastTo<Q>(ref Q target){ return true; }
 
         /// <summary>
         /// Defines the method to interprete external data from grasshopper.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastFrom(object source){ return true; }
 
 

@@ -1,5 +1,4 @@
 using Rhino.Geometry;
-using System.Runtime.CompilerServices;
 
 
 
@@ -15,17 +14,14 @@ namespace EltaFen
         public CommonValues.CmdType KRLCmdType;
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public KRLCommand(string cmd, Plane tP, EAValue ea, Pos_XYZ_Euler_ZYX_KUKA xyzabc)
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public KRLCommand(string cmd)
         {
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public KRLCommand(string cmd, CommonValues.CmdType cmdType)
         {
 

@@ -7,7 +7,6 @@ using Rhino.Geometry;
 using Rhino.Geometry.Collections;
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 
 namespace EltaFen
@@ -17,50 +16,38 @@ namespace EltaFen
         /// <summary>
         /// default constructor
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public KRLCommandType() : base() { }
 
         /// <summary>
         /// Internal Constructor
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public KRLCommandType(KRLCommand c)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public KRLCommandType(KRLCommandType ct)
         {
         }
 
         public override KRLCommand Value
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return base.Value; }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { base.Value = value; }
         }
         /// Defines is the Type class has valid value
-        public override bool IsValid { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
-        public override string TypeName { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
-        public override string TypeDescription { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } }
+        public override bool IsValid { get { return true; } }
+        public override string TypeName { get { return null; } }
+        public override string TypeDescription { get { return null; } }
 
         /// defines the method to create a deep copy of the Type
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override IGH_Goo Duplicate() { return null; }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString(){ return null; }
 
         /// Defines the method to extract a data instance from the Type
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Write(GH_IO.Serialization.GH_IWriter writer){ return true; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool Read(GH_IO.Serialization.GH_IReader reader){ return true; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override object ScriptVariable()  { return null; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastTo<Q>(ref Q target)  { return true; }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool CastFrom(object source) { return true; }
     }
 }

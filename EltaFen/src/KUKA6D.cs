@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using MyMath;
 using Rhino.Geometry;
 using Rhino;
@@ -31,7 +30,6 @@ namespace EltaFen
         /// <param name="g4">J4连杆包含物体集合</param>
         /// <param name="g5">J5连杆包含物体集合</param>
         /// <param name="g6">J6连杆包含物体集合</param>
-        [MethodImpl(MethodImplOptions.NoInlining)] 
         public KUKA6D(RobotJoint s1, RobotJoint s2, RobotJoint s3, RobotJoint s4, RobotJoint s5, RobotJoint s6,
                     Transform m, RobotTool tool,Plane root, LinkGroup g0 = null, LinkGroup g1 = null, LinkGroup g2 = null,
                     LinkGroup g3 = null, LinkGroup g4 = null, LinkGroup g5 = null, LinkGroup g6 = null)
@@ -65,7 +63,6 @@ namespace EltaFen
         /// Ja[q]=(wang3x3 0/0 I)Jb[q]　Jb[q]=(wang3x3 0/0 I)Ja[q]
         /// 具体参考:CoppeliaSim_4_2_0_rev8_win64\remoteApiConnections\cpp\Remote\extApiCustom.cpp
         /// </remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetRobot6DJacobianBody(double t1r, double t2r, double t3r, double t4r, double t5r, double t6r,
                     ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3, ref Transform m4,
                     ref Transform m5, ref Transform m6, ref Transform tsb, ref Transform tsbInv)
@@ -98,7 +95,6 @@ namespace EltaFen
         /// Ja[q]=(wang3x3 0/0 I)Jb[q]　Jb[q]=(wang3x3 0/0 I)Ja[q]
         /// 具体参考:CoppeliaSim_4_2_0_rev8_win64\remoteApiConnections\cpp\Remote\extApiCustom.cpp
         /// </remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetRobot6DJacobianSpace(double t1, double t2, double t3, double t4, double t5, double t6,
             ref Transform xx, ref Transform Mgeo1, ref Transform Mgeo2, ref Transform Mgeo3, ref Transform Mgeo4,
             ref Transform Mgeo5, ref Transform Mgeo6, ref Transform tsb)
@@ -124,7 +120,6 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void NumIKSolverV3(ref Plane Tcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform Tsbi, ref JointValueGroup CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
         { }
@@ -146,7 +141,6 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void NumIKSolverV3(ref Transform TfTcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform TsbInv, ref JointValueGroup CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
         { }
@@ -168,7 +162,6 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [Obsolete]
         public override void NumIKSolverV2(ref Transform TfTcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform TsbInv, ref Ang6AD CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
@@ -191,7 +184,6 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [Obsolete]
         public override void NumIKSolverV2(ref Plane Tcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform Tsbi, ref Ang6AD CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
@@ -215,7 +207,6 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [Obsolete]
         public override void NumIKSolver(ref Transform Ttcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform Tsb, ref Transform Tsbi, ref Ang6AD CurtAng, ref Matrix theta, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
@@ -226,7 +217,6 @@ namespace EltaFen
         /// 机器人显示渲染函数
         /// </summary>
         /// <param name="args"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void PreviewRobot(IGH_PreviewArgs args)
         { }
 
@@ -243,7 +233,6 @@ namespace EltaFen
         /// <param name="m5"></param>
         /// <param name="m6"></param>
         /// <param name="tsb"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetRobotMeshListForPreview(ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform tsb)
         { }
@@ -253,7 +242,6 @@ namespace EltaFen
         /// 机器人转换为字符串菜单.
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default;
@@ -263,7 +251,6 @@ namespace EltaFen
         /// 机器人AABB包围盒
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override BoundingBox GetBoundingBox()
         {
             return default;
@@ -275,7 +262,6 @@ namespace EltaFen
         /// </summary>
         /// <param name="ang6AD"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string CheckAngleLimit(Ang6AD ang6AD)
         {
             return default;
@@ -286,7 +272,6 @@ namespace EltaFen
         /// </summary>
         /// <param name="jointValueList"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override JointValueGroup GetJointValueGroup(List<double> jointValueList)
         {
             return default;
@@ -299,7 +284,6 @@ namespace EltaFen
         /// <param name="s"></param>
         /// <param name="v"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected Joint_Value GetJointValue(RobotJoint s, double v)
         {
             return default;

@@ -1,7 +1,6 @@
 using EltaFen;
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using MyMath;
 using Rhino.Geometry;
 using Rhino;
@@ -35,7 +34,6 @@ namespace EltaFen
         /// <param name="g5">J5连杆包含物体集合</param>
         /// <param name="g6">J6连杆包含物体集合</param>
         /// <param name="g7">J7连杆包含物体集合</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public KUKA7D(RobotJoint s1, RobotJoint s2, RobotJoint s3, RobotJoint s4, RobotJoint s5, RobotJoint s6,
                     RobotJoint s7, Transform m, RobotTool tool, Plane root,
                     LinkGroup g0 = null, LinkGroup g1 = null, LinkGroup g2 = null,
@@ -72,7 +70,6 @@ namespace EltaFen
         /// Ja[q]=(wang3x3 0/0 I)Jb[q]　Jb[q]=(wang3x3 0/0 I)Ja[q]
         /// 具体参考:CoppeliaSim_4_2_0_rev8_win64\remoteApiConnections\cpp\Remote\extApiCustom.cpp
         /// </remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetRobot7DJacobianBody(float t1r,float t2r,float t3r,float t4r,float t5r,float t6r,float t7r,
             ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3, ref Transform m4, ref Transform m5, ref Transform m6, ref Transform m7,
             ref Transform tsb, ref Transform tsbi)
@@ -105,7 +102,6 @@ namespace EltaFen
         /// Ja[q]=(wang3x3 0/0 I)Jb[q]　Jb[q]=(wang3x3 0/0 I)Ja[q]
         /// 具体参考:CoppeliaSim_4_2_0_rev8_win64\remoteApiConnections\cpp\Remote\extApiCustom.cpp
         /// </remarks>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override Matrix GetRobot7DJacobianSpace(float t1, float t2, float t3, float t4, float t5, float t6, float t7,
             ref Transform xx, ref Transform Mgeo1, ref Transform Mgeo2, ref Transform Mgeo3, ref Transform Mgeo4,
             ref Transform Mgeo5, ref Transform Mgeo6, ref Transform Mgeo7, ref Transform tsb)
@@ -133,12 +129,10 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void NumIKSolverV3(ref Plane Tcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform m7, ref Transform Tsb, ref Transform Tsbi, ref JointValueGroup CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
         { }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void NumIKSolverV3(ref Transform TfTcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
            ref Transform m4, ref Transform m5, ref Transform m6, ref Transform m7, ref Transform Tsb, ref Transform TsbInv, ref JointValueGroup CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
         { }
@@ -161,7 +155,6 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [Obsolete]
         public override void NumIKSolverV2(ref Transform Tftcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform m7, ref Transform Tsb, ref Transform Tsbi, ref Ang7AD CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
@@ -185,7 +178,6 @@ namespace EltaFen
         /// <param name="eomg"></param>
         /// <param name="ev"></param>
         /// <param name="maxiter"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [Obsolete]
         public override void NumIKSolverV2(ref Plane Tcp, ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform m7, ref Transform Tsb, ref Transform Tsbi, ref Ang7AD CurtAng, float eomg = 0.01f, float ev = 1.5f, int maxiter = 10)
@@ -197,7 +189,6 @@ namespace EltaFen
         /// 机器人显示渲染函数
         /// </summary>
         /// <param name="args"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void PreviewRobot(IGH_PreviewArgs args)
         { }
 
@@ -215,7 +206,6 @@ namespace EltaFen
         /// <param name="m6"></param>
         /// <param name="m7"></param>
         /// <param name="tsb"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void SetRobotMeshListForPreview(ref Transform xx, ref Transform m1, ref Transform m2, ref Transform m3,
             ref Transform m4, ref Transform m5, ref Transform m6, ref Transform m7, ref Transform tsb)
         { }
@@ -226,7 +216,6 @@ namespace EltaFen
         /// 机器人转换为字符串菜单.
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return default;
@@ -237,7 +226,6 @@ namespace EltaFen
         /// 机器人AABB包围盒
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override BoundingBox GetBoundingBox()
         {
             return default;
@@ -248,7 +236,6 @@ namespace EltaFen
         /// </summary>
         /// <param name="ang7AD">所有角度的集合</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string CheckAngleLimit(Ang7AD ang7AD)
         {
             return default;
@@ -259,7 +246,6 @@ namespace EltaFen
         /// </summary>
         /// <param name="jointValueList"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override JointValueGroup GetJointValueGroup(List<double> jointValueList)
         {
             return default;
@@ -272,7 +258,6 @@ namespace EltaFen
         /// <param name="s"></param>
         /// <param name="v"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected Joint_Value GetJointValue(RobotJoint s, double v)
         {
             return default;

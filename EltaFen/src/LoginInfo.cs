@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using System.Runtime.CompilerServices;
 
 namespace EltaFen
 {
@@ -8,7 +7,6 @@ namespace EltaFen
         private string email;
         private bool isLogin;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private LoginInfo(string email, bool isLogin)
         {
 
@@ -16,24 +14,20 @@ namespace EltaFen
 
         public string Email
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             { }
         }
 
         public bool IsLogin
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return true;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             { }
         }

@@ -3,7 +3,6 @@ using MyMath;
 using Rhino.FileIO;
 using Rhino.Geometry;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Timers;
 using static MathCommon.MathG;
@@ -25,7 +24,6 @@ namespace EltaFen
         /// 随机空间中的点坐标
         /// </summary>
         /// <param name="p">[0,1.0f)</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Node(Point3d p, double f, double g, int id, int parentID)
         {
             this.Pt = p;
@@ -34,7 +32,6 @@ namespace EltaFen
             this.ID = id;
             this.ParentID = parentID;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// 获取NewNode附近满足条件的节点列表
         /// </summary>
@@ -46,35 +43,29 @@ namespace EltaFen
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<Node> GetNeighborNodes(List<Node> AllNodes, List<Node> ObsNodes, int k_Max, double maxRadius)
         {
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsNodes(List<Node> ns)
         {
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsNode(Node g)
         {
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindMinDistance(Node a, Node b)
         {
             return 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindMinDistance_np(Node a, Node b)
         {
             return 0;

@@ -4,7 +4,6 @@ using Rhino.FileIO;
 using Rhino.Geometry;
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Timers;
@@ -27,7 +26,6 @@ namespace EltaFen
         /// 随机空间中的点坐标
         /// </summary>
         /// <param name="ang">[0,1.0f)</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public NodeAng6(Ang6AD ang, double f, double g, int id, int parentID)
         {
             ang.Normalize();
@@ -48,7 +46,6 @@ namespace EltaFen
                 }
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// 获取NewNode附近满足条件的节点列表
         /// </summary>
@@ -62,19 +59,16 @@ namespace EltaFen
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<NodeAng6> GetNeighborNodesWithLocalPlanner(Robot6D robot, List<Point3d> ObsPts, double ObsRadius, List<NodeAng6> AllNodes, int k_max, double maxRadius)
         {
             return null;
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<NodeAng6> GetNeighborNodesWithLocalPlanner(Robot6D robot, List<Mesh> ObsMesh, double ObsRadius, List<NodeAng6> AllNodes, int k_max, double maxRadius)
         {
             return null;
 
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         /// <summary>
         /// 获取NewNode附近满足条件的节点列表
         /// </summary>
@@ -87,42 +81,35 @@ namespace EltaFen
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsNodes(List<NodeAng6> ns)
         {
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public bool IsNode(NodeAng6 g)
         {
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             return null;
         }
         #region CALCULATION DISTANCE DIRECTORY
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindMinDistance(NodeAng6 a, NodeAng6 b)
         {
 
             return 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindMinDistance_np(NodeAng6 a, NodeAng6 b)
         {
             return 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindDistanceIndex(NodeAng6 a, NodeAng6 b)
         {
             return 0;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindDistanceIndex_np(NodeAng6 a, NodeAng6 b)
         {
             return 0;

@@ -1,7 +1,6 @@
 using MyCore;
 using Rhino.Geometry;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System;
 using System.Globalization;
 using System.IO;
@@ -15,10 +14,9 @@ namespace EltaFen
         private List<X_CMD> m_cmds;
         private List<X_CMD_Computed> m_cmdsComputed;
         private ArmXD m_robot;
-        protected List<X_CMD> CMDs { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_cmds; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_cmds = value; } }
-        protected List<X_CMD_Computed> CMDsComputed { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_cmdsComputed; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_cmdsComputed = value; } }
-        protected ArmXD _robot { [MethodImpl(MethodImplOptions.NoInlining)]get { return m_robot; } [MethodImpl(MethodImplOptions.NoInlining)]set { m_robot = value; } }
-        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected List<X_CMD> CMDs { get { return m_cmds; } set { m_cmds = value; } }
+        protected List<X_CMD_Computed> CMDsComputed { get { return m_cmdsComputed; } set { m_cmdsComputed = value; } }
+        protected ArmXD _robot { get { return m_robot; } set { m_robot = value; } }
         public OffLineGenerator(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null)
         {
             _robot = robot;
@@ -79,7 +77,7 @@ namespace EltaFen
         {
         }
         private Dictionary<string, int> m_jointNameID;
-        public Dictionary<string, int> Joint_Name_ID { [MethodImpl(MethodImplOptions.NoInlining)]get { return null; } [MethodImpl(MethodImplOptions.NoInlining)]set { } }
+        public Dictionary<string, int> Joint_Name_ID { get { return null; } set { } }
     }
 
     public class OffLineGenerator_KUKA_old : OffLineGenerator
@@ -87,12 +85,10 @@ namespace EltaFen
         public OffLineGenerator_KUKA_old(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null) : base(robot, cmds, cmpcmds, jnt_name_id)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenPoseInstruction(X_CMD_Computed cmd)
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Generate(string mainfilename, string filedir)
         {
 
@@ -106,7 +102,6 @@ namespace EltaFen
         public OffLineGenerator_Step_old(ArmXD robot, List<X_CMD> cmds, List<X_CMD_Computed> cmpcmds, Dictionary<string, int> jnt_name_id = null) : base(robot, cmds, cmpcmds, jnt_name_id)
         {
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenArraySyntax(Pos_XYZ_Euler_XYZ_Step pose, int id)
         {
             return null;
@@ -117,23 +112,19 @@ namespace EltaFen
         /// <param name="xid">外部轴ID</param>
         /// <param name="cmd">指令类型，MoveCommandLine or MoveCommandPTP</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenExAxisZP(int xid, X_CMD cmd, ref string AXISID)
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenVelSyntax(int xid, double val, ref string AXISID)
         {
             return null;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void Generate(string mainfilename, string filedir)
         {
            
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void WriteToFile(string text, List<string> path)
         {
            

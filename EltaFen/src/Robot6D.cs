@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Grasshopper.Kernel;
 using Rhino.Geometry;
-using System.Runtime.CompilerServices;
 
 namespace EltaFen
 {
@@ -9,12 +8,10 @@ namespace EltaFen
     {
         public Rhino.Geometry.Transform M_mm
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Transform); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -23,12 +20,10 @@ namespace EltaFen
         Rhino.Geometry.Transform mMm;
         public MyMath.RobotJoint S1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(MyMath.RobotJoint); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -37,12 +32,10 @@ namespace EltaFen
         MyMath.RobotJoint s1;
         public MyMath.RobotJoint S2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(MyMath.RobotJoint); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -51,12 +44,10 @@ namespace EltaFen
         MyMath.RobotJoint s2;
         public MyMath.RobotJoint S3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(MyMath.RobotJoint); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -65,12 +56,10 @@ namespace EltaFen
         MyMath.RobotJoint s3;
         public MyMath.RobotJoint S4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(MyMath.RobotJoint); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -79,12 +68,10 @@ namespace EltaFen
         MyMath.RobotJoint s4;
         public MyMath.RobotJoint S5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(MyMath.RobotJoint); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -93,12 +80,10 @@ namespace EltaFen
         MyMath.RobotJoint s5;
         public MyMath.RobotJoint S6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(MyMath.RobotJoint); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -107,12 +92,10 @@ namespace EltaFen
         MyMath.RobotJoint s6;
         public Rhino.Geometry.Matrix RelativeTF_RootFrameToMassCenterFrame1_m
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -121,12 +104,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix relativeTFRootToMass1;
         public Rhino.Geometry.Matrix RelativeTF_MassCenterFrame1ToMassCenterFrame2_m
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -135,12 +116,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix relativeTFMass1ToMass2;
         public Rhino.Geometry.Matrix RelativeTF_MassCenterFrame2ToMassCenterFrame3_m
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -149,12 +128,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix relativeTFMass2ToMass3;
         public Rhino.Geometry.Matrix RelativeTF_MassCenterFrame3ToMassCenterFrame4_m
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -163,12 +140,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix relativeTFMass3ToMass4;
         public Rhino.Geometry.Matrix RelativeTF_MassCenterFrame4ToMassCenterFrame5_m
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -177,12 +152,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix relativeTFMass4ToMass5;
         public Rhino.Geometry.Matrix RelativeTF_MassCenterFrame5ToMassCenterFrame6_m
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -191,12 +164,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix relativeTFMass5ToMass6;
         public Rhino.Geometry.Matrix RelativeTF_MassCenterFrame6ToFlangeFrame_m
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -205,12 +176,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix relativeTFMass6ToFlange;
         public Rhino.Geometry.Matrix MassInertia_matrix1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -219,12 +188,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix massInertia1;
         public Rhino.Geometry.Matrix MassInertia_matrix2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -233,12 +200,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix massInertia2;
         public Rhino.Geometry.Matrix MassInertia_matrix3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -247,12 +212,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix massInertia3;
         public Rhino.Geometry.Matrix MassInertia_matrix4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -261,12 +224,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix massInertia4;
         public Rhino.Geometry.Matrix MassInertia_matrix5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -275,12 +236,10 @@ namespace EltaFen
         Rhino.Geometry.Matrix massInertia5;
         public Rhino.Geometry.Matrix MassInertia_matrix6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(Rhino.Geometry.Matrix); 
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set 
             { 
                 // Intentionally empty
@@ -290,67 +249,56 @@ namespace EltaFen
         double simBarNumber;
         public double SimBarNumber
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 // Intentionally empty
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void SetCurrentRobotGeoForPreview(Rhino.Geometry.Plane robotRoot, MyCore.Ang6ARad ang6R, ref Rhino.Geometry.Transform xx, ref Rhino.Geometry.Transform m1, ref Rhino.Geometry.Transform m2, ref Rhino.Geometry.Transform m3, ref Rhino.Geometry.Transform m4, ref Rhino.Geometry.Transform m5, ref Rhino.Geometry.Transform m6, ref Rhino.Geometry.Transform tsb)
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmdType> GetRobotCommandsForFileOutput()
         {
             return default(List<RobotCmdType>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual ArmXD ConvertToArmXD()
         {
             return default(ArmXD);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<double> GetInitialDefaultJointValue()
         {
             return default(List<double>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void SetCommandsForFile()
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void SetTotalRealTCPPlaneList()
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void CopyCollideProxies(Robot6D sourceRobot)
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual Dictionary<string, double> GetPartLength()
         {
             return default(Dictionary<string, double>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual Dictionary<string, Rhino.Geometry.Interval> GetAngleLimit()
         {
             return default(Dictionary<string, Rhino.Geometry.Interval>);
@@ -358,104 +306,87 @@ namespace EltaFen
 
         public virtual Rhino.Geometry.Transform WristToFlangeTransform
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Rhino.Geometry.Transform);
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void JustPreviewTrajectory(Grasshopper.Kernel.IGH_PreviewArgs args, CoreSettingWithTrajColor coreSetting)
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void JustPreviewTrajectory(Grasshopper.Kernel.IGH_PreviewArgs args, bool isshowtraj)
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void MakeTrajectory(CoreSettingWithTrajColor coreSetting)
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void PreviewTrajectory(Grasshopper.Kernel.IGH_PreviewArgs args, bool isshwotraj)
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual int GetFirstPTPCmdIndex()
         {
             return default(int);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void SetRobotAngState()
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void CalculateAll()
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void AddAngCMDToAvoidObstacle()
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmd> GetFullFillRobotState(List<RobotCmd> robotCmds)
         {
             return default(List<RobotCmd>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Dictionary<int, TimeAngle> GetDictionaryForAngle()
         {
             return default(Dictionary<int, TimeAngle>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual RobotSimState GetSimState(double simZero2One)
         {
             return default(RobotSimState);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<TimeAngle> GetListForAngle(List<RobotSimState> Rsss)
         {
             return default(List<TimeAngle>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotSimState> GetSimStatesForGraph()
         {
             return default(List<RobotSimState>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<TimeEA> GetListForEA(List<RobotSimState> Rsss)
         {
             return default(List<TimeEA>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Plane GetRobotRootAffect(Plane originalRootPlane, MoveCommand rc)
         {
             return default(Plane);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double GetTimeNeeded(RobotCmd previous, RobotCmd robotCmd)
         {
             return default(double);
@@ -463,17 +394,14 @@ namespace EltaFen
 
         public virtual double TotalTime
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set { }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetTotalTime(double time)
         {
             return;
@@ -481,65 +409,54 @@ namespace EltaFen
 
         public virtual Mesh ExternalMesh
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Mesh);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual int StartPoseRobotState
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {
                 return default(int);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             protected set { }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmd> AddStartPoseToHead(List<RobotCmd> rc,EAValue eAxis)
         {
             return default(List<RobotCmd>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void SetStartPoseRobotState()
         {
             return;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmd> AddSetToolAfterAngle(List<RobotCmd> rc)
         {
             return default(List<RobotCmd>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmd> AddSetRootAfterSetTool(List<RobotCmd> rc, Plane rootplane)
         {
             return default(List<RobotCmd>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmd> AddPTPBetweenAngAndLin(List<RobotCmd> rc)
         {
             return default(List<RobotCmd>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmd> AddPTPBetweenAngAndLin(List<RobotCmd> rc, ref MoveCommand ptpCmd)
         {
             return default(List<RobotCmd>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<RobotCmd> ConvertToCmdList(List<RobotCmd> rc)
         {
             return default(List<RobotCmd>);
@@ -548,32 +465,26 @@ namespace EltaFen
         private List<RobotCmd> robotCommandsForFile;
         public virtual List<RobotCmd> RobotCommands
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return default(List<RobotCmd>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         protected virtual List<RobotCmd> RobotCommandsForFile
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return default(List<RobotCmd>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual ExternalDevice ExternalAxisDevice
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(ExternalDevice);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private ExternalDevice externalAxisDevice;
@@ -581,48 +492,40 @@ namespace EltaFen
 
         public virtual List<EAValue> TotalEAxisValueList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<EAValue>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<Plane> TotalRealRootPlaneList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<Plane>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<Plane> TotalRealTCPPlaneList
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return default(List<Plane>); 
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual MathCommon.Angleof6Axis GetModifiedAngleof6(MathCommon.Angleof6Axis rawAngleof6, MathCommon.Angleof6Axis previousAngleof6)
         {
             return default(MathCommon.Angleof6Axis);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double GetNearestAngleForA6(MathCommon.Angleof6Axis nowRawAngleInRadius, MathCommon.Angleof6Axis previousAngleInRadius, MathCommon.Angleof6Axis modifiedAng, int angleIndex)
         {
             return default(double);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double GetNearestAngle(double now, double pre, int angleIndex)
         {
             return default(double);
@@ -631,30 +534,25 @@ namespace EltaFen
         private WorkBase workBase;
         public virtual WorkBase WorkBase
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {
                 return default(WorkBase);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private RobotTool tool;
         public virtual RobotTool Tool
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 return default(RobotTool);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> geoLinks0;
         public virtual LinkGroup Geo0
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(LinkGroup);
@@ -663,7 +561,6 @@ namespace EltaFen
         private List<SingleLink> geoLinks1;
         public virtual LinkGroup Geo1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(LinkGroup);
@@ -672,7 +569,6 @@ namespace EltaFen
         private List<SingleLink> geoLinks2;
         public virtual LinkGroup Geo2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(LinkGroup);
@@ -681,7 +577,6 @@ namespace EltaFen
         private List<SingleLink> geoLinks3;
         public virtual LinkGroup Geo3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(LinkGroup);
@@ -690,7 +585,6 @@ namespace EltaFen
         private List<SingleLink> geoLinks4;
         public virtual LinkGroup Geo4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(LinkGroup);
@@ -699,7 +593,6 @@ namespace EltaFen
         private List<SingleLink> geoLinks5;
         public virtual LinkGroup Geo5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(LinkGroup);
@@ -708,7 +601,6 @@ namespace EltaFen
         private List<SingleLink> geoLinks6;
         public virtual LinkGroup Geo6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(LinkGroup);
@@ -720,403 +612,335 @@ namespace EltaFen
         private List<RobotCmd> robotCommands;
         public virtual List<SingleLink> geo0
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> collideProxyLinks0;
         public virtual List<SingleLink> geo1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> collideProxyLinks1;
         public virtual List<SingleLink> geo2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> collideProxyLinks2;
         public virtual List<SingleLink> geo3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> collideProxyLinks3;
         public virtual List<SingleLink> geo4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> collideProxyLinks4;
         public virtual List<SingleLink> geo5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> collideProxyLinks5;
         public virtual List<SingleLink> geo6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private List<SingleLink> collideProxyLinks6;
         public virtual List<SingleLink> CollideProxygeo0
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<SingleLink> CollideProxygeo1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<SingleLink> CollideProxygeo2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<SingleLink> CollideProxygeo3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<SingleLink> CollideProxygeo4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<SingleLink> CollideProxygeo5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual List<SingleLink> CollideProxygeo6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(List<SingleLink>);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double a0
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double alpha0
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double d1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double a1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double alpha1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double d2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double a2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double alpha2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double d3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double a3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double alpha3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double d4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double a4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double alpha4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double d5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double a5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double alpha5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double d6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual double flange
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(double);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         private double dhA0;
         public virtual MathCommon.Angleof6Limit Ang6Limit
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(MathCommon.Angleof6Limit);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private double dhAlpha0;
@@ -1136,13 +960,11 @@ namespace EltaFen
         private RobotSimState currentState;
         public virtual RobotSimState CurrentState
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(RobotSimState);
             }
 
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         private double dhD5;
@@ -1158,50 +980,42 @@ namespace EltaFen
         protected int IndexMinForSim;
         protected double localPercent;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual RobotTool GetRobotCorrectedToolParam(RobotTool t)
         {
             return default(RobotTool);
         }
         public TrajectoryLines Traj;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual MathCommon.Angleof6Axis GetAngleInRadiusElementFromTCP(Plane realRoot, Plane TCP, int? robotState)
         {
             return default(MathCommon.Angleof6Axis);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Plane GetCurrentRootPlane(EAValue ea)
         {
             return default(Plane);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual bool IsEAOutOfLimit(EAValue eaValue)
         {
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<SingleLink> GetEAGeoForPreview()
         {
             return default(List<SingleLink>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<int> GetIndexOfNanAngle()
         {
             return default(List<int>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual List<int> GetIndexOfOutOfLimitAngle()
         {
             return default(List<int>);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual MathCommon.Angleof6Axis GetFirstAngleInRadius(RobotTool toolparam, WorkBase workBase, List<Plane> robotRoots, List<RobotCmd> cmdForFile, int robotState)
         {
             return default(MathCommon.Angleof6Axis);
@@ -1226,23 +1040,19 @@ namespace EltaFen
 
         public virtual System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<SingleLink>> RobotWithToolMeshListForRender
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Dictionary<string, System.Collections.Generic.List<SingleLink>>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
 
         public virtual System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<SingleLink>> RobotWithToolMeshListForCollideTest
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Dictionary<string, System.Collections.Generic.List<SingleLink>>);
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { }
         }
         
@@ -1250,14 +1060,12 @@ namespace EltaFen
 
         public abstract Dictionary<string, List<SingleLink>> GetCurrentRobotGeoForCollideTest(RobotTool toolParam, Plane robotRoot, MathCommon.Angleof6Axis angleof6);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual bool IsExternalMeshCollide(System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<SingleLink>> robotmesh)
         {
             return true;
         }
         public virtual bool IsExternalMeshIntersection
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             { 
                 return true; 
@@ -1265,14 +1073,12 @@ namespace EltaFen
         }
         public virtual bool IsToolIntersection
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return true;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual bool IsToolCollide(Dictionary<string, List<SingleLink>> kvrobotmeshCollideProxy)
         {
             return true;
@@ -1285,7 +1091,6 @@ namespace EltaFen
 
         public virtual Rhino.Geometry.Transform A6ToFlangleTransform
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return default(Rhino.Geometry.Transform);
@@ -1293,7 +1098,6 @@ namespace EltaFen
         }
 
         public abstract MathCommon.Angleof6Axis IKFromTramsform(Rhino.Geometry.Transform M, int? robotState);
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static Robot6D()
         {
             syncLock = new object();
@@ -1304,7 +1108,6 @@ namespace EltaFen
 
         public abstract void WriteFile(string Path,bool doFile);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Robot6D()
         {
             return;

@@ -222,7 +222,6 @@ namespace EltaFen
         /// <param name="iniSet">
         /// A class containing default values
         /// </param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RobotKUKA(List<SingleLink> G0, List<SingleLink> G1, List<SingleLink> G2, List<SingleLink> G3, List<SingleLink> G4,
             List<SingleLink> G5, List<SingleLink> G6, List<SingleLink> CPG0, List<SingleLink> CPG1, List<SingleLink> CPG2,
             List<SingleLink> CPG3, List<SingleLink> CPG4, List<SingleLink> CPG5, List<SingleLink> CPG6, Dictionary<string, double> robotPartLength,
@@ -256,7 +255,6 @@ namespace EltaFen
         /// <param name="iniSet">
         /// A class containing default values
         /// </param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RobotKUKA(List<SingleLink> G0, List<SingleLink> G1, List<SingleLink> G2, List<SingleLink> G3, List<SingleLink> G4,
             List<SingleLink> G5, List<SingleLink> G6, Dictionary<string, double> robotPartLength,
             Dictionary<string, Rhino.Geometry.Interval> AngleLimit, RobotKUKAIniSet iniSet)
