@@ -1,4 +1,3 @@
-using FUMath;
 using EltaFen;
 using MathCommon;
 using MyCore;

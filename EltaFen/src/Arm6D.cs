@@ -1,4 +1,3 @@
-using FUMath;
 using EltaFen;
 using Grasshopper.Kernel;
 using MyCore;

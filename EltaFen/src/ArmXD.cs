@@ -9,7 +9,6 @@ using FUCore;
 using Grasshopper.Kernel.Special;
 using MyCore;
 using MyMath;
-using FUContent;
 
 namespace EltaFen
 {

@@ -7,7 +7,6 @@ using System.Management;
 using MyCore;
 using Grasshopper.Kernel.Types;
 
-using SELLAVIAMath;
 
 namespace EltaFen
 {

@@ -11,7 +11,6 @@ using static MyMath.MathTool;
 using System.Security.Policy;
 using Newtonsoft.Json;
 using MyMath;
-using QuickJumpLib;
 
 namespace EltaFen
 {

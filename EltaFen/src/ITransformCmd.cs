@@ -1,4 +1,3 @@
-using FUMath;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
 using Rhino;

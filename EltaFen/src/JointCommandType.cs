@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
-using FUMath;
 using MathCommon;
 using MyCore;
 using MyMath;

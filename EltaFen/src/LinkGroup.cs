@@ -1,7 +1,4 @@
 using FUCore;
-using FUCore.DesignUtility;
-using FUCore.Entity;
-using FUMath;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Grasshopper.Kernel.Types.Transforms;

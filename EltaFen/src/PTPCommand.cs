@@ -1,9 +1,6 @@
 using Grasshopper.Kernel.Expressions;
-using MoveCommon;
 using MyCore;
 using MyMath;
-using NoticeCenter;
-using Robot;
 using Rhino.Geometry;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Rhino.Geometry;
 using MyMath;
-using Robot;
 
 namespace EltaFen
 {

@@ -1,4 +1,3 @@
-using EltaFen.Core;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using MyCore;

@@ -1,8 +1,6 @@
 using Grasshopper.Kernel.Types;
 using Rhino.FileIO;
 using Rhino.Geometry;
-using EltaFen.Core;
-using EltaFen.IK;
 using MyCore;
 using Newtonsoft.Json;
 using System;

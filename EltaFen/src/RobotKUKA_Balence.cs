@@ -1,7 +1,4 @@
 using FUCore;
-using FUCore.Entity;
-using FUGrasshopper;
-using FUMath;
 using Grasshopper.Kernel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,6 +1,4 @@
 using FUCore;
-using FUGrasshopper;
-using FUGrasshopper.Types;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Grasshopper.Kernel.Types.Transforms;

@@ -1,5 +1,4 @@
 using FUCore;
-using FUMath;
 using Rhino.Geometry;
 using System.Collections.Generic;
 

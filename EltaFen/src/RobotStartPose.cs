@@ -1,5 +1,4 @@
 using FUCore;
-using FUGrasshopper;
 using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;

@@ -1,6 +1,4 @@
 using FUCore;
-using FUCore.DesignUtility;
-using FUGrasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Grasshopper.Kernel.Types.Transforms;

@@ -56,11 +56,3 @@ namespace FUCore
         public static DisplayMaterial ErrorMaterial => new DisplayMaterial(System.Drawing.Color.Red);
     }
 }
-
-namespace FUCore.Entity
-{
-}
-
-namespace FUCore.DesignUtility
-{
-}

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using FUMath;
 using EltaFen;
 using Newtonsoft.Json.Linq;
 using Rhino.Geometry;
