@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ABBRealtime.Tests
 {
-    // J12: ABB controller access through ABBCOMCommon and ABBControllerType on the PC SDK stand-in.
+    // ABB controller access through ABBCOMCommon and ABBControllerType on the PC SDK stand-in.
     public class ABBControllerTests : System.IDisposable
     {
         const string Address = "127.0.0.1";

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ABBRealtime.Tests
 {
-    // J11: EGM messages are built, written to bytes and parsed back with equal values.
+    // EGM messages are built, written to bytes and parsed back with equal values.
     public class EgmMessageTests
     {
         static EgmHeader Header(uint seqno, uint tm, EgmHeader.Types.MessageType mtype) =>

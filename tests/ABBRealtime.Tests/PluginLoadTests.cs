@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ABBRealtime.Tests
 {
-    // J1 (this part): the host loads the ABBRealtime assembly: its GH_AssemblyInfo and GH_AssemblyPriority.
+    // the host loads the ABBRealtime assembly: its GH_AssemblyInfo and GH_AssemblyPriority.
     public class PluginLoadTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace EltaFen.Tests
 {
-    // J4: ArmXD forward/inverse kinematics, Jacobian, limits, and the arm carried by its param and goo types.
+    // ArmXD forward/inverse kinematics, Jacobian, limits, and the arm carried by its param and goo types.
     public class ArmXDKinematicsTests
     {
         // A six-joint arm in ArmXD's joint layout: [0],[1] virtual root/column, [2..7] revolute (limits +-170 deg), [8],[9] virtual.

@@ -14,7 +14,7 @@ namespace EltaFen.Tests
 {
     public class PluginLoadTests
     {
-        // J1: the host loads both plug-ins (as the example does): the tab is registered and every object is created
+        // the host loads both plug-ins (as the example does): the tab is registered and every object is created
         // with its icon, attributes and parameters.
         [Fact]
         public void LoadingThePluginsRegistersTheTabAndCreatesEachObject()

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace EltaFen.Tests
 {
-    // J3: the Step6DoFArm component run through the host stand-in: the Step offline program (JSON) and the task format.
+    // the Step6DoFArm component run through the host stand-in: the Step offline program (JSON) and the task format.
     public class StepComponentTests
     {
         // The six-joint arm of the kinematics tests, on a UR controller.
@@ -93,7 +93,7 @@ namespace EltaFen.Tests
             finally { File.Delete(path); }
         }
 
-        // J14: the task format the component gives: the home transition's state at a slider, and the file of the arm's state at each step
+        // the task format the component gives: the home transition's state at a slider, and the file of the arm's state at each step
         [Fact]
         public void TaskFormatGivesTheHomeStateAndWritesTheArmStateOfEachStep()
         {

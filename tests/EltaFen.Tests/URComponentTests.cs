@@ -12,7 +12,7 @@ using Xunit;
 
 namespace EltaFen.Tests
 {
-    // J2: the Format_UR6DoFArm component writes the UR program of the commands solved on a robot of the package.
+    // the Format_UR6DoFArm component writes the UR program of the commands solved on a robot of the package.
     public class URComponentTests
     {
         // UR5 in ArmXD's joint layout ([2..7] the six joints, UR's DH values as link translations): at zero joints its TCP

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EltaFen.Tests
 {
-    // J5: the X_CMD family solved on an ArmXD (GetComputedCMD), simulated (GetSimulateState), timed, printed; ArmTaskFormat.
+    // the X_CMD family solved on an ArmXD (GetComputedCMD), simulated (GetSimulateState), timed, printed; ArmTaskFormat.
     public class XCmdTests
     {
         // The six-joint arm of the kinematics tests: revolute joints [2..7] (limits +-170 deg) between virtual [0],[1] and [8],[9].

@@ -83,7 +83,7 @@ namespace Kernel.Tests
 
         [Theory]
         [MemberData(nameof(Targets))]
-        public void J9_FillAndComputeChain_StatesMatchTheirTargets(float[] start, float[] target)
+        public void FillAndComputeChain_StatesMatchTheirTargets(float[] start, float[] target)
         {
             Frame newRoot = new Frame(new Vec3f(500, 200, 0), new Vec3f(1, 0, 0), new Vec3f(0, 1, 0));
             List<CMD> cmds = Commands(Deg(start), Deg(target), newRoot);
@@ -112,7 +112,7 @@ namespace Kernel.Tests
         }
 
         [Fact]
-        public void J9_CommandListHelpers_ComputeTheSameChainAndFindStateAtTime()
+        public void CommandListHelpers_ComputeTheSameChainAndFindStateAtTime()
         {
             Frame newRoot = new Frame(new Vec3f(0, 0, 300), new Vec3f(1, 0, 0), new Vec3f(0, 1, 0));
             List<CMD> cmds = Commands(Deg(0, -90, 90, 0, 45, 0), Deg(30, -70, 80, 40, 50, -30), newRoot);
@@ -141,7 +141,7 @@ namespace Kernel.Tests
         }
 
         [Fact]
-        public void J9_LineMovePump_InterpolatesAStraightLine()
+        public void LineMovePump_InterpolatesAStraightLine()
         {
             Angle6Radian a = Deg(10, -80, 95, 20, 40, 10);
             Frame target = KR6.GetTCPFromAngle(Deg(-15, -70, 80, -20, 55, 30), KR6.ToolFrame, Frame.WorldXY);
@@ -173,7 +173,7 @@ namespace Kernel.Tests
 
         [Theory]
         [MemberData(nameof(JsonCommands))]
-        public void J9_JsonCmdText_ParsesBackToTheSameCommand(CMD cmd)
+        public void JsonCmdText_ParsesBackToTheSameCommand(CMD cmd)
         {
             string text = cmd.ConvertToJSONCMD(42).ToString();
             CMD back = JsonConvert.DeserializeObject<JSON_CMD>(text).ConvertToCMD();
@@ -279,7 +279,7 @@ namespace Kernel.Tests
         }
 
         [Fact]
-        public async Task J10_SimpleHttpClient_GetPostDelete()
+        public async Task SimpleHttpClient_GetPostDelete()
         {
             var (http, url) = Serve(r => r.HttpMethod + " " + r.Url.AbsolutePath + " " + new StreamReader(r.InputStream).ReadToEnd());
             using (http)
@@ -293,7 +293,7 @@ namespace Kernel.Tests
         }
 
         [Fact]
-        public async Task J10_HttpClientWithProgress_ReportsLinesAndBytes()
+        public async Task HttpClientWithProgress_ReportsLinesAndBytes()
         {
             string text = "{\"pos\":[1,2]}\nabc_xyz ~|\n";
             var (http, url) = Serve(r => r.Url.AbsolutePath == "/tail" ? "a\nlast" : text);
@@ -319,7 +319,7 @@ namespace Kernel.Tests
         }
 
         [Fact]
-        public void J10_AccountDtos_SerialiseToTheirNames()
+        public void AccountDtos_SerialiseToTheirNames()
         {
             Assert.Equal("{\"Email\":\"e\",\"Password\":\"p\"}", JsonConvert.SerializeObject(new UserLoginRequest { Email = "e", Password = "p" }));
             Assert.Equal("{\"Email\":\"e\",\"Password\":\"p\",\"ConfirmPassword\":\"q\"}", JsonConvert.SerializeObject(new UserRegistRequest { Email = "e", Password = "p", ConfirmPassword = "q" }));
@@ -330,7 +330,7 @@ namespace Kernel.Tests
         }
 
         [Fact]
-        public async Task J10_LoggerWritesItsFile_AndZipRoundTrips()
+        public async Task LoggerWritesItsFile_AndZipRoundTrips()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
             Logger.WriteLog("first", path);
@@ -346,7 +346,7 @@ namespace Kernel.Tests
         }
 
         [Fact]
-        public void J8_RigidMesh_FallsUnderGravityAndRestsOnTheFaces()
+        public void RigidMesh_FallsUnderGravityAndRestsOnTheFaces()
         {
             var verts = new List<Vec3f>();
             foreach (int x in new[] { -1, 1 }) foreach (int y in new[] { -1, 1 }) foreach (int z in new[] { -1, 1 })
@@ -369,11 +369,11 @@ namespace Kernel.Tests
             Assert.InRange(body.KState.Vel.Norm, 0, 0.2);
         }
 
-        // J8: one step of a vertex hitting the floor (restitution 0) applies one impulse and stops the vertex.
+        // one step of a vertex hitting the floor (restitution 0) applies one impulse and stops the vertex.
         [Theory]
         [InlineData(2, 1, 1, 1, 0, 0, 0, -0.001, 0, 0, -1, 0, 0, 0, 0, 0, 0, 0, 0)]
         [InlineData(3, 0.02, 0.03, 0.04, 0.1, 0.05, -0.05, 0.049, 0.2, 0, -0.8, 0, 0.5, 0, 0.2, -0.4989, 2.994, -3.492, 0.026)]
-        public void J8_RigidMesh_ContactStopsTheVertex(double m, float ix, float iy, float iz, float rx, float ry, float rz, float z,
+        public void RigidMesh_ContactStopsTheVertex(double m, float ix, float iy, float iz, float rx, float ry, float rz, float z,
             float vx, float vy, float vz, float wx, float wy, float wz, float ex, float evz, float ewx, float ewy, float ewz)
         {
             var r = new Vec3f(rx, ry, rz);

@@ -26,7 +26,7 @@ namespace MyMath.Tests
                     Near(e[i, j], a[i, j], tol);
         }
 
-        // J6: a rotation through every representation and back.
+        // a rotation through every representation and back.
         [Theory]
         [InlineData(10, 0, 0)]
         [InlineData(30, -45, 60)]
@@ -76,7 +76,7 @@ namespace MyMath.Tests
             Near(5 * Deg, new Axis_Angle_rad(half).Angle_rad, 1e-4f);
         }
 
-        // J6: compose, invert, frames map points.
+        // compose, invert, frames map points.
         [Fact]
         public void RigidTransform_ComposeInvert_AndFrameTransform()
         {
@@ -120,7 +120,7 @@ namespace MyMath.Tests
             Near(expected.YAxis, f.YAxis, 1e-5f);
         }
 
-        // J7: product of exponentials of a planar two-joint arm, checked by hand.
+        // product of exponentials of a planar two-joint arm, checked by hand.
         [Theory]
         [InlineData(30, -45)]
         [InlineData(-120, 75)]
@@ -139,7 +139,7 @@ namespace MyMath.Tests
             Near(hand, pose, 1e-5f);
         }
 
-        // J7: the log of a pose and the exp of that twist give the pose back; theta = 0 is a pure translation.
+        // the log of a pose and the exp of that twist give the pose back; theta = 0 is a pure translation.
         [Fact]
         public void MatrixLog6_ThenExp6_ReturnsThePose()
         {
@@ -153,7 +153,7 @@ namespace MyMath.Tests
             Near(shift, TwistCommon.MatrixExp6(tw), 1e-5f);
         }
 
-        // J7: a half turn (a tool pointing down) has a log of pi about its axis, and its exp gives the frame back.
+        // a half turn (a tool pointing down) has a log of pi about its axis, and its exp gives the frame back.
         [Theory]
         [InlineData(1, 0, 0, 0, -1, 0)]
         [InlineData(-1, 0, 0, 0, 1, 0)]
@@ -166,7 +166,7 @@ namespace MyMath.Tests
             Near(t, TwistCommon.MatrixExp6(tw), 1e-5f);
         }
 
-        // J7: a half turn about (0,1,3)/sqrt(10), whose float trace is a rounding off -1, has a log of pi about that axis.
+        // a half turn about (0,1,3)/sqrt(10), whose float trace is a rounding off -1, has a log of pi about that axis.
         [Fact]
         public void SO3ToOmghatTheta_HalfTurnWithRoundedTrace_GivesItsAxis()
         {
@@ -175,7 +175,7 @@ namespace MyMath.Tests
             Near(new Vec3f(0, (float)Math.Sqrt(0.1), (float)Math.Sqrt(0.9)), log.Axis, 1e-5f);
         }
 
-        // J7: GetTwist keeps both velocities as given; its exp turns 2 rad about z through q, where v = -w x q.
+        // GetTwist keeps both velocities as given; its exp turns 2 rad about z through q, where v = -w x q.
         [Fact]
         public void GetTwist_KeepsBothVelocities()
         {
@@ -199,7 +199,7 @@ namespace MyMath.Tests
             Near(RigidTransform.CreateIdentity(), TwistCommon.MatrixExp6(new Twist(slide, 0)), 0);
         }
 
-        // J7: Ad_T S equals T [S] T^-1, and a joint moved by T carries the adjoint screw.
+        // Ad_T S equals T [S] T^-1, and a joint moved by T carries the adjoint screw.
         [Fact]
         public void Adjoint_MatchesConjugation_AndJointTransform()
         {
@@ -217,7 +217,7 @@ namespace MyMath.Tests
             Near(new Vec3f(r[3], r[4], r[5]), j.LinearVelocity, 1e-5f);
         }
 
-        // J8: mass, centre of mass and inertia of a body.
+        // mass, centre of mass and inertia of a body.
         [Fact]
         public void MassProperty_GivesInertiaMatrixAndCentre()
         {
