@@ -6,7 +6,7 @@ namespace MyMath
     public static class Algebra
     {
         /// <summary>a * b</summary>
-        public static Frame ApplyPOl2(Frame a, Frame b)
+        public static Frame Compose(Frame a, Frame b)
         {
             return a * b;
         }
@@ -17,13 +17,13 @@ namespace MyMath
         }
 
         /// <summary>the position part of the frame</summary>
-        public static Vec3f NotationP(Frame f)
+        public static Vec3f PositionPart(Frame f)
         {
             return f.Origin;
         }
 
         /// <summary>length of a translation</summary>
-        public static float TranslationPart(Vec3f p)
+        public static float TranslationLength(Vec3f p)
         {
             return p.Norm;
         }

@@ -42,10 +42,10 @@ namespace LineCommands
 
         public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
         {
-            MyMath.Frame diff_root = MyMath.Algebra.ApplyPOl2(cmd_former.RealRootFrame, MyMath.Algebra.InverseP(this.RealRootFrame));
-            MyMath.Frame diff_wrist = MyMath.Algebra.ApplyPOl2(cmd_former.RealWristFrame, MyMath.Algebra.InverseP(this.RealWristFrame));
+            MyMath.Frame diff_root = MyMath.Algebra.Compose(cmd_former.RealRootFrame, MyMath.Algebra.InverseP(this.RealRootFrame));
+            MyMath.Frame diff_wrist = MyMath.Algebra.Compose(cmd_former.RealWristFrame, MyMath.Algebra.InverseP(this.RealWristFrame));
 
-            float trans_lentgh = MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_root)) + MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_wrist));
+            float trans_lentgh = MyMath.Algebra.TranslationLength(MyMath.Algebra.PositionPart(diff_root)) + MyMath.Algebra.TranslationLength(MyMath.Algebra.PositionPart(diff_wrist));
 
             float nun_deggre_trans = trans_lentgh * 2 * 0.1f * 0.5f;
             return MyCore.CurrentState.Get_a_CurrentState(cmd_former, this, maximal_degree_per_time_sec, acceleration, nun_deggre_trans);
