@@ -236,7 +236,7 @@ namespace MyCore
             return new Pos_XYZ_Euler_ZYX(x, y, z,
                     a,
                     b,
-                    c).ToCposVecMat();
+                    c).ToFrame();
         }
 
 

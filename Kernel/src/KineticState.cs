@@ -35,7 +35,7 @@ namespace MyCore
 		public void Update(Vec3f dVel, Vec3f dOmg, double dt)
 		{
 			WorldPos += dVel * dt;
-			Rotate *= Quat.Euler(dOmg * dt);
+			Rotate *= Quat.FromRotVector(dOmg * dt);
 		}
 
 		public void UpdateTest(Vec3f force, Vec3f hitPoint, double dt)

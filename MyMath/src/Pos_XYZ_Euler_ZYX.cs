@@ -22,7 +22,7 @@ namespace MyMath
         /// 座標系(原点と軸ベクトル)に変換
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
-        public Frame ToCposVecMat()
+        public Frame ToFrame()
         {
             return new Frame(RigidTransform.Translate(new Vec3f(X, Y, Z)) * Euler.RigidTF);
         }

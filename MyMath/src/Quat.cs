@@ -61,7 +61,7 @@ namespace MyMath
     /// <summary>
     /// 回転ベクトル(rad)から求める
     /// </summary>
-    public static Quat Euler(Vec3f rotvec)
+    public static Quat FromRotVector(Vec3f rotvec)
     {
       var angle = rotvec.Norm;
       return angle == 0 ? Identity : new Axis_Angle_rad(rotvec * (1.0f / angle), angle).GetQuat();

@@ -227,10 +227,10 @@ namespace MyMath
 
     public RigidTransform(Pos_XYZ_Euler_ZYX xYZABC)
     {
-      var cpos = xYZABC.ToCposVecMat();
-      var vx = cpos.XAxis;
-      var vy = cpos.YAxis;
-      var vp = cpos.Origin;
+      var frame = xYZABC.ToFrame();
+      var vx = frame.XAxis;
+      var vy = frame.YAxis;
+      var vp = frame.Origin;
 
       var xx = vx[0];
       var xy = vy[0];
