@@ -53,9 +53,9 @@ namespace MyMath
 			float g = this._ma[2, 0];
 			float h = this._ma[2, 1];
 			float i = this._ma[2, 2];
-			float factor1 = 1 / (a * e * i - a * f * h - b * d * i + b * f * g + c * d * h - c * e * g);
+			float inv_det = 1 / (a * e * i - a * f * h - b * d * i + b * f * g + c * d * h - c * e * g);
 
-            return factor1 * new Mat3x3(new float[,] {
+            return inv_det * new Mat3x3(new float[,] {
 				{
 					e * i - f * h,
 					c * h - b * i,
@@ -113,79 +113,79 @@ namespace MyMath
 		}
 
 		[MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
-		public static Mat3x3 operator -(Mat3x3 rtf1, Mat3x3 rtf2)
+		public static Mat3x3 operator -(Mat3x3 m1, Mat3x3 m2)
 		{
-			float[,] _mat = new float[3, 3];
+			float[,] ma = new float[3, 3];
 
 			for (int i = 0; i < 3; ++i)
 			{
 				for (int j = 0; j < 3; ++j)
 				{
-					_mat[i, j] = rtf1[i, j] - rtf2[i, j];
+					ma[i, j] = m1[i, j] - m2[i, j];
 				}
 			}
 
-			return new Mat3x3(_mat);
+			return new Mat3x3(ma);
 		}
 		[MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
-		public static Mat3x3 operator +(Mat3x3 rtf1, Mat3x3 rtf2)
+		public static Mat3x3 operator +(Mat3x3 m1, Mat3x3 m2)
 		{
-			float[,] _mat = new float[3, 3];
+			float[,] ma = new float[3, 3];
 
 			for (int i = 0; i < 3; ++i)
 			{
 				for (int j = 0; j < 3; ++j)
 				{
-					_mat[i, j] = rtf1[i, j] + rtf2[i, j];
+					ma[i, j] = m1[i, j] + m2[i, j];
 				}
 			}
 
-			return new Mat3x3(_mat);
+			return new Mat3x3(ma);
 		}
 
 		[MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
-		public static Mat3x3 operator *(Mat3x3 rtf1, Mat3x3 rtf2)
+		public static Mat3x3 operator *(Mat3x3 m1, Mat3x3 m2)
 		{
-			float[,] _ma = new float[3, 3];
+			float[,] ma = new float[3, 3];
 
 			for (int i = 0; i < 3; ++i)
 			{
-				_ma[i, 0] = rtf1[i, 0] * rtf2[0, 0] + rtf1[i, 1] * rtf2[1, 0] + rtf1[i, 2] * rtf2[2, 0];
-				_ma[i, 1] = rtf1[i, 0] * rtf2[0, 1] + rtf1[i, 1] * rtf2[1, 1] + rtf1[i, 2] * rtf2[2, 1];
-				_ma[i, 2] = rtf1[i, 0] * rtf2[0, 2] + rtf1[i, 1] * rtf2[1, 2] + rtf1[i, 2] * rtf2[2, 2];
+				ma[i, 0] = m1[i, 0] * m2[0, 0] + m1[i, 1] * m2[1, 0] + m1[i, 2] * m2[2, 0];
+				ma[i, 1] = m1[i, 0] * m2[0, 1] + m1[i, 1] * m2[1, 1] + m1[i, 2] * m2[2, 1];
+				ma[i, 2] = m1[i, 0] * m2[0, 2] + m1[i, 1] * m2[1, 2] + m1[i, 2] * m2[2, 2];
 			}
-			return new Mat3x3(_ma);
+			return new Mat3x3(ma);
 		}
 
 		[MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
-		public static Mat3x3 operator *(float s, Mat3x3 rtf)
+		public static Mat3x3 operator *(float s, Mat3x3 m)
 		{
-			float[,] _ma = new float[3, 3];
+			float[,] ma = new float[3, 3];
 
 			for (int i = 0; i < 3; ++i)
 			{
 				for (int j = 0; j < 3; ++j)
 				{
-					_ma[i, j] = rtf[i, j] * s;
+					ma[i, j] = m[i, j] * s;
 				}
 			}
-			return new Mat3x3(_ma);
+			return new Mat3x3(ma);
 		}
 
 		[MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
-		public static Mat3x3 operator *(double ds, Mat3x3 rtf)
+		public static Mat3x3 operator *(double ds, Mat3x3 m)
 		{
 			float s = (float)ds;
-			float[,] _ma = new float[3, 3];
+			float[,] ma = new float[3, 3];
 
 			for (int i = 0; i < 3; ++i)
 			{
 				for (int j = 0; j < 3; ++j)
 				{
-					_ma[i, j] = rtf[i, j] * s;
+					ma[i, j] = m[i, j] * s;
 				}
 			}
-			return new Mat3x3(_ma);
+			return new Mat3x3(ma);
 		}
 
 

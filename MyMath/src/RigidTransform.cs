@@ -15,8 +15,8 @@ namespace MyMath
 
     public RigidTransform GetScale(float scale)
     {
-      var tmat = GetFrame();
-      return new RigidTransform(tmat.XAxis, tmat.YAxis, tmat.Origin * scale);
+      var frame = GetFrame();
+      return new RigidTransform(frame.XAxis, frame.YAxis, frame.Origin * scale);
     }
 
     public static RigidTransform FromPureRotX(float t_rad)
@@ -57,10 +57,10 @@ namespace MyMath
 
     public RigidTransform(float[,] ma)
     {
-      var a = ma.GetLength(0);
-      var b = ma.GetLength(1);
-      if (a != 4 || b != 4)
-        throw new ArgumentException(string.Format("Matrix size must be 4x4: {0}x{1}", a, b));
+      var rows = ma.GetLength(0);
+      var cols = ma.GetLength(1);
+      if (rows != 4 || cols != 4)
+        throw new ArgumentException(string.Format("Matrix size must be 4x4: {0}x{1}", rows, cols));
       // 内部バッファに値をコピー
       _mat = new float[4, 4];
       for (var i = 0; i < 4; i++)
@@ -71,8 +71,8 @@ namespace MyMath
     {
       var tfq = new Quat(q.W, q.X, q.Y, q.Z);
       tfq.Normalize();
-      var tmp = tfq.GetRotation();
-      var rot = new RotationTransform(tmp.XAxis, tmp.YAxis);
+      var frame = tfq.GetRotation();
+      var rot = new RotationTransform(frame.XAxis, frame.YAxis);
       _mat = new float[,]
       {
         { rot[0, 0], rot[0, 1], rot[0, 2], 0 },
@@ -86,8 +86,8 @@ namespace MyMath
     {
       var tfq = new Quat(q.W, q.X, q.Y, q.Z);
       tfq.Normalize();
-      var tmp = tfq.GetRotation();
-      var rot = new RotationTransform(tmp.XAxis, tmp.YAxis);
+      var frame = tfq.GetRotation();
+      var rot = new RotationTransform(frame.XAxis, frame.YAxis);
       _mat = new float[,]
       {
         { rot[0, 0], rot[0, 1], rot[0, 2], pos.X },
@@ -351,8 +351,8 @@ namespace MyMath
 
     public RigidTransform GetInverse()
     {
-      var rtf = GetFrame().GetInverse();
-      var result = new RigidTransform(rtf.XAxis, rtf.YAxis, rtf.Origin);
+      var inv_frame = GetFrame().GetInverse();
+      var result = new RigidTransform(inv_frame.XAxis, inv_frame.YAxis, inv_frame.Origin);
       return result;
     }
 

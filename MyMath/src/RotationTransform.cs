@@ -156,7 +156,7 @@ namespace MyMath
       var sqx = q.X * q.X;
       var sqy = q.Y * q.Y;
       var sqz = q.Z * q.Z;
-      var tmp = 1.0f / (sqx + sqy + sqz + sqw);
+      var inv_sq_norm = 1.0f / (sqx + sqy + sqz + sqw);
       var m00 = sqx - sqy - sqz + sqw;
       var m11 = -sqx + sqy - sqz + sqw;
       var m22 = -sqx - sqy + sqz + sqw;
@@ -175,9 +175,9 @@ namespace MyMath
 
       return new RotationTransform(new[,]
       {
-        {tmp * m00, tmp * m01, tmp * m02},
-        {tmp * m10, tmp * m11, tmp * m12},
-        {tmp * m20, tmp * m21, tmp * m22}
+        {inv_sq_norm * m00, inv_sq_norm * m01, inv_sq_norm * m02},
+        {inv_sq_norm * m10, inv_sq_norm * m11, inv_sq_norm * m12},
+        {inv_sq_norm * m20, inv_sq_norm * m21, inv_sq_norm * m22}
       });
     }
 

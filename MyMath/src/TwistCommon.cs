@@ -10,8 +10,8 @@ namespace MyMath
     {
       var R = T.ConvertToMat3x3();
       var P = T.TranslateVec3f;
-      var R_skw = VecToso3(P);
-      var pR = R_skw * R;
+      var P_skw = VecToso3(P);
+      var pR = P_skw * R;
       var ad00 = R[0, 0];
       var ad01 = R[0, 1];
       var ad02 = R[0, 2];
@@ -68,39 +68,39 @@ namespace MyMath
       var omgmat = VecToso3(omghat);
       var st = System.Math.Sin(theta);
       var ct = System.Math.Cos(theta);
-      var ct_inv = (1.0f - ct);
+      var one_minus_ct = (1.0f - ct);
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
-      var rot = I33 + (float)st * omgmat + (float)(ct_inv) * omgmat * omgmat;
+      var rot = I33 + (float)st * omgmat + (float)(one_minus_ct) * omgmat * omgmat;
       return new RotationTransform(rot);
     }
 
     public static Axis_Angle_rad SO3ToOmghatTheta(RotationTransform R)
     {
       var trace = R.Trace;
-      var tmp1 = R[2, 1] - R[1, 2];
-      var tmp2 = R[0, 2] - R[2, 0];
-      var tmp3 = R[1, 0] - R[0, 1];
-      if (Math.Abs(tmp1+tmp2+tmp3) < 1e-6f && Math.Abs(trace + 1) < 1e-6f)
+      var skew_x = R[2, 1] - R[1, 2];
+      var skew_y = R[0, 2] - R[2, 0];
+      var skew_z = R[1, 0] - R[0, 1];
+      if (Math.Abs(skew_x+skew_y+skew_z) < 1e-6f && Math.Abs(trace + 1) < 1e-6f)
       {
         var k = 1 + R[2, 2] > 1e-6f ? 2 : 1 + R[1, 1] > 1e-6f ? 1 : 0;
-        var tmp4 = (float)(1.0/Math.Sqrt(2.0f*(1.0f+R[k,k])));
-        var tmp5 = (R[0, k] + (k == 0 ? 1 : 0)) * tmp4;
-        var tmp6 = (R[1, k] + (k == 1 ? 1 : 0)) * tmp4;
-        var tmp7 = (R[2, k] + (k == 2 ? 1 : 0)) * tmp4;
-        var omghat = new Vec3f(tmp5, tmp6, tmp7);
+        var scale = (float)(1.0/Math.Sqrt(2.0f*(1.0f+R[k,k])));
+        var omg_x = (R[0, k] + (k == 0 ? 1 : 0)) * scale;
+        var omg_y = (R[1, k] + (k == 1 ? 1 : 0)) * scale;
+        var omg_z = (R[2, k] + (k == 2 ? 1 : 0)) * scale;
+        var omghat = new Vec3f(omg_x, omg_y, omg_z);
         var theta = (float)Math.PI;
         return new Axis_Angle_rad(omghat, theta);
       }
       
-      var calc = Math.Max(-1.0f, Math.Min(1.0f, 0.5f * (trace - 1.0f)));
-      var theta_ = (float)Math.Acos(calc);
+      var cos_theta = Math.Max(-1.0f, Math.Min(1.0f, 0.5f * (trace - 1.0f)));
+      var theta_ = (float)Math.Acos(cos_theta);
       var omghat_ = new Vec3f(0, 0, 0);
       var sint = (float)Math.Sin(theta_);
       if (Math.Abs(sint) >= float.Epsilon && !(trace == 3))
       {
-        var otx = (1.0f/ (2 * sint)) * tmp1;
-        var oty = (1.0f/ (2 * sint)) * tmp2;
-        var otz = (1.0f/ (2 * sint)) * tmp3;
+        var otx = (1.0f/ (2 * sint)) * skew_x;
+        var oty = (1.0f/ (2 * sint)) * skew_y;
+        var otz = (1.0f/ (2 * sint)) * skew_z;
         omghat_ = new Vec3f(otx, oty, otz);
         return new Axis_Angle_rad(omghat_, theta_);
       }
@@ -281,10 +281,10 @@ namespace MyMath
       var omghat_mat = VecToso3(omt.Axis);
       var theta = omt.Angle_rad;
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
-      var ret = (1.0f / theta) * I33 -
+      var Ginv = (1.0f / theta) * I33 -
         0.5f * omghat_mat +
         (float)(1.0 / theta - 0.5 / Math.Tan(theta * 0.5)) * omghat_mat * omghat_mat;
-      var pp = ret * p;
+      var pp = Ginv * p;
 
       return pp;
     }
@@ -305,8 +305,8 @@ namespace MyMath
     public static Vec3f Gmtv(Mat3x3 omgmat, float theta, Vec3f vel)
     {
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
-      var tmp = ((float)(1 - Math.Cos(theta)) * omgmat) + (float)(theta - Math.Sin(theta)) * omgmat * omgmat + (theta * I33);
-      var result = tmp * vel;
+      var G = ((float)(1 - Math.Cos(theta)) * omgmat) + (float)(theta - Math.Sin(theta)) * omgmat * omgmat + (theta * I33);
+      var result = G * vel;
 
       return result;
     }
