@@ -47,11 +47,10 @@ namespace MyMath
             get
             {
                 // AX->Y->Z
-                RigidTransform rtf_XYZ = (
+                return (
                     RigidTransform.FromPureRotZ(Math_Common.DegToRad(this.C_deg)) *
                     RigidTransform.FromPureRotY(Math_Common.DegToRad(this.B_deg)) *
                     RigidTransform.FromPureRotX(Math_Common.DegToRad(this.A_deg)));
-                return rtf_XYZ;
             }
         }
 

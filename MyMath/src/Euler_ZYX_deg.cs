@@ -45,11 +45,10 @@ namespace MyMath
             [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
             get
             {
-                RigidTransform rtf_XYZ = (
+                return (
                     RigidTransform.FromPureRotX(Math_Common.DegToRad(this.C_deg)) *
                     RigidTransform.FromPureRotY(Math_Common.DegToRad(this.B_deg)) *
                     RigidTransform.FromPureRotZ(Math_Common.DegToRad(this.A_deg)));
-                return rtf_XYZ;
             }
         }
 

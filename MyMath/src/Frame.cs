@@ -121,7 +121,7 @@ namespace MyMath
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public Frame Transform(RigidTransform tf)
         {
-            return new Frame(new Vec3f(tf * this.Origin + tf.TranslateVec3f),
+            return new Frame(tf * this.Origin + tf.TranslateVec3f,
                 tf * this.XAxis,
                 tf * this.YAxis);
         }
@@ -135,8 +135,7 @@ namespace MyMath
         [MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
         public RigidTransform GetTFRigid()
         {
-            RigidTransform tf = new RigidTransform(this.XAxis, this.YAxis, this._Origin);
-            return tf;
+            return new RigidTransform(this.XAxis, this.YAxis, this._Origin);
         }
 
         /// <summary>

@@ -192,8 +192,7 @@ namespace MyMath
 		[MethodImplAttribute(MethodImplOptions.AggressiveInlining)]
 		public static Vec3f operator *(Mat3x3 r, Vec3f v)
 		{
-			Vec3f result = new Vec3f(r[0, 0] * v.X + r[0, 1] * v.Y + r[0, 2] * v.Z, r[1, 0] * v.X + r[1, 1] * v.Y + r[1, 2] * v.Z, r[2, 0] * v.X + r[2, 1] * v.Y + r[2, 2] * v.Z);
-			return result;
+			return new Vec3f(r[0, 0] * v.X + r[0, 1] * v.Y + r[0, 2] * v.Z, r[1, 0] * v.X + r[1, 1] * v.Y + r[1, 2] * v.Z, r[2, 0] * v.X + r[2, 1] * v.Y + r[2, 2] * v.Z);
 		}
 	}
 }

@@ -136,7 +136,6 @@ namespace MyMath
 
     public Frame GetRotation()
     {
-      var result = new Frame();
       var rot = new float[3, 3];
       var xx = X * X;
       var xy = X * Y;
@@ -160,8 +159,7 @@ namespace MyMath
       rot[2, 1] = 2.0f * (yz + xw);
       rot[2, 2] = 1.0f - 2.0f * (xx + yy);
 
-      result = new Frame(new Vec3f(), new Vec3f(rot[0, 0], rot[1, 0], rot[2, 0]), new Vec3f(rot[0, 1], rot[1, 1], rot[2, 1]));
-      return result;
+      return new Frame(new Vec3f(), new Vec3f(rot[0, 0], rot[1, 0], rot[2, 0]), new Vec3f(rot[0, 1], rot[1, 1], rot[2, 1]));
     }
 
     public bool Equals(Quat other)

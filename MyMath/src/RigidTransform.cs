@@ -21,38 +21,35 @@ namespace MyMath
 
     public static RigidTransform FromPureRotX(float t_rad)
     {
-      var rt = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { 1, 0, 0, 0 },
         { 0, (float)Math.Cos(t_rad), -(float)Math.Sin(t_rad), 0 },
         { 0, (float)Math.Sin(t_rad), (float)Math.Cos(t_rad), 0 },
         { 0, 0, 0, 1 }
       });
-      return rt;
     }
 
     public static RigidTransform FromPureRotY(float t_rad)
     {
-      var rt = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { (float)Math.Cos(t_rad), 0, (float)Math.Sin(t_rad), 0 },
         { 0, 1, 0, 0 },
         { -(float)Math.Sin(t_rad), 0, (float)Math.Cos(t_rad), 0 },
         { 0, 0, 0, 1 }
       });
-      return rt;
     }
 
     public static RigidTransform FromPureRotZ(float t_rad)
     {
-      var rt = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { (float)Math.Cos(t_rad), -(float)Math.Sin(t_rad), 0, 0 },
         { (float)Math.Sin(t_rad), (float)Math.Cos(t_rad), 0, 0 },
         { 0, 0, 1, 0 },
         { 0, 0, 0, 1 }
       });
-      return rt;
     }
 
     public RigidTransform(float[,] ma)
@@ -112,14 +109,12 @@ namespace MyMath
 
     public Mat3x3 ConvertToMat3x3()
     {
-      var mat = new float[,]
+      return new Mat3x3(new float[,]
       {
         { _mat[0, 0], _mat[0, 1], _mat[0, 2] },
         { _mat[1, 0], _mat[1, 1], _mat[1, 2] },
         { _mat[2, 0], _mat[2, 1], _mat[2, 2] }
-      };
-
-      return new Mat3x3(mat);
+      });
     }
 
     public Mat4x4 ConvertToMat4x4()
@@ -131,14 +126,12 @@ namespace MyMath
     {
       get
       {
-        var array = new float[,]
+        return new float[,]
         {
           { _mat[0, 0], _mat[0, 1], _mat[0, 2] },
           { _mat[1, 0], _mat[1, 1], _mat[1, 2] },
           { _mat[2, 0], _mat[2, 1], _mat[2, 2] },
         };
-
-        return array;
       }
     }
 
@@ -146,15 +139,13 @@ namespace MyMath
     {
       get
       {
-        var array = new float[,]
+        return new float[,]
         {
           { _mat[0, 0], _mat[0, 1], _mat[0, 2], _mat[0, 3] },
           { _mat[1, 0], _mat[1, 1], _mat[1, 2], _mat[1, 3] },
           { _mat[2, 0], _mat[2, 1], _mat[2, 2], _mat[2, 3] },
           { _mat[3, 0], _mat[3, 1], _mat[3, 2], _mat[3, 3] },
         };
-
-        return array;
       }
     }
 
@@ -383,14 +374,13 @@ namespace MyMath
 
     public static RigidTransform Translate(Vec3f vp)
     {
-      var ret = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { 1, 0, 0, vp.X },
         { 0, 1, 0, vp.Y },
         { 0, 0, 1, vp.Z },
         { 0, 0, 0, 1 }
       });
-      return ret;
     }
 
     public static RigidTransform RotationAround(Quaternion q, Vec3f centerPt)

@@ -23,12 +23,11 @@ namespace MyMath
 
     public RotationTransform(Mat3x3 mat)
     {
-      var array = mat;
       _mat = new float[,]
       {
-        {array[0,0],array[0,1],array[0,2]},
-        {array[1,0],array[1,1],array[1,2]},
-        {array[2,0],array[2,1],array[2,2]},
+        {mat[0,0],mat[0,1],mat[0,2]},
+        {mat[1,0],mat[1,1],mat[1,2]},
+        {mat[2,0],mat[2,1],mat[2,2]},
       };
     }
 

@@ -37,19 +37,17 @@ namespace MyMath
 
     public static Mat3x3 VecToso3(Vec3f omg)
     {
-      var result = new Mat3x3(new float[,]
+      return new Mat3x3(new float[,]
       {
         { 0, -omg.Z, omg.Y },
         { omg.Z, 0, -omg.X },
         { -omg.Y, omg.X, 0 }
       });
-      return result;
     }
 
     public static Vec3f so3ToVec(Mat3x3 so3mat)
     {
-      var omg = new Vec3f(so3mat[2, 1], so3mat[0, 2], so3mat[1, 0]);
-      return omg;
+      return new Vec3f(so3mat[2, 1], so3mat[0, 2], so3mat[1, 0]);
     }
 
     public static Axis_Angle_rad AxisAng3(Vec3f expc3)
@@ -292,14 +290,13 @@ namespace MyMath
     public static Mat4x4 VecTose3(Twist tw)
     {
       var omghatmat = VecToso3(tw.Unit_Omg_rad_s);
-      var result = new Mat4x4(new float[,]
+      return new Mat4x4(new float[,]
       {
         {omghatmat[0,0], omghatmat[0,1], omghatmat[0,2], tw.Unit_Vel_m_s.X},
         {omghatmat[1,0], omghatmat[1,1], omghatmat[1,2], tw.Unit_Vel_m_s.Y},
         {omghatmat[2,0], omghatmat[2,1], omghatmat[2,2], tw.Unit_Vel_m_s.Z},
         {0, 0, 0, 0}
       });
-      return result;
     }
 
     public static Vec3f Gmtv(Mat3x3 omgmat, float theta, Vec3f vel)
