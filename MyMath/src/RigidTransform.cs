@@ -15,52 +15,49 @@ namespace MyMath
 
     public RigidTransform GetScale(float scale)
     {
-      var tmat = GetFrame();
-      return new RigidTransform(tmat.XAxis, tmat.YAxis, tmat.Origin * scale);
+      var frame = GetFrame();
+      return new RigidTransform(frame.XAxis, frame.YAxis, frame.Origin * scale);
     }
 
     public static RigidTransform FromPureRotX(float t_rad)
     {
-      var rt = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { 1, 0, 0, 0 },
         { 0, (float)Math.Cos(t_rad), -(float)Math.Sin(t_rad), 0 },
         { 0, (float)Math.Sin(t_rad), (float)Math.Cos(t_rad), 0 },
         { 0, 0, 0, 1 }
       });
-      return rt;
     }
 
     public static RigidTransform FromPureRotY(float t_rad)
     {
-      var rt = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { (float)Math.Cos(t_rad), 0, (float)Math.Sin(t_rad), 0 },
         { 0, 1, 0, 0 },
         { -(float)Math.Sin(t_rad), 0, (float)Math.Cos(t_rad), 0 },
         { 0, 0, 0, 1 }
       });
-      return rt;
     }
 
     public static RigidTransform FromPureRotZ(float t_rad)
     {
-      var rt = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { (float)Math.Cos(t_rad), -(float)Math.Sin(t_rad), 0, 0 },
         { (float)Math.Sin(t_rad), (float)Math.Cos(t_rad), 0, 0 },
         { 0, 0, 1, 0 },
         { 0, 0, 0, 1 }
       });
-      return rt;
     }
 
     public RigidTransform(float[,] ma)
     {
-      var a = ma.GetLength(0);
-      var b = ma.GetLength(1);
-      if (a != 4 || b != 4)
-        throw new ArgumentException(string.Format("Matrix size must be 4x4: {0}x{1}", a, b));
+      var rows = ma.GetLength(0);
+      var cols = ma.GetLength(1);
+      if (rows != 4 || cols != 4)
+        throw new ArgumentException(string.Format("Matrix size must be 4x4: {0}x{1}", rows, cols));
       // 内部バッファに値をコピー
       _mat = new float[4, 4];
       for (var i = 0; i < 4; i++)
@@ -71,8 +68,8 @@ namespace MyMath
     {
       var tfq = new Quat(q.W, q.X, q.Y, q.Z);
       tfq.Normalize();
-      var tmp = tfq.GetRotation();
-      var rot = new RotationTransform(tmp.XAxis, tmp.YAxis);
+      var frame = tfq.GetRotation();
+      var rot = new RotationTransform(frame.XAxis, frame.YAxis);
       _mat = new float[,]
       {
         { rot[0, 0], rot[0, 1], rot[0, 2], 0 },
@@ -86,8 +83,8 @@ namespace MyMath
     {
       var tfq = new Quat(q.W, q.X, q.Y, q.Z);
       tfq.Normalize();
-      var tmp = tfq.GetRotation();
-      var rot = new RotationTransform(tmp.XAxis, tmp.YAxis);
+      var frame = tfq.GetRotation();
+      var rot = new RotationTransform(frame.XAxis, frame.YAxis);
       _mat = new float[,]
       {
         { rot[0, 0], rot[0, 1], rot[0, 2], pos.X },
@@ -112,14 +109,12 @@ namespace MyMath
 
     public Mat3x3 ConvertToMat3x3()
     {
-      var mat = new float[,]
+      return new Mat3x3(new float[,]
       {
         { _mat[0, 0], _mat[0, 1], _mat[0, 2] },
         { _mat[1, 0], _mat[1, 1], _mat[1, 2] },
         { _mat[2, 0], _mat[2, 1], _mat[2, 2] }
-      };
-
-      return new Mat3x3(mat);
+      });
     }
 
     public Mat4x4 ConvertToMat4x4()
@@ -131,14 +126,12 @@ namespace MyMath
     {
       get
       {
-        var array = new float[,]
+        return new float[,]
         {
           { _mat[0, 0], _mat[0, 1], _mat[0, 2] },
           { _mat[1, 0], _mat[1, 1], _mat[1, 2] },
           { _mat[2, 0], _mat[2, 1], _mat[2, 2] },
         };
-
-        return array;
       }
     }
 
@@ -146,15 +139,13 @@ namespace MyMath
     {
       get
       {
-        var array = new float[,]
+        return new float[,]
         {
           { _mat[0, 0], _mat[0, 1], _mat[0, 2], _mat[0, 3] },
           { _mat[1, 0], _mat[1, 1], _mat[1, 2], _mat[1, 3] },
           { _mat[2, 0], _mat[2, 1], _mat[2, 2], _mat[2, 3] },
           { _mat[3, 0], _mat[3, 1], _mat[3, 2], _mat[3, 3] },
         };
-
-        return array;
       }
     }
 
@@ -227,10 +218,10 @@ namespace MyMath
 
     public RigidTransform(Pos_XYZ_Euler_ZYX xYZABC)
     {
-      var cpos = xYZABC.ToCposVecMat();
-      var vx = cpos.XAxis;
-      var vy = cpos.YAxis;
-      var vp = cpos.Origin;
+      var frame = xYZABC.ToFrame();
+      var vx = frame.XAxis;
+      var vy = frame.YAxis;
+      var vp = frame.Origin;
 
       var xx = vx[0];
       var xy = vy[0];
@@ -351,8 +342,8 @@ namespace MyMath
 
     public RigidTransform GetInverse()
     {
-      var rtf = GetFrame().GetInverse();
-      var result = new RigidTransform(rtf.XAxis, rtf.YAxis, rtf.Origin);
+      var inv_frame = GetFrame().GetInverse();
+      var result = new RigidTransform(inv_frame.XAxis, inv_frame.YAxis, inv_frame.Origin);
       return result;
     }
 
@@ -383,14 +374,13 @@ namespace MyMath
 
     public static RigidTransform Translate(Vec3f vp)
     {
-      var ret = new RigidTransform(new float[,]
+      return new RigidTransform(new float[,]
       {
         { 1, 0, 0, vp.X },
         { 0, 1, 0, vp.Y },
         { 0, 0, 1, vp.Z },
         { 0, 0, 0, 1 }
       });
-      return ret;
     }
 
     public static RigidTransform RotationAround(Quaternion q, Vec3f centerPt)

@@ -10,8 +10,8 @@ namespace MyMath
     {
       var R = T.ConvertToMat3x3();
       var P = T.TranslateVec3f;
-      var R_skw = VecToso3(P);
-      var pR = R_skw * R;
+      var P_skw = VecToso3(P);
+      var pR = P_skw * R;
       var ad00 = R[0, 0];
       var ad01 = R[0, 1];
       var ad02 = R[0, 2];
@@ -37,19 +37,17 @@ namespace MyMath
 
     public static Mat3x3 VecToso3(Vec3f omg)
     {
-      var result = new Mat3x3(new float[,]
+      return new Mat3x3(new float[,]
       {
         { 0, -omg.Z, omg.Y },
         { omg.Z, 0, -omg.X },
         { -omg.Y, omg.X, 0 }
       });
-      return result;
     }
 
     public static Vec3f so3ToVec(Mat3x3 so3mat)
     {
-      var omg = new Vec3f(so3mat[2, 1], so3mat[0, 2], so3mat[1, 0]);
-      return omg;
+      return new Vec3f(so3mat[2, 1], so3mat[0, 2], so3mat[1, 0]);
     }
 
     public static Axis_Angle_rad AxisAng3(Vec3f expc3)
@@ -68,39 +66,39 @@ namespace MyMath
       var omgmat = VecToso3(omghat);
       var st = System.Math.Sin(theta);
       var ct = System.Math.Cos(theta);
-      var ct_inv = (1.0f - ct);
+      var one_minus_ct = (1.0f - ct);
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
-      var rot = I33 + (float)st * omgmat + (float)(ct_inv) * omgmat * omgmat;
+      var rot = I33 + (float)st * omgmat + (float)(one_minus_ct) * omgmat * omgmat;
       return new RotationTransform(rot);
     }
 
     public static Axis_Angle_rad SO3ToOmghatTheta(RotationTransform R)
     {
       var trace = R.Trace;
-      var tmp1 = R[2, 1] - R[1, 2];
-      var tmp2 = R[0, 2] - R[2, 0];
-      var tmp3 = R[1, 0] - R[0, 1];
-      if (Math.Abs(tmp1+tmp2+tmp3) < 1e-6f && Math.Abs(trace + 1) < 1e-6f)
+      var skew_x = R[2, 1] - R[1, 2];
+      var skew_y = R[0, 2] - R[2, 0];
+      var skew_z = R[1, 0] - R[0, 1];
+      if (Math.Abs(skew_x+skew_y+skew_z) < 1e-6f && Math.Abs(trace + 1) < 1e-6f)
       {
         var k = 1 + R[2, 2] > 1e-6f ? 2 : 1 + R[1, 1] > 1e-6f ? 1 : 0;
-        var tmp4 = (float)(1.0/Math.Sqrt(2.0f*(1.0f+R[k,k])));
-        var tmp5 = (R[0, k] + (k == 0 ? 1 : 0)) * tmp4;
-        var tmp6 = (R[1, k] + (k == 1 ? 1 : 0)) * tmp4;
-        var tmp7 = (R[2, k] + (k == 2 ? 1 : 0)) * tmp4;
-        var omghat = new Vec3f(tmp5, tmp6, tmp7);
+        var scale = (float)(1.0/Math.Sqrt(2.0f*(1.0f+R[k,k])));
+        var omg_x = (R[0, k] + (k == 0 ? 1 : 0)) * scale;
+        var omg_y = (R[1, k] + (k == 1 ? 1 : 0)) * scale;
+        var omg_z = (R[2, k] + (k == 2 ? 1 : 0)) * scale;
+        var omghat = new Vec3f(omg_x, omg_y, omg_z);
         var theta = (float)Math.PI;
         return new Axis_Angle_rad(omghat, theta);
       }
       
-      var calc = Math.Max(-1.0f, Math.Min(1.0f, 0.5f * (trace - 1.0f)));
-      var theta_ = (float)Math.Acos(calc);
+      var cos_theta = Math.Max(-1.0f, Math.Min(1.0f, 0.5f * (trace - 1.0f)));
+      var theta_ = (float)Math.Acos(cos_theta);
       var omghat_ = new Vec3f(0, 0, 0);
       var sint = (float)Math.Sin(theta_);
       if (Math.Abs(sint) >= float.Epsilon && !(trace == 3))
       {
-        var otx = (1.0f/ (2 * sint)) * tmp1;
-        var oty = (1.0f/ (2 * sint)) * tmp2;
-        var otz = (1.0f/ (2 * sint)) * tmp3;
+        var otx = (1.0f/ (2 * sint)) * skew_x;
+        var oty = (1.0f/ (2 * sint)) * skew_y;
+        var otz = (1.0f/ (2 * sint)) * skew_z;
         omghat_ = new Vec3f(otx, oty, otz);
         return new Axis_Angle_rad(omghat_, theta_);
       }
@@ -281,10 +279,10 @@ namespace MyMath
       var omghat_mat = VecToso3(omt.Axis);
       var theta = omt.Angle_rad;
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
-      var ret = (1.0f / theta) * I33 -
+      var Ginv = (1.0f / theta) * I33 -
         0.5f * omghat_mat +
         (float)(1.0 / theta - 0.5 / Math.Tan(theta * 0.5)) * omghat_mat * omghat_mat;
-      var pp = ret * p;
+      var pp = Ginv * p;
 
       return pp;
     }
@@ -292,21 +290,20 @@ namespace MyMath
     public static Mat4x4 VecTose3(Twist tw)
     {
       var omghatmat = VecToso3(tw.Unit_Omg_rad_s);
-      var result = new Mat4x4(new float[,]
+      return new Mat4x4(new float[,]
       {
         {omghatmat[0,0], omghatmat[0,1], omghatmat[0,2], tw.Unit_Vel_m_s.X},
         {omghatmat[1,0], omghatmat[1,1], omghatmat[1,2], tw.Unit_Vel_m_s.Y},
         {omghatmat[2,0], omghatmat[2,1], omghatmat[2,2], tw.Unit_Vel_m_s.Z},
         {0, 0, 0, 0}
       });
-      return result;
     }
 
     public static Vec3f Gmtv(Mat3x3 omgmat, float theta, Vec3f vel)
     {
       var I33 = RigidTransform.CreateIdentity().ConvertToMat3x3();
-      var tmp = ((float)(1 - Math.Cos(theta)) * omgmat) + (float)(theta - Math.Sin(theta)) * omgmat * omgmat + (theta * I33);
-      var result = tmp * vel;
+      var G = ((float)(1 - Math.Cos(theta)) * omgmat) + (float)(theta - Math.Sin(theta)) * omgmat * omgmat + (theta * I33);
+      var result = G * vel;
 
       return result;
     }
