@@ -10,7 +10,7 @@ namespace MyCore
     /// </summary>
     public class Angle6Radian
     {
-        public float[] of;
+        public float[] Values;
         /// <summary>robot the angles belong to (set by its inverse kinematics)</summary>
         public PureRobot Robot;
 
@@ -18,16 +18,16 @@ namespace MyCore
         {
         }
 
-        public Angle6Radian(float[] of)
+        public Angle6Radian(float[] values)
         {
-            this.of = of;
+            this.Values = values;
         }
 
         public static float GetMaximalAngleDelta(Angle6Radian a, Angle6Radian b)
         {
             float max = 0;
             for (int i = 0; i < 6; i++)
-                max = Math.Max(max, Math.Abs(a.of[i] - b.of[i]));
+                max = Math.Max(max, Math.Abs(a.Values[i] - b.Values[i]));
             return max;
         }
 
@@ -48,7 +48,7 @@ namespace MyCore
             float[] a = new float[6];
             for (int i = 0; i < 6; i++)
             {
-                a[i] = (float)Math.IEEERemainder(of[i], 2 * Math.PI);
+                a[i] = (float)Math.IEEERemainder(Values[i], 2 * Math.PI);
                 if ((mask >> i & 1) == 1)
                     a[i] += (float)(a[i] > 0 ? -2 * Math.PI : 2 * Math.PI);
             }
@@ -69,14 +69,14 @@ namespace MyCore
         public bool IsInsideLimit(GeneralLimit[] limit)
         {
             for (int i = 0; i < 6; i++)
-                if (of[i] < limit[i].BottomLimit || of[i] > limit[i].TopLimit)
+                if (Values[i] < limit[i].BottomLimit || Values[i] > limit[i].TopLimit)
                     return false;
             return true;
         }
 
         public float GetLength(Angle6Radian other)
         {
-            return (float)Math.Sqrt(of.Select((x, i) => (x - other.of[i]) * (x - other.of[i])).Sum());
+            return (float)Math.Sqrt(Values.Select((x, i) => (x - other.Values[i]) * (x - other.Values[i])).Sum());
         }
 
         public string GetPoseType()
@@ -94,7 +94,7 @@ namespace MyCore
 
         public static explicit operator Angle6Degree(Angle6Radian r)
         {
-            return new Angle6Degree(r.Robot, r.of.Select(x => (float)(x * 180 / Math.PI)).ToArray());
+            return new Angle6Degree(r.Robot, r.Values.Select(x => (float)(x * 180 / Math.PI)).ToArray());
         }
 
         public class Ang6ARadLengthComparer : IComparer<Angle6Radian>
@@ -118,18 +118,18 @@ namespace MyCore
     /// </summary>
     public class Angle6Degree
     {
-        public float[] of;
+        public float[] Values;
         public PureRobot Robot;
 
-        public Angle6Degree(PureRobot robot, params float[] of)
+        public Angle6Degree(PureRobot robot, params float[] values)
         {
             Robot = robot;
-            this.of = of;
+            this.Values = values;
         }
 
         public Angle6Radian ToRadian()
         {
-            return new Angle6Radian(of.Select(x => (float)(x * Math.PI / 180)).ToArray()) { Robot = Robot };
+            return new Angle6Radian(Values.Select(x => (float)(x * Math.PI / 180)).ToArray()) { Robot = Robot };
         }
 
         /// <summary>A6 frame (before the A6-to-flange offset) in the robot's base</summary>

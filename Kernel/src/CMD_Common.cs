@@ -138,8 +138,8 @@ namespace MyCore
             float[] a1 = new float[6];
             for (int i = 0; i < 6; i++)
             {
-                a1[i] = prevCMD.Ang6.of[i] +
-                            (angle.of[i] - prevCMD.Ang6.of[i]) * localPercent;
+                a1[i] = prevCMD.Ang6.Values[i] +
+                            (angle.Values[i] - prevCMD.Ang6.Values[i]) * localPercent;
             }
 
             return new Angle6Radian(a1);
@@ -222,9 +222,9 @@ namespace MyCore
             float maxdiff = 0;
             for (int sj = 0; sj < 6; sj++)
             {
-                float now = GetNearestAngle(Ang.of[ sj ], prevAng.of[ sj ]);
+                float now = GetNearestAngle(Ang.Values[ sj ], prevAng.Values[ sj ]);
                 float diff = Math.Abs(
-                                 now - prevAng.of[ sj ]
+                                 now - prevAng.Values[ sj ]
                          );
                 maxdiff = Math.Max(maxdiff, diff);
             }

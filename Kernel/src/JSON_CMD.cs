@@ -60,7 +60,7 @@ namespace MyCore
 		public Angle6Radian ang6
 		{
 			get { return new Angle6Radian(arg["ang6"].ToObject<float[]>()); }
-			set { SetArg("ang6", JArray.FromObject(value.of)); }
+			set { SetArg("ang6", JArray.FromObject(value.Values)); }
 		}
 
 		public string movcmdstring

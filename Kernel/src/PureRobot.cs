@@ -47,7 +47,7 @@ namespace MyCore
 			float[] d = { LinkOffset1, LinkOffset2, LinkOffset3, LinkOffset4, LinkOffset5, LinkOffset6 };
 			DHParamerterSet[] res = new DHParamerterSet[6];
 			for (int i = 0; i < 6; i++)
-				res[i] = new DHParamerterSet(a[i], al[i], d[i], ang.of[i]);
+				res[i] = new DHParamerterSet(a[i], al[i], d[i], ang.Values[i]);
 			return res;
 		}
 
@@ -71,13 +71,13 @@ namespace MyCore
 
 		public int CalcPoseConfig(Angle6Radian ang)
 		{
-			double t2 = ang.of[1], t3 = ang.of[2];
+			double t2 = ang.Values[1], t3 = ang.Values[2];
 			double s3 = Math.Sin(alpha3), d4 = LinkOffset4, a3 = LinkLength3;
 			double vx = LinkLength2 + a3 * Math.Cos(t3) + s3 * d4 * Math.Sin(t3), vy = a3 * Math.Sin(t3) - s3 * d4 * Math.Cos(t3);
 			double ux = LinkLength1 + Math.Cos(t2) * vx - Math.Sin(t2) * vy;
 			int shoulder = ux < 0 ? 1 : 0;
 			int elbow = Math.IEEERemainder(t3 - Math.Atan2(s3 * d4, a3), 2 * Math.PI) < 0 ? 1 : 0;
-			int wrist = Math.Sin(ang.of[4]) < 0 ? 1 : 0;
+			int wrist = Math.Sin(ang.Values[4]) < 0 ? 1 : 0;
 			return shoulder + 2 * elbow + 4 * wrist;
 		}
 

@@ -101,7 +101,7 @@ namespace Kernel.Tests
             }
             Near(states[1].RealTCPFrame, Root * ((CMD_PTP)cmds[1]).TargetPose.ToFrame());
             Near(states[2].RealTCPFrame, Root * ((CMD_Line)cmds[2]).TargetPose.ToFrame());
-            Assert.Equal(((CMD_Angle)cmds[3]).JointAngle.of, states[3].Ang6.of);
+            Assert.Equal(((CMD_Angle)cmds[3]).JointAngle.Values, states[3].Ang6.Values);
             Assert.Equal(0.75f, states[7].TimeNeeded);
             // the set root reaches the PTP after it; the PTP runs at its own angular velocity, its time in ms (3000 per rad at angv 1)
             Near(states[8].RealRootFrame, newRoot);
@@ -136,7 +136,7 @@ namespace Kernel.Tests
                     Assert.Equal(0.4f * (b - a).Norm, (p - a).Norm, 0.05f);
                 }
                 for (int j = 0; j < 6; j++)
-                    Assert.InRange(cs.Ang.of[j], Math.Min(list[k - 1].Ang6.of[j], list[k].Ang6.of[j]) - 0.05f, Math.Max(list[k - 1].Ang6.of[j], list[k].Ang6.of[j]) + 0.05f);
+                    Assert.InRange(cs.Ang.Values[j], Math.Min(list[k - 1].Ang6.Values[j], list[k].Ang6.Values[j]) - 0.05f, Math.Max(list[k - 1].Ang6.Values[j], list[k].Ang6.Values[j]) + 0.05f);
             }
         }
 
@@ -213,7 +213,7 @@ namespace Kernel.Tests
             Angle6Radian a = Deg(45, -80, 90, 10, 40, 0);
             int id = r.CalcPoseConfig(a);
             RigidTransform wrist = r.GetWristFromAngle(a, Frame.WorldXY).GetTFRigid();
-            Assert.Equal(a.of, r.GetIKFromTF(wrist, id).of.Select(x => (float)Math.Round(x, 4)).ToArray(), new FloatNear());
+            Assert.Equal(a.Values, r.GetIKFromTF(wrist, id).Values.Select(x => (float)Math.Round(x, 4)).ToArray(), new FloatNear());
 
             r.TargetRobotPoseType.AMinLimitShouldSatisfy[0] = new GeneralLimit(-0.2f, 0.2f);
             Assert.Throws<ArgumentException>(() => r.GetIKFromTF(wrist, id));
@@ -226,7 +226,7 @@ namespace Kernel.Tests
         {
             PureRobot r = new PureRobot();
             Angle6Radian a = new Angle6Radian(new float[] { 0.3f, -0.5f, 0.8f, 0.2f, 0.6f, -0.4f }) { Robot = r };
-            Assert.Equal(a.of, r.GetIKFromTF(r.GetWristFromAngle(a, Frame.WorldXY).GetTFRigid(), r.CalcPoseConfig(a)).of, new FloatNear());
+            Assert.Equal(a.Values, r.GetIKFromTF(r.GetWristFromAngle(a, Frame.WorldXY).GetTFRigid(), r.CalcPoseConfig(a)).Values, new FloatNear());
         }
 
         [Fact]
