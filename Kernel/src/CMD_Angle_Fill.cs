@@ -80,15 +80,15 @@ namespace MyCore
         public CMDComputeState GetComputedCMD(CMDComputeState Prev_CMDComputeState)
         {
             GetMotionTime(Prev_CMDComputeState, Prev_CMDComputeState.FinishedTime);
-            Frame realbaseframe = Prev_CMDComputeState.RealRootFrame;
-            int nearestposeid = GetNearestPoseId(realbaseframe);
+            Frame realrootframe = Prev_CMDComputeState.RealRootFrame;
+            int nearestposeid = GetNearestPoseId(realrootframe);
             Angle6Radian ang6rad = this.cmd.JointAngle;
-            Frame finalwristf = this.robot.GetWristFromAngle(this.cmd.JointAngle, realbaseframe);
+            Frame finalwristf = this.robot.GetWristFromAngle(this.cmd.JointAngle, realrootframe);
             Frame finaltcp = finalwristf * this.toolframe;
             float diff = CMD_Common.GetMaxDeltaAng(Prev_CMDComputeState.Ang6, ang6rad);
             float time = diff / this.AngularVelocity;
             FilledComputeState cac_cmdstate = new FilledComputeState(this,
-                realbaseframe,
+                realrootframe,
                 finaltcp,
                 finalwristf,
                 nearestposeid,

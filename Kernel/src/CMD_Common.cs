@@ -264,7 +264,7 @@ namespace MyCore
                     var ff = cmdFills[ i ].Command as CMD_Result;
                     if (ff.ResultMode == CMD_Result.RESULTMODE.INITIAL)
                     {
-                        CMD_Angle_Fill aa = ff.GetComputedCMD();
+                        CMD_Angle_Fill aa = ff.GetFilledCMD();
                         ICMDFillState f1 = aa;
                         var kk = f1.Command.GetCompStateFirst(f1.RootFrame, f1.Robot);
                         cMDs.Add(kk);

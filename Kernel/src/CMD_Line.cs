@@ -192,9 +192,9 @@ namespace MyCore
         }
 
         //------------------------------------------------
-        protected float GetFinishedTime(CMDComputeState prevcmd, float timendd)
+        protected float GetFinishedTime(CMDComputeState prevcmd, float timeneeded)
         {
-            return prevcmd.FinishedTime + timendd;
+            return prevcmd.FinishedTime + timeneeded;
         }
 
         //----------------------------------------------
@@ -235,7 +235,7 @@ namespace MyCore
 
             finishedtime = GetFinishedTime(Prev_CMDComputeState, timeneeded);
 
-            turnz = this.robot.PrintOut2_getTurnZ(realTCPFrame, prevZ: zeta);
+            turnz = this.robot.GetTurnZ(realTCPFrame, prevZ: zeta);
 
             return new LineCommands.LineComputeState(this, realTCPFrame, realRootFrame, realWristFrame, poseid, ang6, timeneeded, finishedtime);
 

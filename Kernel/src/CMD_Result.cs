@@ -26,7 +26,7 @@ namespace MyCore
         /// <summary>
         /// the fill of the start state: the robot at these angles with its own tool on the root
         /// </summary>
-        public CMD_Angle_Fill GetComputedCMD()
+        public CMD_Angle_Fill GetFilledCMD()
         {
             return new CMD_Angle_Fill(this, robot, 0, 0, null, Common_Value.InitialDefaultWorkBase, robot.ToolFrame, rootfr);
         }

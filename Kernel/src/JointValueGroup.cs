@@ -29,19 +29,19 @@ namespace MyCore
 		{
 			for(int i = 0; i < jointValueList.Count; i++)
 			{
-				double fracade = GetTurnCount(this.jointValueList[i].Value_m_rad, ref_jointvalues[i].Value_m_rad);
+				double turnCount = GetTurnCount(this.jointValueList[i].Value_m_rad, ref_jointvalues[i].Value_m_rad);
 
-				if(Math.Abs(ref_jointvalues[i].Value_m_rad - (this.jointValueList[i].Value_m_rad + fracade * (MyMath.GlobalMath.π * 2.0))) < GlobalParam.JointEquivalenceDelta)
+				if(Math.Abs(ref_jointvalues[i].Value_m_rad - (this.jointValueList[i].Value_m_rad + turnCount * (MyMath.GlobalMath.π * 2.0))) < GlobalParam.JointEquivalenceDelta)
 				{
 					Joint_Value jv = this.jointValueList[i].GetCopy();
-					jv.Value_m_rad = (this.jointValueList[i].Value_m_rad + fracade * (MyMath.GlobalMath.π * 2.0));
+					jv.Value_m_rad = (this.jointValueList[i].Value_m_rad + turnCount * (MyMath.GlobalMath.π * 2.0));
 					jointValueList[i] = jv;
 
 				}
-				else if(Math.Abs(ref_jointvalues[i].Value_m_rad - (this.jointValueList[i].Value_m_rad - fracade * (MyMath.GlobalMath.π * 2.0))) < GlobalParam.JointEquivalenceDelta)
+				else if(Math.Abs(ref_jointvalues[i].Value_m_rad - (this.jointValueList[i].Value_m_rad - turnCount * (MyMath.GlobalMath.π * 2.0))) < GlobalParam.JointEquivalenceDelta)
 				{
 					Joint_Value jv = this.jointValueList[i].GetCopy();
-					jv.Value_m_rad = (this.jointValueList[i].Value_m_rad - fracade * (MyMath.GlobalMath.π * 2.0));
+					jv.Value_m_rad = (this.jointValueList[i].Value_m_rad - turnCount * (MyMath.GlobalMath.π * 2.0));
 					jointValueList[i] = jv;
 
 				}
@@ -55,16 +55,16 @@ namespace MyCore
 
 		public double GetRotMaxDifference_rad(JointValueGroup prevjtg)
 		{
-			double max_index = 0;
+			double max_diff = 0;
 			for (int i = 0;i < this.Count - 1;i++)
 			{
-				double index = Math.Abs(prevjtg[i].GetDifference(this[i]));
-				if (max_index <= index)
+				double diff = Math.Abs(prevjtg[i].GetDifference(this[i]));
+				if (max_diff <= diff)
 				{
-					max_index = index;
+					max_diff = diff;
 				}
 			}
-			return max_index;
+			return max_diff;
 		}
 		public double GetLineMaxDifference(JointValueGroup prevjtg)
 		{

@@ -4,19 +4,19 @@ using System.Linq;
 namespace MyCore
 {
 	/// <summary>
-	/// the body's pose and velocities: position WorldPos, rotation Rotate, velocity Translate (world), angular velocity OmgState (body frame)
+	/// the body's pose and velocities: position WorldPos, rotation Rotate, velocity Velocity (world), angular velocity OmgState (body frame)
 	/// </summary>
 	public partial class KineticState
 	{
 		public Vec3f WorldPos;
-		public Vec3f Translate;
+		public Vec3f Velocity;
 		public Vec3f OmgState;
 		private Quat initRot = Quat.Identity;
 
 		public KineticState Pose => this;
 		public Vec3f Pos { get => WorldPos; set => WorldPos = value; }
 		public Quat Rot { get => Rotate; set => Rotate = value; }
-		public Vec3f Vel { get => Translate; set => Translate = value; }
+		public Vec3f Vel { get => Velocity; set => Velocity = value; }
 		public Vec3f Omg { get => OmgState; set => OmgState = value; }
 
 		/// <summary>the face in the body's frame</summary>

@@ -15,7 +15,7 @@ namespace MyCore
 		{
 			WorldPos = initpos;
 			Rotate = initq;
-			Translate = initv;
+			Velocity = initv;
 			OmgState = initomg;
 			Mass = mass;
 			Iner = inerbody;
@@ -43,7 +43,7 @@ namespace MyCore
 			Te = 0f; Cee = 0.6f;
 			double A = GlobalMath.π * Cee * (Te * Te + 0.03 * Te - 0.06),B = 2.2507f* Cee* (Te * Te - 0.02548 * Te - 0.0002096f);
 			Vec3f friction = new Vec3f(0.9923f*B,1.46137f*B,-2.887* B);
-			if(System.Math.Abs(Translate.Z) < 3.2f)
+			if(System.Math.Abs(Velocity.Z) < 3.2f)
 			{
 				Update(force/this.Mass,
 					(new Mat3x3(Rotate) * new Mat3x3(initRot)).GetTranspose()* hitPoint.CrossProduct(force) / Iner,

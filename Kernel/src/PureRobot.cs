@@ -127,7 +127,7 @@ namespace MyCore
 		}
 
 		/// <summary>turn of the frame about Z [deg], nearest to prevZ</summary>
-		public float PrintOut2_getTurnZ(Frame frame, float prevZ)
+		public float GetTurnZ(Frame frame, float prevZ)
 		{
 			return CMD_Common.GetNearestAngle((float)(Math.Atan2(frame.XAxis.Y, frame.XAxis.X) * 180 / Math.PI), prevZ);
 		}

@@ -64,7 +64,7 @@ namespace Kernel.Tests
         static List<CMDComputeState> ComputeChain(List<CMD> cmds)
         {
             CMD_Result res = (CMD_Result)cmds[0];
-            ICMDFillState fill = res.GetComputedCMD();
+            ICMDFillState fill = res.GetFilledCMD();
             var states = new List<CMDComputeState> { res.GetCompStateFirst(Root, KR6) };
             foreach (CMD c in cmds.Skip(1))
             {

@@ -14,16 +14,16 @@ namespace LineCommands
         private readonly MyMath.Frame _RealRootFrame;
         private readonly MyMath.Frame _RealWristFrame;
 
-        public LineComputeState(MyCore.CMD_Line_Fill current_cmd_filled, MyMath.Frame realtcpFrame, MyMath.Frame rfr, MyMath.Frame rwr, int poseId, MyCore.Angle6Radian ang6, float timeTakenMillSec, float exec_at_ms)
+        public LineComputeState(MyCore.CMD_Line_Fill current_cmd_filled, MyMath.Frame realtcpFrame, MyMath.Frame rootFrame, MyMath.Frame wristFrame, int poseId, MyCore.Angle6Radian ang6, float timeNeeded, float finishedTime)
         {
             _current_cmd_filled = current_cmd_filled;
             _real_tcp_frame = realtcpFrame;
             _pose_id = poseId;
             _ang6 = ang6;
-            _time_needed = timeTakenMillSec;
-            this._finished_time = exec_at_ms;
-            _RealRootFrame = rfr;
-            _RealWristFrame = rwr;
+            _time_needed = timeNeeded;
+            this._finished_time = finishedTime;
+            _RealRootFrame = rootFrame;
+            _RealWristFrame = wristFrame;
         }
 
         public override MyCore.ICMDFillState CommandFilled => this._current_cmd_filled;
@@ -40,7 +40,7 @@ namespace LineCommands
         public override Frame RealRootFrame => this._RealRootFrame;
         public override Frame RealWristFrame => this._RealWristFrame;
 
-        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
+        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float time, float ot)
         {
             MyMath.Frame diff_root = MyMath.Algebra.ApplyPOl2(cmd_former.RealRootFrame, MyMath.Algebra.InverseP(this.RealRootFrame));
             MyMath.Frame diff_wrist = MyMath.Algebra.ApplyPOl2(cmd_former.RealWristFrame, MyMath.Algebra.InverseP(this.RealWristFrame));
@@ -48,7 +48,7 @@ namespace LineCommands
             float trans_lentgh = MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_root)) + MyMath.Algebra.TranslationPart(MyMath.Algebra.NotationP(diff_wrist));
 
             float nun_deggre_trans = trans_lentgh * 2 * 0.1f * 0.5f;
-            return MyCore.CurrentState.Get_a_CurrentState(cmd_former, this, maximal_degree_per_time_sec, acceleration, nun_deggre_trans);
+            return MyCore.CurrentState.Get_a_CurrentState(cmd_former, this, time, ot, nun_deggre_trans);
         }
     }
 }

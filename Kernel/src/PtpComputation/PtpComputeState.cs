@@ -13,16 +13,16 @@ namespace PtpComputation
         private readonly float _time_needed;
         private readonly float _finished_time;
 
-        public PtpComputeState(PtpCommands.PtpFillState current_cmd_filled, Frame realtcpFrame, Frame rfr, Frame rwr, int poseId, MyCore.Angle6Radian ang6, float timeTakenMillSec, float exec_at_ms)
+        public PtpComputeState(PtpCommands.PtpFillState current_cmd_filled, Frame realtcpFrame, Frame rootFrame, Frame wristFrame, int poseId, MyCore.Angle6Radian ang6, float timeNeeded, float finishedTime)
         {
             _current_cmd_filled = current_cmd_filled;
             _real_tcp_frame = realtcpFrame;
             _pose_id = poseId;
             _ang6 = ang6;
-            _time_needed = timeTakenMillSec;
-            this._finished_time = exec_at_ms;
-            this._RealRootFrame = rfr;
-            this._RealWristFrame = rwr;
+            _time_needed = timeNeeded;
+            this._finished_time = finishedTime;
+            this._RealRootFrame = rootFrame;
+            this._RealWristFrame = wristFrame;
         }
 
         public override MyCore.ICMDFillState CommandFilled => this._current_cmd_filled;
@@ -41,9 +41,9 @@ namespace PtpComputation
 
         public override float FinishedTime => this._finished_time;
 
-        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float maximal_degree_per_time_sec, float acceleration)
+        public override MyCore.CurrentState GetSimulateStateRobotCmd(MyCore.CMDComputeState cmd_former, float time, float ot)
         {
-            return base.GetSimulateStateRobotCmd(cmd_former, maximal_degree_per_time_sec, acceleration);
+            return base.GetSimulateStateRobotCmd(cmd_former, time, ot);
         }
     }
 }

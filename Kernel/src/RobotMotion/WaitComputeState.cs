@@ -15,13 +15,13 @@ namespace RobotMotion
         /// <param name="cmd"></param>
         /// <param name="fullRootFrame"></param>
         /// <param name="fullTCPFrame"></param>
-        /// <param name="currentFrame"></param>
+        /// <param name="wristFrame"></param>
         /// <param name="fillID"></param>
         /// <param name="fillAngle"></param>
         /// <param name="spanTime"></param>
         /// <param name="finishedTime"></param>
-        public WaitComputeState(CMD_Wait_Fill cmd, Frame fullRootFrame, Frame fullTCPFrame, Frame currentFrame, int fillID, Angle6Radian fillAngle, float spanTime, float finishedTime)
-        { commandFilled = cmd; realRootFrame = fullRootFrame; realTCPFrame = fullTCPFrame; this.currentFrame = currentFrame; poseId = fillID; ang6 = fillAngle; timeNeeded = spanTime; this.finishedTime = finishedTime; }
+        public WaitComputeState(CMD_Wait_Fill cmd, Frame fullRootFrame, Frame fullTCPFrame, Frame wristFrame, int fillID, Angle6Radian fillAngle, float spanTime, float finishedTime)
+        { commandFilled = cmd; realRootFrame = fullRootFrame; realTCPFrame = fullTCPFrame; this.realWristFrame = wristFrame; poseId = fillID; ang6 = fillAngle; timeNeeded = spanTime; this.finishedTime = finishedTime; }
         #endregion
 
         #region Property  =============================================
@@ -31,7 +31,7 @@ namespace RobotMotion
 
         public override Frame RealTCPFrame { get => realTCPFrame; }
 
-        public override Frame RealWristFrame { get => currentFrame; }
+        public override Frame RealWristFrame { get => realWristFrame; }
 
         public override int PoseId { get => poseId; }
 
@@ -44,7 +44,7 @@ namespace RobotMotion
         private readonly ICMDFillState commandFilled;
         private readonly Frame realRootFrame;
         private readonly Frame realTCPFrame;
-        private readonly Frame currentFrame;
+        private readonly Frame realWristFrame;
         private readonly int poseId;
         private readonly Angle6Radian ang6;
         private readonly float timeNeeded;

@@ -75,7 +75,7 @@ namespace SetRootCommands
             MyMath.Frame real_tcp;
             MyMath.Frame real_wrist;
             ComputeFrames(prefilled_cmd, _cmd_setRoot.RootFrame, out real_tcp, out real_wrist);
-            return new SetRootComputation.SetRootComputeState(this, real_tcp, real_wrist, ComputePoseId(prefilled_cmd), ComputeAng6(prefilled_cmd), ComputeDuration(), ComputeTime(prefilled_cmd));
+            return new SetRootComputation.SetRootComputeState(this, real_tcp, real_wrist, ComputePoseId(prefilled_cmd), ComputeAng6(prefilled_cmd), ComputeDuration(), ComputeFinishedTime(prefilled_cmd));
         }
 
         public void ComputeFrames(MyCore.CMDComputeState prefilled_cmd, MyMath.Frame root_frame, out MyMath.Frame real_tcp, out MyMath.Frame real_wrist)
@@ -93,7 +93,7 @@ namespace SetRootCommands
             return 10;
         }
 
-        public float ComputeTime(MyCore.CMDComputeState prefilled_cmd)
+        public float ComputeFinishedTime(MyCore.CMDComputeState prefilled_cmd)
         {
             return ComputeDuration() + prefilled_cmd.FinishedTime;
         }
