@@ -122,8 +122,8 @@ namespace MyCore
         {
             ang.GetMinimumAng(0, out Angle6Radian a);
             DHParamerterSet[] dps = Robot.ComputeDHParameters(a);
-            Frame[] zgs = Robot.ComputeJointFrames(dps);
-            wristF = realroot * zgs[ 5 ];
+            Frame[] jointFrames = Robot.ComputeJointFrames(dps);
+            wristF = realroot * jointFrames[ 5 ];
 
         }
 
@@ -148,7 +148,7 @@ namespace MyCore
         {
             if (DataList.Count == 0) return -1;
 
-            // Handle the case where the requested time falls before the first konga timestamp
+            // Handle the case where the requested time falls before the first state's timestamp
             if (key < DataList[ 0 ].FinishedTime)
                 return 0;
 
@@ -247,8 +247,8 @@ namespace MyCore
 
             for (int i = 0; i < cMDs.Count; i++)
             {
-                ICMDFillState res1 = cMDs[ i ].GetFilledCMD(robot, 100, 0, "fine", Frame.WorldXY, tool, rootfr);
-                FilledCMDs.Add(res1);
+                ICMDFillState filled = cMDs[ i ].GetFilledCMD(robot, 100, 0, "fine", Frame.WorldXY, tool, rootfr);
+                FilledCMDs.Add(filled);
             }
             return FilledCMDs;
         }
@@ -256,37 +256,37 @@ namespace MyCore
 
         public static List<CMDComputeState> GetComputeStateList(List<ICMDFillState> cmdFills)
         {
-            List<CMDComputeState> cMDs = new List<CMDComputeState>();
+            List<CMDComputeState> states = new List<CMDComputeState>();
             for (int i = 0; i < cmdFills.Count; i++)
             {
                 if (cmdFills[ i ].Command is CMD_Result)
                 {
-                    var ff = cmdFills[ i ].Command as CMD_Result;
-                    if (ff.ResultMode == CMD_Result.RESULTMODE.INITIAL)
+                    var result = cmdFills[ i ].Command as CMD_Result;
+                    if (result.ResultMode == CMD_Result.RESULTMODE.INITIAL)
                     {
-                        CMD_Angle_Fill aa = ff.GetFilledCMD();
-                        ICMDFillState f1 = aa;
-                        var kk = f1.Command.GetCompStateFirst(f1.RootFrame, f1.Robot);
-                        cMDs.Add(kk);
+                        CMD_Angle_Fill startFill = result.GetFilledCMD();
+                        ICMDFillState f1 = startFill;
+                        var first = f1.Command.GetCompStateFirst(f1.RootFrame, f1.Robot);
+                        states.Add(first);
                     }
                     else
                     {
-                        CMDComputeState k = cmdFills[ i ].GetComputedCMD(cMDs[ cMDs.Count - 1 ]);
-                        cMDs.Add(k);
+                        CMDComputeState state = cmdFills[ i ].GetComputedCMD(states[ states.Count - 1 ]);
+                        states.Add(state);
                     }
                 }
-                else if (cMDs.Count == 0)
+                else if (states.Count == 0)
                 {
-                    cMDs.Add(cmdFills[ i ].Command.GetCompStateFirst(cmdFills[ i ].RootFrame, cmdFills[ i ].Robot));
+                    states.Add(cmdFills[ i ].Command.GetCompStateFirst(cmdFills[ i ].RootFrame, cmdFills[ i ].Robot));
                 }
                 else
                 {
-                    CMDComputeState k = cmdFills[ i ].GetComputedCMD(cMDs[ cMDs.Count - 1 ]);
-                    cMDs.Add(k);
+                    CMDComputeState state = cmdFills[ i ].GetComputedCMD(states[ states.Count - 1 ]);
+                    states.Add(state);
                 }
 
             }
-            return cMDs;
+            return states;
         }
         public static Queue<CMDComputeState> ConvertListToQueue(List<CMDComputeState> cMDs)
         {
@@ -317,26 +317,26 @@ namespace MyCore
                             (targetFrame.Origin[ i ] - starttcpframe.Origin[ i ]) * localPercent;
             }
 
-            Euler_ZYX_deg targetRigid = new Euler_ZYX_deg(targetFrame.GetTFRigid());
-            localFrame = GetFrame(xyzVal[ 0 ], xyzVal[ 1 ], xyzVal[ 2 ], targetRigid.A_deg, targetRigid.B_deg, targetRigid.C_deg);
+            Euler_ZYX_deg targetEuler = new Euler_ZYX_deg(targetFrame.GetTFRigid());
+            localFrame = GetFrame(xyzVal[ 0 ], xyzVal[ 1 ], xyzVal[ 2 ], targetEuler.A_deg, targetEuler.B_deg, targetEuler.C_deg);
             return localFrame;
         }
         public static Angle6Radian GetAng(PureRobot robot, Angle6Radian angle, Frame realroot, Frame realtcp, int poseid)
         {
             Angle6Radian filledang = angle;
-            int makeposeid = robot.GetPoseIDFromAngle(angle, realroot);
-            if (poseid != makeposeid)
+            int angleposeid = robot.GetPoseIDFromAngle(angle, realroot);
+            if (poseid != angleposeid)
             {
-                BasicRobotPoseType[] dg = robot.GetBasicRobotPoseTypes();
-                string str = dg[poseid];
+                BasicRobotPoseType[] poseTypes = robot.GetBasicRobotPoseTypes();
+                string poseTypeName = poseTypes[poseid];
                 var ang6s = filledang.GetMinimumAngs(robot.TargetRobotPoseType.AMinLimitShouldSatisfy);
-                var amms = ang6s.FindAll(x => x.GetPoseType() == str);
+                var candidates = ang6s.FindAll(x => x.GetPoseType() == poseTypeName);
 
-                amms = amms.FindAll(x => x.IsInsideLimit(robot.TargetRobotPoseType.AMinLimitShouldSatisfy));
-                amms = amms.OrderBy(x => x.GetLength(filledang)).ToList();
-                if (amms.Count > 0)
+                candidates = candidates.FindAll(x => x.IsInsideLimit(robot.TargetRobotPoseType.AMinLimitShouldSatisfy));
+                candidates = candidates.OrderBy(x => x.GetLength(filledang)).ToList();
+                if (candidates.Count > 0)
                 {
-                    filledang = amms[0];
+                    filledang = candidates[0];
                 }
                 else
                 {

@@ -7,7 +7,7 @@ namespace MyCore
     public static class CommonMethod
     {
 
-        #region civilization
+        #region Triangle
         public static bool IsInsideTriangle(this Vec3f p, List<Vec3f> vertices)
         {
             return true; //defalt return true

@@ -71,15 +71,15 @@ namespace MyCore
         public Angle6Radian GetAngleRadFromTCP(PureRobot robot, MyMath.Frame toolframe, MyMath.Frame realroot, MyMath.Frame realtcp, int poseid)
         {
             MyMath.Frame targetflange_w = realtcp * robot.TCPToWristTF * robot.FlangeInverse;
-            List<Angle6Radian> ajsc = Angle6Radian.GetFourAng6ARadSolutions(targetflange_w, robot);
-            if (poseid < ajsc.Count)
-                return (Angle6Radian)ajsc[poseid];
-            int lagest_index = (int)((ajsc.Count - 1) * GlobalParam.speed);
+            List<Angle6Radian> solutions = Angle6Radian.GetFourAng6ARadSolutions(targetflange_w, robot);
+            if (poseid < solutions.Count)
+                return (Angle6Radian)solutions[poseid];
+            int lagest_index = (int)((solutions.Count - 1) * GlobalParam.speed);
             if(lagest_index < 0)
             {
                 lagest_index = -lagest_index;
             }
-            return (Angle6Radian)ajsc[lagest_index];
+            return (Angle6Radian)solutions[lagest_index];
         }
     }
 }
