@@ -28,13 +28,11 @@ namespace MyCore
 
         public override ICMDFillState GetFilledCMD(ICMDFillState prefillcmd)
         {
-            CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, prefillcmd);
-            return ffill;
+            return new CMD_Angle_Fill(this, prefillcmd);
         }
         public override ICMDFillState GetFilledCMD(PureRobot robot, float movlinv, float zone, string turn, Frame wb, Frame tool, Frame rootfr)
         {
-            CMD_Angle_Fill ffill = new CMD_Angle_Fill(this, robot, movlinv, zone, turn, wb, tool, rootfr);
-            return ffill;
+            return new CMD_Angle_Fill(this, robot, movlinv, zone, turn, wb, tool, rootfr);
         }
 
         /// <summary>

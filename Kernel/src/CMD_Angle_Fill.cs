@@ -63,18 +63,14 @@ namespace MyCore
         {
             Angle6Radian ang6B = this.cmd.JointAngle;
             Angle6Radian ang6A = Prev_CMDComputeState.Ang6;
-            float time = 0;
             float diff = CMD_Common.GetMaxDeltaAng(ang6A, ang6B);
-            time = diff / this.AngularVelocity;
-            return time;
+            return diff / this.AngularVelocity;
         }
         private int GetNearestPoseId(Frame rootfr)
         {
             Frame finalwristf = this.robot.GetWristFromAngle(this.cmd.JointAngle, rootfr);
-            int poseid = 0;
             // get pose id closest to prevt targetrealrootF
-            poseid = this.robot.GetPoseIDFromWristAngle(cmd.JointAngle, finalwristf);
-            return poseid;
+            return this.robot.GetPoseIDFromWristAngle(cmd.JointAngle, finalwristf);
         }
 
         public CMDComputeState GetComputedCMD(CMDComputeState Prev_CMDComputeState)
@@ -87,7 +83,7 @@ namespace MyCore
             Frame finaltcp = finalwristf * this.toolframe;
             float diff = CMD_Common.GetMaxDeltaAng(Prev_CMDComputeState.Ang6, ang6rad);
             float time = diff / this.AngularVelocity;
-            FilledComputeState cac_cmdstate = new FilledComputeState(this,
+            return new FilledComputeState(this,
                 realrootframe,
                 finaltcp,
                 finalwristf,
@@ -95,7 +91,6 @@ namespace MyCore
                 time,
                 Prev_CMDComputeState.FinishedTime + time
                 );
-            return cac_cmdstate;
         }
     }
 

@@ -16,16 +16,12 @@ namespace MyCore
     {
         public static float GetLineCommandTime(Frame startfrm, Frame finalfrm, float linevel)
         {
-            float time = 0;
             float dist = startfrm.RelativeTransTo(finalfrm).Origin.Norm;
-            time = dist / linevel;
-            return time;
+            return dist / linevel;
         }
         public static Angle6Radian IKFromTFRigid(PureRobot Robot, RigidTransform M, int poseid)
         {
-            Angle6Radian of = Robot.GetIKFromTF(M, poseid);
-            Angle6Radian ARad = of;
-            return ARad;
+            return Robot.GetIKFromTF(M, poseid);
         }
 
         public static string Unzip(byte[] bytes)
@@ -113,9 +109,7 @@ namespace MyCore
         public static void GetTCPFromAngle(PureRobot Robot, Angle6Radian ang, Frame toolframe, Frame realroot, out Frame tcpF, out Frame wristF)
         {
             GetWristFromAngle(Robot, ang, realroot, out wristF);
-            Frame finaltcp = wristF * toolframe;
-
-            tcpF = finaltcp;
+            tcpF = wristF * toolframe;
         }
 
         public static void GetWristFromAngle(PureRobot Robot, Angle6Radian ang, Frame realroot, out Frame wristF)
@@ -265,8 +259,7 @@ namespace MyCore
                     if (result.ResultMode == CMD_Result.RESULTMODE.INITIAL)
                     {
                         CMD_Angle_Fill startFill = result.GetFilledCMD();
-                        ICMDFillState f1 = startFill;
-                        var first = f1.Command.GetCompStateFirst(f1.RootFrame, f1.Robot);
+                        var first = startFill.Command.GetCompStateFirst(startFill.RootFrame, startFill.Robot);
                         states.Add(first);
                     }
                     else
@@ -301,10 +294,7 @@ namespace MyCore
 
         public static Frame GetLineCmdTCPByLocalPercent(CMDComputeState prevCMD, Frame targetFrame, float localPercent)
         {
-            Frame localFrame;
-
-            localFrame = GetLineCmdTCPByLocalPercent(prevCMD.RealTCPFrame, targetFrame, localPercent);
-            return localFrame;
+            return GetLineCmdTCPByLocalPercent(prevCMD.RealTCPFrame, targetFrame, localPercent);
         }
         public static Frame GetLineCmdTCPByLocalPercent(Frame starttcpframe, Frame targetFrame, float localPercent)
         {
@@ -354,8 +344,7 @@ namespace MyCore
 
         public static int GetPoseIDFromWristAngle(this PureRobot robot, Angle6Radian aRad, Frame wristframe)
         {
-            int poseid = robot.CalcPoseConfig(aRad);
-            return poseid;
+            return robot.CalcPoseConfig(aRad);
         }
 
         public static int GetPoseIDFromAngle(this PureRobot robot, Angle6Radian angle, Frame rootframe)

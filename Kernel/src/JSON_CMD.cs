@@ -90,7 +90,7 @@ namespace MyCore
 			JObject a = arg;
 			switch (this.cmdType)
 			{
-				case 1:
+				case (int)EnumCMDType.Angle:
 					cmd = new CMD_Angle(ang6, angv);
 					break;
 				case (int)EnumCMDType.PTP:

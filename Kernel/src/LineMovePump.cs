@@ -73,13 +73,13 @@ namespace MyCore
             MyMath.Frame targetflange_w = realtcp * robot.TCPToWristTF * robot.FlangeInverse;
             List<Angle6Radian> solutions = Angle6Radian.GetFourAng6ARadSolutions(targetflange_w, robot);
             if (poseid < solutions.Count)
-                return (Angle6Radian)solutions[poseid];
+                return solutions[poseid];
             int lagest_index = (int)((solutions.Count - 1) * GlobalParam.speed);
             if(lagest_index < 0)
             {
                 lagest_index = -lagest_index;
             }
-            return (Angle6Radian)solutions[lagest_index];
+            return solutions[lagest_index];
         }
     }
 }

@@ -45,13 +45,10 @@ namespace MotionStates
             Angle6Radian ang6Rad = nowtime < TimeNeeded ?
                 CMD_Common.GetAngleByLocalPercent(finalAngle, Prev_CMDComputeState, nowtime / TimeNeeded) :
                 finalAngle;
-            Angle6Radian dftwA = ang6Rad;
 
             Frame rootframe = this.RealRootFrame;
-            Frame tcpF = this.Robot.GetTCPFromAngle(dftwA, this.ToolFrame, rootframe);
-            CurrentState cs = new CurrentState(dftwA, tcpF, MoveState.Moving);
-
-            return cs;
+            Frame tcpF = this.Robot.GetTCPFromAngle(ang6Rad, this.ToolFrame, rootframe);
+            return new CurrentState(ang6Rad, tcpF, MoveState.Moving);
         }
     }
 }

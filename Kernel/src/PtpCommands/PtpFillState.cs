@@ -80,9 +80,7 @@ namespace PtpCommands
 
         public float ComputeTime(MyCore.CMDComputeState prefilled_cmd, float maximal_angle_delta)
         {
-            float timeNeeded = 0;
-            timeNeeded = 3000f * maximal_angle_delta * (1 / AngularVelocity);
-            return timeNeeded;
+            return 3000f * maximal_angle_delta * (1 / AngularVelocity);
         }
 
         public Frame ComputeFrame(MyCore.CMDComputeState cmdFilled)
