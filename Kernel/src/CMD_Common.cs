@@ -16,16 +16,12 @@ namespace MyCore
     {
         public static float GetLineCommandTime(Frame startfrm, Frame finalfrm, float linevel)
         {
-            float time = 0;
             float dist = startfrm.RelativeTransTo(finalfrm).Origin.Norm;
-            time = dist / linevel;
-            return time;
+            return dist / linevel;
         }
         public static Angle6Radian IKFromTFRigid(PureRobot Robot, RigidTransform M, int poseid)
         {
-            Angle6Radian of = Robot.GetIKFromTF(M, poseid);
-            Angle6Radian ARad = of;
-            return ARad;
+            return Robot.GetIKFromTF(M, poseid);
         }
 
         public static string Unzip(byte[] bytes)
@@ -113,17 +109,15 @@ namespace MyCore
         public static void GetTCPFromAngle(PureRobot Robot, Angle6Radian ang, Frame toolframe, Frame realroot, out Frame tcpF, out Frame wristF)
         {
             GetWristFromAngle(Robot, ang, realroot, out wristF);
-            Frame finaltcp = wristF * toolframe;
-
-            tcpF = finaltcp;
+            tcpF = wristF * toolframe;
         }
 
         public static void GetWristFromAngle(PureRobot Robot, Angle6Radian ang, Frame realroot, out Frame wristF)
         {
             ang.GetMinimumAng(0, out Angle6Radian a);
             DHParamerterSet[] dps = Robot.ComputeDHParameters(a);
-            Frame[] zgs = Robot.ComputeJointFrames(dps);
-            wristF = realroot * zgs[ 5 ];
+            Frame[] jointFrames = Robot.ComputeJointFrames(dps);
+            wristF = realroot * jointFrames[ 5 ];
 
         }
 
@@ -138,8 +132,8 @@ namespace MyCore
             float[] a1 = new float[6];
             for (int i = 0; i < 6; i++)
             {
-                a1[i] = prevCMD.Ang6.of[i] +
-                            (angle.of[i] - prevCMD.Ang6.of[i]) * localPercent;
+                a1[i] = prevCMD.Ang6.Values[i] +
+                            (angle.Values[i] - prevCMD.Ang6.Values[i]) * localPercent;
             }
 
             return new Angle6Radian(a1);
@@ -148,7 +142,7 @@ namespace MyCore
         {
             if (DataList.Count == 0) return -1;
 
-            // Handle the case where the requested time falls before the first konga timestamp
+            // Handle the case where the requested time falls before the first state's timestamp
             if (key < DataList[ 0 ].FinishedTime)
                 return 0;
 
@@ -222,9 +216,9 @@ namespace MyCore
             float maxdiff = 0;
             for (int sj = 0; sj < 6; sj++)
             {
-                float now = GetNearestAngle(Ang.of[ sj ], prevAng.of[ sj ]);
+                float now = GetNearestAngle(Ang.Values[ sj ], prevAng.Values[ sj ]);
                 float diff = Math.Abs(
-                                 now - prevAng.of[ sj ]
+                                 now - prevAng.Values[ sj ]
                          );
                 maxdiff = Math.Max(maxdiff, diff);
             }
@@ -247,8 +241,8 @@ namespace MyCore
 
             for (int i = 0; i < cMDs.Count; i++)
             {
-                ICMDFillState res1 = cMDs[ i ].GetFilledCMD(robot, 100, 0, "fine", Frame.WorldXY, tool, rootfr);
-                FilledCMDs.Add(res1);
+                ICMDFillState filled = cMDs[ i ].GetFilledCMD(robot, 100, 0, "fine", Frame.WorldXY, tool, rootfr);
+                FilledCMDs.Add(filled);
             }
             return FilledCMDs;
         }
@@ -256,37 +250,36 @@ namespace MyCore
 
         public static List<CMDComputeState> GetComputeStateList(List<ICMDFillState> cmdFills)
         {
-            List<CMDComputeState> cMDs = new List<CMDComputeState>();
+            List<CMDComputeState> states = new List<CMDComputeState>();
             for (int i = 0; i < cmdFills.Count; i++)
             {
                 if (cmdFills[ i ].Command is CMD_Result)
                 {
-                    var ff = cmdFills[ i ].Command as CMD_Result;
-                    if (ff.ResultMode == CMD_Result.RESULTMODE.INITIAL)
+                    var result = cmdFills[ i ].Command as CMD_Result;
+                    if (result.ResultMode == CMD_Result.RESULTMODE.INITIAL)
                     {
-                        CMD_Angle_Fill aa = ff.GetComputedCMD();
-                        ICMDFillState f1 = aa;
-                        var kk = f1.Command.GetCompStateFirst(f1.RootFrame, f1.Robot);
-                        cMDs.Add(kk);
+                        CMD_Angle_Fill startFill = result.GetFilledCMD();
+                        var first = startFill.Command.GetCompStateFirst(startFill.RootFrame, startFill.Robot);
+                        states.Add(first);
                     }
                     else
                     {
-                        CMDComputeState k = cmdFills[ i ].GetComputedCMD(cMDs[ cMDs.Count - 1 ]);
-                        cMDs.Add(k);
+                        CMDComputeState state = cmdFills[ i ].GetComputedCMD(states[ states.Count - 1 ]);
+                        states.Add(state);
                     }
                 }
-                else if (cMDs.Count == 0)
+                else if (states.Count == 0)
                 {
-                    cMDs.Add(cmdFills[ i ].Command.GetCompStateFirst(cmdFills[ i ].RootFrame, cmdFills[ i ].Robot));
+                    states.Add(cmdFills[ i ].Command.GetCompStateFirst(cmdFills[ i ].RootFrame, cmdFills[ i ].Robot));
                 }
                 else
                 {
-                    CMDComputeState k = cmdFills[ i ].GetComputedCMD(cMDs[ cMDs.Count - 1 ]);
-                    cMDs.Add(k);
+                    CMDComputeState state = cmdFills[ i ].GetComputedCMD(states[ states.Count - 1 ]);
+                    states.Add(state);
                 }
 
             }
-            return cMDs;
+            return states;
         }
         public static Queue<CMDComputeState> ConvertListToQueue(List<CMDComputeState> cMDs)
         {
@@ -301,10 +294,7 @@ namespace MyCore
 
         public static Frame GetLineCmdTCPByLocalPercent(CMDComputeState prevCMD, Frame targetFrame, float localPercent)
         {
-            Frame localFrame;
-
-            localFrame = GetLineCmdTCPByLocalPercent(prevCMD.RealTCPFrame, targetFrame, localPercent);
-            return localFrame;
+            return GetLineCmdTCPByLocalPercent(prevCMD.RealTCPFrame, targetFrame, localPercent);
         }
         public static Frame GetLineCmdTCPByLocalPercent(Frame starttcpframe, Frame targetFrame, float localPercent)
         {
@@ -317,26 +307,26 @@ namespace MyCore
                             (targetFrame.Origin[ i ] - starttcpframe.Origin[ i ]) * localPercent;
             }
 
-            Euler_ZYX_deg targetRigid = new Euler_ZYX_deg(targetFrame.GetTFRigid());
-            localFrame = GetFrame(xyzVal[ 0 ], xyzVal[ 1 ], xyzVal[ 2 ], targetRigid.A_deg, targetRigid.B_deg, targetRigid.C_deg);
+            Euler_ZYX_deg targetEuler = new Euler_ZYX_deg(targetFrame.GetTFRigid());
+            localFrame = GetFrame(xyzVal[ 0 ], xyzVal[ 1 ], xyzVal[ 2 ], targetEuler.A_deg, targetEuler.B_deg, targetEuler.C_deg);
             return localFrame;
         }
         public static Angle6Radian GetAng(PureRobot robot, Angle6Radian angle, Frame realroot, Frame realtcp, int poseid)
         {
             Angle6Radian filledang = angle;
-            int makeposeid = robot.GetPoseIDFromAngle(angle, realroot);
-            if (poseid != makeposeid)
+            int angleposeid = robot.GetPoseIDFromAngle(angle, realroot);
+            if (poseid != angleposeid)
             {
-                BasicRobotPoseType[] dg = robot.GetBasicRobotPoseTypes();
-                string str = dg[poseid];
+                BasicRobotPoseType[] poseTypes = robot.GetBasicRobotPoseTypes();
+                string poseTypeName = poseTypes[poseid];
                 var ang6s = filledang.GetMinimumAngs(robot.TargetRobotPoseType.AMinLimitShouldSatisfy);
-                var amms = ang6s.FindAll(x => x.GetPoseType() == str);
+                var candidates = ang6s.FindAll(x => x.GetPoseType() == poseTypeName);
 
-                amms = amms.FindAll(x => x.IsInsideLimit(robot.TargetRobotPoseType.AMinLimitShouldSatisfy));
-                amms = amms.OrderBy(x => x.GetLength(filledang)).ToList();
-                if (amms.Count > 0)
+                candidates = candidates.FindAll(x => x.IsInsideLimit(robot.TargetRobotPoseType.AMinLimitShouldSatisfy));
+                candidates = candidates.OrderBy(x => x.GetLength(filledang)).ToList();
+                if (candidates.Count > 0)
                 {
-                    filledang = amms[0];
+                    filledang = candidates[0];
                 }
                 else
                 {
@@ -354,8 +344,7 @@ namespace MyCore
 
         public static int GetPoseIDFromWristAngle(this PureRobot robot, Angle6Radian aRad, Frame wristframe)
         {
-            int poseid = robot.CalcPoseConfig(aRad);
-            return poseid;
+            return robot.CalcPoseConfig(aRad);
         }
 
         public static int GetPoseIDFromAngle(this PureRobot robot, Angle6Radian angle, Frame rootframe)

@@ -60,7 +60,7 @@ namespace MyCore
 		public Angle6Radian ang6
 		{
 			get { return new Angle6Radian(arg["ang6"].ToObject<float[]>()); }
-			set { SetArg("ang6", JArray.FromObject(value.of)); }
+			set { SetArg("ang6", JArray.FromObject(value.Values)); }
 		}
 
 		public string movcmdstring
@@ -90,7 +90,7 @@ namespace MyCore
 			JObject a = arg;
 			switch (this.cmdType)
 			{
-				case 1:
+				case (int)EnumCMDType.Angle:
 					cmd = new CMD_Angle(ang6, angv);
 					break;
 				case (int)EnumCMDType.PTP:
