@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.Descriptors;
 using Google.ProtocolBuffers.FieldAccess;
@@ -181,62 +180,62 @@ namespace abb.egm
 					}
 					if (tag == 10)
 					{
-						EgmJoints.Builder builder = null;
+						EgmJoints.Builder subBuilder = null;
 						if (result.hasJoints)
 						{
-							builder = EgmJoints.CreateBuilder(result.Joints);
+							subBuilder = EgmJoints.CreateBuilder(result.Joints);
 						}
 						else
 						{
-							builder = EgmJoints.CreateBuilder();
+							subBuilder = EgmJoints.CreateBuilder();
 						}
-						input.ReadMessage(builder, extensionRegistry);
-						SetJoints(builder.BuildPartial());
+						input.ReadMessage(subBuilder, extensionRegistry);
+						SetJoints(subBuilder.BuildPartial());
 						continue;
 					}
 					if (tag == 18)
 					{
-						EgmPose.Builder builder2 = null;
+						EgmPose.Builder subBuilder = null;
 						if (result.hasCartesian)
 						{
-							builder2 = EgmPose.CreateBuilder(result.Cartesian);
+							subBuilder = EgmPose.CreateBuilder(result.Cartesian);
 						}
 						else
 						{
-							builder2 = EgmPose.CreateBuilder();
+							subBuilder = EgmPose.CreateBuilder();
 						}
-						input.ReadMessage(builder2, extensionRegistry);
-						SetCartesian(builder2.BuildPartial());
+						input.ReadMessage(subBuilder, extensionRegistry);
+						SetCartesian(subBuilder.BuildPartial());
 						continue;
 					}
 					if (tag == 26)
 					{
-						EgmJoints.Builder builder3 = null;
+						EgmJoints.Builder subBuilder = null;
 						if (result.hasExternalJoints)
 						{
-							builder3 = EgmJoints.CreateBuilder(result.ExternalJoints);
+							subBuilder = EgmJoints.CreateBuilder(result.ExternalJoints);
 						}
 						else
 						{
-							builder3 = EgmJoints.CreateBuilder();
+							subBuilder = EgmJoints.CreateBuilder();
 						}
-						input.ReadMessage(builder3, extensionRegistry);
-						SetExternalJoints(builder3.BuildPartial());
+						input.ReadMessage(subBuilder, extensionRegistry);
+						SetExternalJoints(subBuilder.BuildPartial());
 						continue;
 					}
 					if (tag == 34)
 					{
-						EgmClock.Builder builder4 = null;
+						EgmClock.Builder subBuilder = null;
 						if (result.hasTime)
 						{
-							builder4 = EgmClock.CreateBuilder(result.Time);
+							subBuilder = EgmClock.CreateBuilder(result.Time);
 						}
 						else
 						{
-							builder4 = EgmClock.CreateBuilder();
+							subBuilder = EgmClock.CreateBuilder();
 						}
-						input.ReadMessage(builder4, extensionRegistry);
-						SetTime(builder4.BuildPartial());
+						input.ReadMessage(subBuilder, extensionRegistry);
+						SetTime(subBuilder.BuildPartial());
 						continue;
 					}
 					if (WireFormat.IsEndGroupTag(tag))
@@ -683,38 +682,37 @@ namespace abb.egm
 		{
 			get
 			{
-				int num = memoizedSerializedSize;
-				if (num != -1)
+				int size = memoizedSerializedSize;
+				if (size != -1)
 				{
-					return num;
+					return size;
 				}
-				num = 0;
+				size = 0;
 				if (hasJoints)
 				{
-					num += CodedOutputStream.ComputeMessageSize(JointsFieldNumber, Joints);
+					size += CodedOutputStream.ComputeMessageSize(JointsFieldNumber, Joints);
 				}
 				if (hasCartesian)
 				{
-					num += CodedOutputStream.ComputeMessageSize(CartesianFieldNumber, Cartesian);
+					size += CodedOutputStream.ComputeMessageSize(CartesianFieldNumber, Cartesian);
 				}
 				if (hasExternalJoints)
 				{
-					num += CodedOutputStream.ComputeMessageSize(ExternalJointsFieldNumber, ExternalJoints);
+					size += CodedOutputStream.ComputeMessageSize(ExternalJointsFieldNumber, ExternalJoints);
 				}
 				if (hasTime)
 				{
-					num += CodedOutputStream.ComputeMessageSize(TimeFieldNumber, Time);
+					size += CodedOutputStream.ComputeMessageSize(TimeFieldNumber, Time);
 				}
-				num += UnknownFields.SerializedSize;
-				memoizedSerializedSize = num;
-				return num;
+				size += UnknownFields.SerializedSize;
+				memoizedSerializedSize = size;
+				return size;
 			}
 		}
 
 		private int CountPresentFields()
 		{
-			int num = (HasJoints ? 1 : 0);
-			return num + (HasCartesian ? 1 : 0) + (HasExternalJoints ? 1 : 0) + (HasTime ? 1 : 0);
+			return (HasJoints ? 1 : 0) + (HasCartesian ? 1 : 0) + (HasExternalJoints ? 1 : 0) + (HasTime ? 1 : 0);
 		}
 
 		public static EgmFeedBack ParseFrom(ByteString data)
