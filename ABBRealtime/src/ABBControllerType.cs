@@ -74,7 +74,7 @@ namespace ABBRealtime
 
         public override object ScriptVariable()
         {
-            return ((ABBController)Value).Controller;
+            return Value.Controller;
         }
 
         public override  bool CastTo<Q>(ref Q target)
