@@ -19,11 +19,11 @@ namespace ABBRealtime
             sig.Value = val;
         }
 
-        public static Controller GetTheFirstController(NetworkScanner scanner, string ip, ControllerInfoCollection cc)
+        public static Controller GetTheFirstController(NetworkScanner scanner, string ip, ControllerInfoCollection controllerInfos)
         {
             scanner.Scan();
-            cc = scanner.Controllers;
-            foreach (ControllerInfo info in cc)
+            controllerInfos = scanner.Controllers;
+            foreach (ControllerInfo info in controllerInfos)
             {
                 if (info.IPAddress.ToString() == ip)
                     return ControllerFactory.CreateFrom(info);
@@ -31,12 +31,12 @@ namespace ABBRealtime
             return null;
         }
 
-        public static List<Controller> GetTheFirstControllers(NetworkScanner scanner, ControllerInfoCollection cc)
+        public static List<Controller> GetAllControllers(NetworkScanner scanner, ControllerInfoCollection controllerInfos)
         {
             scanner.Scan();
-            cc = scanner.Controllers;
+            controllerInfos = scanner.Controllers;
             List<Controller> controllers = new List<Controller>();
-            foreach (ControllerInfo info in cc)
+            foreach (ControllerInfo info in controllerInfos)
                 controllers.Add(ControllerFactory.CreateFrom(info));
             return controllers;
         }
@@ -62,20 +62,20 @@ namespace ABBRealtime
 
         public static List<float> GetAxisFromABBJointTarget(JointTarget jt)
         {
-            List<float> ax1 = new List<float>();
-            ax1.Add(jt.RobAx.rax_1);
-            ax1.Add(jt.RobAx.rax_2);
-            ax1.Add(jt.RobAx.rax_3);
-            ax1.Add(jt.RobAx.rax_4);
-            ax1.Add(jt.RobAx.rax_5);
-            ax1.Add(jt.RobAx.rax_6);
-            ax1.Add(jt.ExtAx.eax_a);
-            ax1.Add(jt.ExtAx.eax_b);
-            ax1.Add(jt.ExtAx.eax_c);
-            ax1.Add(jt.ExtAx.eax_d);
-            ax1.Add(jt.ExtAx.eax_e);
-            ax1.Add(jt.ExtAx.eax_f);
-            return (ax1);
+            List<float> axes = new List<float>();
+            axes.Add(jt.RobAx.rax_1);
+            axes.Add(jt.RobAx.rax_2);
+            axes.Add(jt.RobAx.rax_3);
+            axes.Add(jt.RobAx.rax_4);
+            axes.Add(jt.RobAx.rax_5);
+            axes.Add(jt.RobAx.rax_6);
+            axes.Add(jt.ExtAx.eax_a);
+            axes.Add(jt.ExtAx.eax_b);
+            axes.Add(jt.ExtAx.eax_c);
+            axes.Add(jt.ExtAx.eax_d);
+            axes.Add(jt.ExtAx.eax_e);
+            axes.Add(jt.ExtAx.eax_f);
+            return (axes);
         }
     }
 }

@@ -12,16 +12,16 @@ namespace ABBRealtime
 {
     public class ABBController
     {
-        private Controller m_robot;
+        private Controller m_controller;
         public Controller Controller
         {
-            get { return m_robot; }
-            set { m_robot = value; }
+            get { return m_controller; }
+            set { m_controller = value; }
         }
 
         public ABBController(Controller ctrl)
         {
-            m_robot = ctrl;
+            m_controller = ctrl;
         }
     }
 }

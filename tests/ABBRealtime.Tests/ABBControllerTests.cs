@@ -34,7 +34,7 @@ namespace ABBRealtime.Tests
             Controller first = ABBCOMCommon.GetTheFirstController(new NetworkScanner(), Address, null);
             Assert.Equal("IRB120", first.SystemName);
 
-            List<Controller> all = ABBCOMCommon.GetTheFirstControllers(new NetworkScanner(), null);
+            List<Controller> all = ABBCOMCommon.GetAllControllers(new NetworkScanner(), null);
             Assert.Equal(new[] { "IRB120", "IRB6700" }, all.ConvertAll(c => c.SystemName));
 
             Assert.Null(ABBCOMCommon.GetTheFirstController(new NetworkScanner(), "127.0.0.2", null));
