@@ -29,13 +29,13 @@ namespace EltaFen
         public int ErrorJointID;
         public JointValueGroup PrevJoint;
         private RobotStaticMass previewRobotStaticMass = new RobotStaticMass();
-        private ToolPreview IndigoTool_flastic = new ToolPreview();
+        private ToolPreview toolPreview = new ToolPreview();
 
         /// <summary>Index of the joint with id J in the joint group</summary>
-        private int CTOR_ASSTACT_Value(int J) => jointGroup.IndexOf(J);
+        private int IndexOfJoint(int J) => jointGroup.IndexOf(J);
 
         /// <summary>True when a solver result is not usable</summary>
-        private bool IsExcelOKOr(int iterations, int errorCode) => errorCode != 0;
+        private bool IsSolveFailed(int iterations, int errorCode) => errorCode != 0;
 
         /// <summary>The arm's construction data and the TCP [mm] of its last transform sequence</summary>
         public ArmOpt ArmOpt { get; private set; }
@@ -123,13 +123,13 @@ namespace EltaFen
             {
                 if (!item.IsVirtual()) item.DHM= this.robotPackage.Rzero2j_with_rt_m_list[item.J] ;
             }
-            List<Vec3f> theta2CoP = new List<Vec3f>();
+            List<Vec3f> positions = new List<Vec3f>();
             foreach (RobotJoint item in jointGroup)
             {
-                if (!item.IsVirtual()) theta2CoP.Add((Vec3f)item.DHM.GetTranslation()); 
+                if (!item.IsVirtual()) positions.Add((Vec3f)item.DHM.GetTranslation()); 
             }
 
-            return theta2CoP;
+            return positions;
         }
         public virtual List<Transform> Get_Joint_Center_TF_m_List(JointValueGroup jointValues)
         {
@@ -178,9 +178,9 @@ namespace EltaFen
                 accumulateMMat.Add(accumulateMMat[accumulateMMat.Count - 1] * this.jointGroup.get(i).DHM * this.mmat_m[i + 1]);
             }
             // 计算到 个关节旋转轴 的Transform
-            List<Vec3f> theta2CoP = new List<Vec3f>();
-            for (int i = 0; i < jointGroup.Count; i++) theta2CoP.Add((Vec3f)accumulateMMat[this.jointGroup.get(i).J].GetTranslation());
-            return theta2CoP;
+            List<Vec3f> positions = new List<Vec3f>();
+            for (int i = 0; i < jointGroup.Count; i++) positions.Add((Vec3f)accumulateMMat[this.jointGroup.get(i).J].GetTranslation());
+            return positions;
         }
 
         /// <summary>
@@ -268,22 +268,22 @@ namespace EltaFen
 
             var Tsb_m_JMat = X_Arm_State.GetKukaMatrix_4x4(Tsb_m);
 
-            Matrix transform_tcp_jacobian_space = this.Get_Jacobian_Body(PrevJoint.ToMatrix_Joint2345_m(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
-            double[] outIndex2 = new double[] { 0, 0 };// 0 1 对应着 立柱 龙门轴
-            IntPtr v5 = Marshal.AllocHGlobal(400 * 64);
+            Matrix bodyJacobian = this.Get_Jacobian_Body(PrevJoint.ToMatrix_Joint2345_m(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
+            double[] solveInfo = new double[] { 0, 0 };// 0 1 对应着 立柱 龙门轴
+            IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
 
             for (int i = 0; i < 64; i++)
             {
-                Matrix argvBData_m = MyEx.BlessLM_IK_Solver(X_Arm_State.GetKukaMatrix_4x4(zero2root2tool_TF_space_m), X_Arm_State.GetKukaMatrix_4x4(Transform.ChangeBasis(TCP_m, Plane.WorldXY)), PrevJoint.ToMatrix_Joint2345_m(), transform_tcp_jacobian_space, error_w_rad_s, maxiter, out outIndex2, out var OuterDataLen, out var errorCode);
+                Matrix solvedTheta = MyEx.LM_IK_Solver(X_Arm_State.GetKukaMatrix_4x4(zero2root2tool_TF_space_m), X_Arm_State.GetKukaMatrix_4x4(Transform.ChangeBasis(TCP_m, Plane.WorldXY)), PrevJoint.ToMatrix_Joint2345_m(), bodyJacobian, error_w_rad_s, maxiter, out solveInfo, out var iterationCount, out var errorCode);
 
                 if (errorCode == MyEx.ERROR_FORWARD_KIN_OUTED) continue;
-                if (IsExcelOKOr(OuterDataLen, errorCode)) continue;
+                if (IsSolveFailed(iterationCount, errorCode)) continue;
 
-                CurrentJoint = PrevJoint.ConvertFromMatrix(argvBData_m, fixed_values_mm_deg) ;
-                Marshal.FreeHGlobal(v5);
+                CurrentJoint = PrevJoint.ConvertFromMatrix(solvedTheta, fixed_values_mm_deg) ;
+                Marshal.FreeHGlobal(buffer);
                 return true;
             }
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
             CurrentJoint = PrevJoint.Clone() as JointValueGroup;
             return false;
         }
@@ -303,29 +303,29 @@ namespace EltaFen
             Transform Tsb_m = Transform.Translation(robotPackage.Pr2s) * Transform.ChangeBasis(this.rootPlane_m, Plane.WorldXY) * this.robotPackage.PStandard_m;
             Tsb_m.TryGetInverse(out Transform Tsb_m_inv);
 
-            double[] outIndex = new double[] { 0, 0 };// 0 1 对应着 立柱 龙门限位
+            double[] solveInfo = new double[] { 0, 0 };// 0 1 对应着 立柱 龙门限位
 
-            Matrix transform_tcp_jacobian_space = this.Get_Jacobian_Body(PrevJoint.ToMatrix_Joint2345_m(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
+            Matrix bodyJacobian = this.Get_Jacobian_Body(PrevJoint.ToMatrix_Joint2345_m(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
 
-            IntPtr v5 = Marshal.AllocHGlobal(400 * 64);
+            IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
             
             for (int i = 0; i < 64; i++)
             {
-                Matrix argvBData_m = MyEx.FUIKSolver(transform_tcp, zero2root2tool_TF_space_m_inv, PrevJoint.ToMatrix_Joint2345_m(), transform_tcp_jacobian_space,
-                                                      error_w_rad_s, error_vel_m_s, maxiter, out outIndex);
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, zero2root2tool_TF_space_m_inv, PrevJoint.ToMatrix_Joint2345_m(), bodyJacobian,
+                                                      error_w_rad_s, error_vel_m_s, maxiter, out solveInfo);
                   
-                if (outIndex[1] != 0) continue;
+                if (solveInfo[1] != 0) continue;
 
-                if (IsExcelOKOr((int)outIndex[0], (int)outIndex[1])) continue;
+                if (IsSolveFailed((int)solveInfo[0], (int)solveInfo[1])) continue;
 
-                CurrentJoint = PrevJoint.ConvertFromMatrix(argvBData_m, fixed_values_mm_deg);
+                CurrentJoint = PrevJoint.ConvertFromMatrix(solvedTheta, fixed_values_mm_deg);
 
-                Marshal.FreeHGlobal(v5);
+                Marshal.FreeHGlobal(buffer);
 
                 return new CMD_cmp_error_info() { IsConverged = true };
             }
 
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
             // 未达到迭代完成，返回位置异常检测用。
             CurrentJoint = PrevJoint.Clone() as JointValueGroup;
             return new CMD_not_reach_or_error_info();
@@ -355,38 +355,38 @@ namespace EltaFen
             var off = this.jointGroup.get(1).JointValue.Angle;
             this.jointGroup.get(1).JointValue.Angle = 0;
             // 获取 主体Body雅克比矩阵
-            Matrix matrix2 = this.Get_Jacobian_Body(theta, out MX_m, out Tsb_m, out TsbInv_m);
+            Matrix bodyJacobian = this.Get_Jacobian_Body(theta, out MX_m, out Tsb_m, out TsbInv_m);
             //值复原 
             this.jointGroup.get(1).JointValue.Angle = off;
 
-            double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
 
-            IntPtr v5 = Marshal.AllocHGlobal(400 * 64);
+            IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
             //尝试64次
             for (int i = 0; i < 64; i++)
             {
-                Matrix aGData = MyEx.FUIKSolver(transform_tcp, TsbInv_m, theta, matrix2, error_omg, error_vel, maxiter, out array);
-                if (array[1] != 0) continue;
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, TsbInv_m, theta, bodyJacobian, error_omg, error_vel, maxiter, out solveInfo);
+                if (solveInfo[1] != 0) continue;
 
-                if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
+                if (IsSolveFailed((int)solveInfo[0], (int)solveInfo[1])) continue;
 
-                var posez  = new List<double>() { PrevJoint.JointValueList[0].Value_m_rad, PrevJoint.JointValueList[1].Value_m_rad, aGData[0,0], aGData[1,0]
-                                                               ,aGData[2,0],aGData[3,0],aGData[4,0],aGData[5,0], PrevJoint.JointValueList[8].Value_m_rad, PrevJoint.JointValueList[9].Value_m_rad};
+                var q  = new List<double>() { PrevJoint.JointValueList[0].Value_m_rad, PrevJoint.JointValueList[1].Value_m_rad, solvedTheta[0,0], solvedTheta[1,0]
+                                                               ,solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0], PrevJoint.JointValueList[8].Value_m_rad, PrevJoint.JointValueList[9].Value_m_rad};
 
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
-                    this.jointGroup.get(i2).supDataApply(posez[i2]);
+                    this.jointGroup.get(i2).supDataApply(q[i2]);
                 }
                 var CurrentJoint2= new JointValueGroup(this.jointGroup);
 
                 CurrentJoint = CurrentJoint2;
-                Marshal.FreeHGlobal(v5);
+                Marshal.FreeHGlobal(buffer);
                 return true;
             }
             // 未达到迭代完成，返回位置异常检测用。
             CurrentJoint = PrevJoint.Clone() as JointValueGroup;
 
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
             return false;
         }
         public virtual bool NumIKSolver_v2(ref Transform transform_tcp, ref List<Transform> MX, ref Transform Tsb, ref Transform TsbInv, ref JointValueGroup PrevJoiont, out JointValueGroup CurrentJoint, float eomg = 0.01f, float ev = 0.0015f, int maxiter = 8)
@@ -399,22 +399,22 @@ namespace EltaFen
             if (off > Math.PI) off -= Math.PI * 2;
             if (off < -Math.PI) off += Math.PI * 2;
             this.jointGroup.get(1).JointValue.Angle = 0;
-            Matrix matrix2 = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
+            Matrix bodyJacobian = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
             this.jointGroup.get(1).JointValue.Angle = off;
 
-            double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
 
-            IntPtr v5 = Marshal.AllocHGlobal(400 * 64);
+            IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
             for (int i = 0; i < 64; i++)
             {
-                Matrix aGData = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, matrix2, eomg, ev, maxiter, out array);
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, bodyJacobian, eomg, ev, maxiter, out solveInfo);
 
-                if (array[1] != 0) continue;
+                if (solveInfo[1] != 0) continue;
 
-                if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
+                if (IsSolveFailed((int)solveInfo[0], (int)solveInfo[1])) continue;
 
-                var q = new List<double>() { 0, 0, aGData[0, 0], aGData[1, 0]
-                                                               ,aGData[2,0],aGData[3,0],aGData[4,0],aGData[5,0],0,0};
+                var q = new List<double>() { 0, 0, solvedTheta[0, 0], solvedTheta[1, 0]
+                                                               ,solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
                 this.jointGroup.get(0).supDataApply(0);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
@@ -424,11 +424,11 @@ namespace EltaFen
                 JointValueGroup CurrentJoint2 = new JointValueGroup(this.jointGroup);
 
                 CurrentJoint = CurrentJoint2;
-                Marshal.FreeHGlobal(v5);
+                Marshal.FreeHGlobal(buffer);
                 return true;
             }
 
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
 
             // 未达到迭代完成，返回位置异常检测用。
             CurrentJoint = PrevJoiont.Clone() as JointValueGroup;
@@ -448,25 +448,25 @@ namespace EltaFen
             for (int i = 0; i < 6; i++)
             {
                 // 获取6轴
-                var A1 = this.jointGroup.get(i + 2).J;
-                var A2 = this.CTOR_ASSTACT_Value(A1);
-                theta[i, 0] = CurtAng.GetJointValue(A2).Value_m_rad;
+                var jointId = this.jointGroup.get(i + 2).J;
+                var jointIndex = this.IndexOfJoint(jointId);
+                theta[i, 0] = CurtAng.GetJointValue(jointIndex).Value_m_rad;
             }
             // get Jacobian Space
-            Matrix matrix = this.Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
+            Matrix bodyJacobian = this.Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
 
-            double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
-            IntPtr v5 = Marshal.AllocHGlobal(1028 * 16);
+            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
             for (int i = 0; i < 64; i++)
             {
-                Matrix aGData = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, matrix, eomg, ev, maxiter, out array);
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, bodyJacobian, eomg, ev, maxiter, out solveInfo);
 
-                if (array[1] != 0) continue;
+                if (solveInfo[1] != 0) continue;
 
-                if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
+                if (IsSolveFailed((int)solveInfo[0], (int)solveInfo[1])) continue;
 
-                var q = new List<double> { 0, 0, aGData[0, 0], aGData[1, 0],
-                                                               aGData[2,0],aGData[3,0],aGData[4,0],aGData[5,0],0,0};
+                var q = new List<double> { 0, 0, solvedTheta[0, 0], solvedTheta[1, 0],
+                                                               solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
                     this.jointGroup.get(i2).supDataApply(q[i2]);
@@ -475,13 +475,13 @@ namespace EltaFen
                 JointValueGroup CurrentJoint = new JointValueGroup(this.jointGroup);
 
                 CurtAng = CurrentJoint;
-                Marshal.FreeHGlobal(v5);
+                Marshal.FreeHGlobal(buffer);
                 return true;
             }
 
             CurtAng = CurtAng.Clone() as JointValueGroup;
 
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
             return false;
         }
         public virtual bool NumIKSolver(ref Plane TCP_meter, out List<Transform> Accumulate_ZeroToRootToJoint_m_List, ref Transform Tsb_m, ref Transform TsbInv_m, ref JointValueGroup PrevJoint, out JointValueGroup CurtAng, float eomg = 0.01f, float ev = 0.0015f, int maxiter = 10)
@@ -489,30 +489,30 @@ namespace EltaFen
             Transform transform_tcp = Transform.ChangeBasis(TCP_meter, Plane.WorldXY);
 
             Accumulate_ZeroToRootToJoint_m_List = new List<Transform>();
-            Matrix matrix = new Matrix(6, 1);
+            Matrix theta = new Matrix(6, 1);
             for (int i = 0; i < 6; i++)
             {
                 var j = this.jointGroup.get(i + 2);
                 var J = j.J;
-                var kko = this.CTOR_ASSTACT_Value(J);
-                matrix[i, 0] = PrevJoint.JointValueList[kko].Value_m_rad;
+                var jointIndex = this.IndexOfJoint(J);
+                theta[i, 0] = PrevJoint.JointValueList[jointIndex].Value_m_rad;
             }
 
-            Matrix sGbodyJacobian = Get_Jacobian_Body(matrix, out Accumulate_ZeroToRootToJoint_m_List, out Tsb_m, out TsbInv_m);
-            double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            Matrix bodyJacobian = Get_Jacobian_Body(theta, out Accumulate_ZeroToRootToJoint_m_List, out Tsb_m, out TsbInv_m);
+            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
 
-            IntPtr v5 = Marshal.AllocHGlobal(1028 * 16);
+            IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
 
             for (int i = 0; i < 64; i++)
             {
-                Matrix mg = MyEx.FUIKSolver(transform_tcp, TsbInv_m, matrix, sGbodyJacobian, eomg, ev, maxiter, out array);
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, TsbInv_m, theta, bodyJacobian, eomg, ev, maxiter, out solveInfo);
 
-                if (array[1] != 0) continue;
+                if (solveInfo[1] != 0) continue;
 
-                if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
+                if (IsSolveFailed((int)solveInfo[0], (int)solveInfo[1])) continue;
 
-                var q = new List<double>() { 0, 0, mg[0, 0], mg[1, 0],
-                                                               mg[2,0],mg[3,0],mg[4,0],mg[5,0],0,0};
+                var q = new List<double>() { 0, 0, solvedTheta[0, 0], solvedTheta[1, 0],
+                                                               solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
                 this.jointGroup.get(0).supDataApply(q[0]);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
@@ -522,12 +522,12 @@ namespace EltaFen
                 JointValueGroup CurrentJoint = new JointValueGroup(this.jointGroup);
 
                 CurtAng = CurrentJoint;
-                Marshal.FreeHGlobal(v5);
+                Marshal.FreeHGlobal(buffer);
                 return true;
             }
 
             CurtAng = PrevJoint;
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
 
             return false;
         }
@@ -537,22 +537,22 @@ namespace EltaFen
             // for 6 joint 
             for (int i = 0; i < 6; theta[i, 0] = CurtAng.JointValueList[i + 2].Value_m_rad, i++) ;
 
-            Matrix sGbodyJacobian = this.Get_Jacobian_Body(theta, out Accumulate_ZeroToRootToJoint_m_List, out Tsb, out TsbInv);
+            Matrix bodyJacobian = this.Get_Jacobian_Body(theta, out Accumulate_ZeroToRootToJoint_m_List, out Tsb, out TsbInv);
 
-            double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
 
-            IntPtr v5 = Marshal.AllocHGlobal(1028 * 16);
+            IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
 
             for (int i = 0; i < 64; i++)
             {
-                Matrix mg = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, sGbodyJacobian, eomg, ev, maxiter, out array);
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, bodyJacobian, eomg, ev, maxiter, out solveInfo);
 
-                if (array[1] != 0) continue;
+                if (solveInfo[1] != 0) continue;
 
-                if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
+                if (IsSolveFailed((int)solveInfo[0], (int)solveInfo[1])) continue;
 
-                var q = new List<double>() { 0, 0, mg[0, 0], mg[1, 0],
-                                                               mg[2,0],mg[3,0],mg[4,0],mg[5,0],0,0};
+                var q = new List<double>() { 0, 0, solvedTheta[0, 0], solvedTheta[1, 0],
+                                                               solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
                 this.jointGroup.get(0).supDataApply(q[0]);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
@@ -562,13 +562,13 @@ namespace EltaFen
                 JointValueGroup CurrentJoint = new JointValueGroup(this.jointGroup);
 
                 CurtAng = CurrentJoint;
-                Marshal.FreeHGlobal(v5);
+                Marshal.FreeHGlobal(buffer);
                 return true;
             }
 
             // 未成功 返回不改变值 的引用
             CurtAng = CurtAng.Clone() as JointValueGroup;
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
             return false;
         }
 
@@ -579,19 +579,19 @@ namespace EltaFen
             Matrix theta = new Matrix(6, 1);
             for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoiont.JointValueList[i + 2].Value_m_rad;
 
-            Matrix sGbodyJacobian = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
-            double[] array = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
-            IntPtr v5 = Marshal.AllocHGlobal(1028 * 16);
+            Matrix bodyJacobian = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
+            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
 
             for (int i = 0; i < 64; i++)
             {
-                Matrix mg = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, sGbodyJacobian, eomg, ev, maxiter, out array);
-                if (array[1] != 0) continue;
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, TsbInv, theta, bodyJacobian, eomg, ev, maxiter, out solveInfo);
+                if (solveInfo[1] != 0) continue;
 
-                if (IsExcelOKOr((int)array[0], (int)array[1])) continue;
+                if (IsSolveFailed((int)solveInfo[0], (int)solveInfo[1])) continue;
 
-                var q = new List<double>() { PrevJoiont.JointValueList[0].Value_m_rad, PrevJoiont.JointValueList[1].Value_m_rad, mg[0, 0], mg[1, 0],
-                                                               mg[2,0],mg[3,0],mg[4,0],mg[5,0], PrevJoiont.JointValueList[8].Value_m_rad, PrevJoiont.JointValueList[9].Value_m_rad };
+                var q = new List<double>() { PrevJoiont.JointValueList[0].Value_m_rad, PrevJoiont.JointValueList[1].Value_m_rad, solvedTheta[0, 0], solvedTheta[1, 0],
+                                                               solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0], PrevJoiont.JointValueList[8].Value_m_rad, PrevJoiont.JointValueList[9].Value_m_rad };
 
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
@@ -601,14 +601,14 @@ namespace EltaFen
                 JointValueGroup CurrentJoint2 = new JointValueGroup(this.jointGroup);
 
                 CurrentJoint = CurrentJoint2;
-                Marshal.FreeHGlobal(v5);
+                Marshal.FreeHGlobal(buffer);
                 return true;
             }
 
             // 未达到迭代完成，返回位置异常检测用。
             CurrentJoint = PrevJoiont.Clone() as JointValueGroup;
 
-            Marshal.FreeHGlobal(v5);
+            Marshal.FreeHGlobal(buffer);
             return false;
         }
         public List<Transform> GetAccumulate_ZeroToRootToJoint_m_List(JointValueGroup jp)
@@ -637,7 +637,7 @@ namespace EltaFen
             previewRobotStaticMass.SetRobotMeshListForStaticMassPreview(accumulateMMat, robotPackage.Tsw_m);
 
             // consider about tool
-            IndigoTool_flastic.Init_Preview(Accumulate_ZeroToRootToJoint_m_List[jointGroup.Count - 1] * jointGroup.get(jointGroup.Count - 1).DHM);
+            toolPreview.Init_Preview(Accumulate_ZeroToRootToJoint_m_List[jointGroup.Count - 1] * jointGroup.get(jointGroup.Count - 1).DHM);
 
         }
 
@@ -697,28 +697,28 @@ namespace EltaFen
             IsOutOfLimit = false;
             ErrorJointID = -1;
 
-            List<ArmJoint_Value> argv = state.JointGroup.JointValueList.Cast<ArmJoint_Value>().ToList();
+            List<ArmJoint_Value> values = state.JointGroup.JointValueList.Cast<ArmJoint_Value>().ToList();
             int index = 0;
-            for (int i = 0; i < argv.Count; i++)
+            for (int i = 0; i < values.Count; i++)
             {
                 if (index >= jointGroup.Count())
                 {
                     break;
                 }
-                if (jointGroup[index].ShowToUserID == argv[i].J)
+                if (jointGroup[index].ShowToUserID == values[i].J)
                 {
-                    double robotAng = argv[i].V;
-                    argv[i].Symmetry();
+                    double robotAng = values[i].V;
+                    values[i].Symmetry();
                     double min = jointGroup[jointGroup.IndexOf(jointGroup[index].ShowToUserID)].Bottomlimit_mm_deg;
                     double max = jointGroup[jointGroup.IndexOf(jointGroup[index].ShowToUserID)].Uplimit_mm_deg;
-                    if (argv[i].V < min || argv[i].V > max)
+                    if (values[i].V < min || values[i].V > max)
                     {
                         IsOutOfLimit = true;
-                        ErrorJointID = argv[i].J;
-                        argv[i].V = robotAng;
+                        ErrorJointID = values[i].J;
+                        values[i].V = robotAng;
                         break;
                     }
-                    argv[i].V = robotAng;
+                    values[i].V = robotAng;
                 }
                 index++;
             }

@@ -31,15 +31,15 @@ namespace EltaFen
 
         /// <summary>
         /// Joint values [rad] reaching tcp (Newton on the body twist error), starting at theta.
-        /// outIndex = { iterations, 0 when converged (|w| &lt;= eomg and |v| &lt;= ev) else 1 }.
+        /// solveInfo = { iterations, 0 when converged (|w| &lt;= eomg and |v| &lt;= ev) else 1 }.
         /// </summary>
         /// <param name="TsbInv">inverse of the TCP at theta</param>
         /// <param name="J">body Jacobian at theta</param>
-        public static Matrix FUIKSolver(Transform tcp, Transform TsbInv, Matrix theta, Matrix J, float eomg, float ev, int maxiter, out double[] outIndex)
+        public static Matrix FUIKSolver(Transform tcp, Transform TsbInv, Matrix theta, Matrix J, float eomg, float ev, int maxiter, out double[] solveInfo)
         {
             TsbInv.TryGetInverse(out Transform T0);
             double[] d = Solve(ToArray(T0), ToArray(tcp), J, eomg, ev, maxiter, 1e-9, out int iterations, out bool converged);
-            outIndex = new double[] { iterations, converged ? 0 : 1 };
+            solveInfo = new double[] { iterations, converged ? 0 : 1 };
             return Add(theta, d);
         }
 
@@ -48,11 +48,11 @@ namespace EltaFen
         /// </summary>
         /// <param name="Tsb">the TCP at theta as a 4x4 matrix</param>
         /// <param name="tcp">the target as a 4x4 matrix</param>
-        public static Matrix BlessLM_IK_Solver(Matrix Tsb, Matrix tcp, Matrix theta, Matrix J, float eomg, int maxiter, out double[] outIndex, out int outerDataLen, out int errorCode)
+        public static Matrix LM_IK_Solver(Matrix Tsb, Matrix tcp, Matrix theta, Matrix J, float eomg, int maxiter, out double[] solveInfo, out int iterationCount, out int errorCode)
         {
             double[] d = Solve(ToArray(Tsb), ToArray(tcp), J, eomg, eomg, maxiter, 1e-4, out int iterations, out bool converged);
-            outIndex = new double[] { iterations, converged ? 0 : 1 };
-            outerDataLen = iterations;
+            solveInfo = new double[] { iterations, converged ? 0 : 1 };
+            iterationCount = iterations;
             errorCode = converged ? 0 : 1;
             return Add(theta, d);
         }
