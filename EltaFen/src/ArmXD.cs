@@ -359,7 +359,7 @@ namespace EltaFen
             //值复原 
             this.jointGroup.get(1).JointValue.Angle = off;
 
-            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { double.MinValue, double.MinValue };
 
             IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
             //尝试64次
@@ -377,9 +377,7 @@ namespace EltaFen
                 {
                     this.jointGroup.get(i2).supDataApply(q[i2]);
                 }
-                var CurrentJoint2= new JointValueGroup(this.jointGroup);
-
-                CurrentJoint = CurrentJoint2;
+                CurrentJoint = new JointValueGroup(this.jointGroup);
                 Marshal.FreeHGlobal(buffer);
                 return true;
             }
@@ -402,7 +400,7 @@ namespace EltaFen
             Matrix bodyJacobian = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
             this.jointGroup.get(1).JointValue.Angle = off;
 
-            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { double.MinValue, double.MinValue };
 
             IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
             for (int i = 0; i < 64; i++)
@@ -421,9 +419,7 @@ namespace EltaFen
                    this.jointGroup.get(i2).supDataApply(q[i2]);
                 }
 
-                JointValueGroup CurrentJoint2 = new JointValueGroup(this.jointGroup);
-
-                CurrentJoint = CurrentJoint2;
+                CurrentJoint = new JointValueGroup(this.jointGroup);
                 Marshal.FreeHGlobal(buffer);
                 return true;
             }
@@ -455,7 +451,7 @@ namespace EltaFen
             // get Jacobian Space
             Matrix bodyJacobian = this.Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
 
-            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { double.MinValue, double.MinValue };
             IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
             for (int i = 0; i < 64; i++)
             {
@@ -472,9 +468,7 @@ namespace EltaFen
                     this.jointGroup.get(i2).supDataApply(q[i2]);
                 }
 
-                JointValueGroup CurrentJoint = new JointValueGroup(this.jointGroup);
-
-                CurtAng = CurrentJoint;
+                CurtAng = new JointValueGroup(this.jointGroup);
                 Marshal.FreeHGlobal(buffer);
                 return true;
             }
@@ -499,7 +493,7 @@ namespace EltaFen
             }
 
             Matrix bodyJacobian = Get_Jacobian_Body(theta, out Accumulate_ZeroToRootToJoint_m_List, out Tsb_m, out TsbInv_m);
-            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { double.MinValue, double.MinValue };
 
             IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
 
@@ -519,9 +513,7 @@ namespace EltaFen
                     this.jointGroup.get(i2).supDataApply(q[i2]);
                 }
 
-                JointValueGroup CurrentJoint = new JointValueGroup(this.jointGroup);
-
-                CurtAng = CurrentJoint;
+                CurtAng = new JointValueGroup(this.jointGroup);
                 Marshal.FreeHGlobal(buffer);
                 return true;
             }
@@ -539,7 +531,7 @@ namespace EltaFen
 
             Matrix bodyJacobian = this.Get_Jacobian_Body(theta, out Accumulate_ZeroToRootToJoint_m_List, out Tsb, out TsbInv);
 
-            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { double.MinValue, double.MinValue };
 
             IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
 
@@ -559,9 +551,7 @@ namespace EltaFen
                     this.jointGroup.get(i2).supDataApply(q[i2]);
                 }
 
-                JointValueGroup CurrentJoint = new JointValueGroup(this.jointGroup);
-
-                CurtAng = CurrentJoint;
+                CurtAng = new JointValueGroup(this.jointGroup);
                 Marshal.FreeHGlobal(buffer);
                 return true;
             }
@@ -580,7 +570,7 @@ namespace EltaFen
             for (int i = 0; i < 6; i++) theta[i, 0] = PrevJoiont.JointValueList[i + 2].Value_m_rad;
 
             Matrix bodyJacobian = Get_Jacobian_Body(theta, out MX, out Tsb, out TsbInv);
-            double[] solveInfo = new double[2] { -1.7976931348623157E+308, -1.7976931348623157E+308 };
+            double[] solveInfo = new double[2] { double.MinValue, double.MinValue };
             IntPtr buffer = Marshal.AllocHGlobal(1028 * 16);
 
             for (int i = 0; i < 64; i++)
@@ -598,9 +588,7 @@ namespace EltaFen
                     this.jointGroup.get(i2).supDataApply(q[i2]);
                 }
 
-                JointValueGroup CurrentJoint2 = new JointValueGroup(this.jointGroup);
-
-                CurrentJoint = CurrentJoint2;
+                CurrentJoint = new JointValueGroup(this.jointGroup);
                 Marshal.FreeHGlobal(buffer);
                 return true;
             }
