@@ -19,7 +19,7 @@ namespace EltaFen
         public int J { get; }
 
         /// <summary>DH angles of the joint [deg]</summary>
-        public DHParameter DHm { get; }
+        public DHParameter DHParam { get; }
 
         /// <summary>The joint's current transform (DH rotation for the current value)</summary>
         public Transform DHM { get; set; }
@@ -36,8 +36,8 @@ namespace EltaFen
         {
             J = j;
             _type = type;
-            DHm = new DHParameter(alpha_deg, beta_deg);
-            supDataApply(0);
+            DHParam = new DHParameter(alpha_deg, beta_deg);
+            ApplyValue(0);
         }
 
         public bool IsVirtual() => _type == '0';
@@ -45,16 +45,16 @@ namespace EltaFen
         /// <summary>A joint with the same values, not shared with this one</summary>
         public RobotJoint Copy()
         {
-            RobotJoint copy = new RobotJoint(J, DHm.Alpha, DHm.Beta, _type, Bottomlimit_mm_deg, Uplimit_mm_deg);
-            copy.supDataApply(JointValue.Angle);
+            RobotJoint copy = new RobotJoint(J, DHParam.Alpha, DHParam.Beta, _type, Bottomlimit_mm_deg, Uplimit_mm_deg);
+            copy.ApplyValue(JointValue.Angle);
             return copy;
         }
 
         /// <summary>Applies a joint value [rad] (virtual joints stay at 0) and updates the joint transform</summary>
-        public void supDataApply(double value_m_rad)
+        public void ApplyValue(double value_m_rad)
         {
             JointValue.Angle = IsVirtual() ? 0 : value_m_rad;
-            DHM = TFMaker.Generate(Transform.Identity, 90.0 - DHm.Beta + JointValue.Angle * 180.0 / Math.PI, DHm.Alpha);
+            DHM = TFMaker.Generate(Transform.Identity, 90.0 - DHParam.Beta + JointValue.Angle * 180.0 / Math.PI, DHParam.Alpha);
         }
     }
 
@@ -141,7 +141,7 @@ namespace EltaFen
         /// <summary>Sets each joint to its value [rad] in the group</summary>
         public void ConvertJointValueGroupToCurrentJointGroup(JointValueGroup jp)
         {
-            for (int i = 0; i < joints.Count && i < jp.Count; i++) joints[i].supDataApply(jp[i].Value_m_rad);
+            for (int i = 0; i < joints.Count && i < jp.Count; i++) joints[i].ApplyValue(jp[i].Value_m_rad);
         }
 
         public IEnumerator<RobotJoint> GetEnumerator() => joints.GetEnumerator();
@@ -171,7 +171,7 @@ namespace EltaFen
             => jvg.JointValueList.Add(new ArmJoint_Value(joint.J, value_mm_deg * Math.PI / 180.0, joint.Bottomlimit_mm_deg, joint.Uplimit_mm_deg));
 
         /// <summary>The six arm joints [rad] as a 6x1 matrix</summary>
-        public static Matrix ToMatrix_Joint2345_m(this JointValueGroup jvg)
+        public static Matrix ToMatrix_ArmJoints_rad(this JointValueGroup jvg)
         {
             Matrix theta = new Matrix(6, 1);
             for (int i = 0; i < 6; i++) theta[i, 0] = jvg.JointValueList[i + 2].Value_m_rad;

@@ -81,13 +81,13 @@ namespace EltaFen
         public ArmXD(List<RobotJoint> robot_joint_space_m_rad, List<Transform> mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist, List<double> default_initial_joint_value_mm_deg) : this(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist)
         {
             this.PrevJoint = GetJointValueGroup(default_initial_joint_value_mm_deg);
-            this.Default_Initial_Joint_Values_deg_mm = this.ArmOpt.Default_Focus_mm_deg = default_initial_joint_value_mm_deg;
+            this.Default_Initial_Joint_Values_deg_mm = this.ArmOpt.Default_JointValues_mm_deg = default_initial_joint_value_mm_deg;
         }
 
         public ArmXD(List<RobotJoint> robot_joint_space_m_rad, List<Transform> mmat_m, EndEffector tool_m, Plane root_m, List<LinkGroup> geolist, List<Matrix> Masscenter, List<Matrix> GIMlist, List<double> default_initial_joint_deg_mm) : this(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist)
         {
             this.PrevJoint = GetJointValueGroup(default_initial_joint_deg_mm);
-            this.Default_Initial_Joint_Values_deg_mm = this.ArmOpt.Default_Focus_mm_deg = default_initial_joint_deg_mm;
+            this.Default_Initial_Joint_Values_deg_mm = this.ArmOpt.Default_JointValues_mm_deg = default_initial_joint_deg_mm;
             this.previewRobotStaticMass = new RobotStaticMass();
             this.MassCenterList_m = Masscenter;
             this.GMassList_kg_m = GIMlist;
@@ -95,7 +95,7 @@ namespace EltaFen
 
         /// <summary>A new arm from the construction data, at the default joint values</summary>
         public ArmXD(ArmOpt armOpt, bool calcTransformSequence)
-            : this(armOpt.Joints.Select(j => j.Copy()).ToList(), armOpt.Mmat_m, armOpt.Tool, armOpt.Root, armOpt.Links, armOpt.Default_Focus_mm_deg)
+            : this(armOpt.Joints.Select(j => j.Copy()).ToList(), armOpt.Mmat_m, armOpt.Tool, armOpt.Root, armOpt.Links, armOpt.Default_JointValues_mm_deg)
         {
             this.ArmOpt.System = armOpt.System;
             if (calcTransformSequence) GetArmTrfmSequence(this.PrevJoint);
@@ -135,7 +135,7 @@ namespace EltaFen
         {
             foreach (RobotJoint robotJoint in this.jointGroup)
             {
-                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + jointValues.GetJointValue(robotJoint.J).Value_mm_deg, robotJoint.DHm.Alpha, 0f, 0f);
+                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHParam.Beta + jointValues.GetJointValue(robotJoint.J).Value_mm_deg, robotJoint.DHParam.Alpha, 0f, 0f);
 
                 robotJoint.DHM = value;
             }
@@ -152,7 +152,7 @@ namespace EltaFen
         {
             foreach (RobotJoint robotJoint in this.jointGroup)
             {
-                robotJoint.DHM = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + robotJoint.JointValue.Angle * Rad2Deg, robotJoint.DHm.Alpha, 0f, 0f);
+                robotJoint.DHM = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHParam.Beta + robotJoint.JointValue.Angle * Rad2Deg, robotJoint.DHParam.Alpha, 0f, 0f);
             }
 
             List<Transform> accumulateMMat = new List<Transform> { this.mmat_m[0] };
@@ -168,7 +168,7 @@ namespace EltaFen
         {
             foreach (RobotJoint robotJoint in this.jointGroup)
             {
-                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHm.Beta + jointValues.GetJointValue(robotJoint.J).Value_mm_deg, robotJoint.DHm.Alpha);
+                Transform value = TFMaker.Generate(Transform.Identity, 90.0 - robotJoint.DHParam.Beta + jointValues.GetJointValue(robotJoint.J).Value_mm_deg, robotJoint.DHParam.Alpha);
                 robotJoint.DHM = value;
             }
 
@@ -268,13 +268,13 @@ namespace EltaFen
 
             var Tsb_m_JMat = X_Arm_State.GetKukaMatrix_4x4(Tsb_m);
 
-            Matrix bodyJacobian = this.Get_Jacobian_Body(PrevJoint.ToMatrix_Joint2345_m(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
+            Matrix bodyJacobian = this.Get_Jacobian_Body(PrevJoint.ToMatrix_ArmJoints_rad(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
             double[] solveInfo = new double[] { 0, 0 };// 0 1 对应着 立柱 龙门轴
             IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
 
             for (int i = 0; i < 64; i++)
             {
-                Matrix solvedTheta = MyEx.LM_IK_Solver(X_Arm_State.GetKukaMatrix_4x4(zero2root2tool_TF_space_m), X_Arm_State.GetKukaMatrix_4x4(Transform.ChangeBasis(TCP_m, Plane.WorldXY)), PrevJoint.ToMatrix_Joint2345_m(), bodyJacobian, error_w_rad_s, maxiter, out solveInfo, out var iterationCount, out var errorCode);
+                Matrix solvedTheta = MyEx.LM_IK_Solver(X_Arm_State.GetKukaMatrix_4x4(zero2root2tool_TF_space_m), X_Arm_State.GetKukaMatrix_4x4(Transform.ChangeBasis(TCP_m, Plane.WorldXY)), PrevJoint.ToMatrix_ArmJoints_rad(), bodyJacobian, error_w_rad_s, maxiter, out solveInfo, out var iterationCount, out var errorCode);
 
                 if (errorCode == MyEx.ERROR_FORWARD_KIN_OUTED) continue;
                 if (IsSolveFailed(iterationCount, errorCode)) continue;
@@ -305,13 +305,13 @@ namespace EltaFen
 
             double[] solveInfo = new double[] { 0, 0 };// 0 1 对应着 立柱 龙门限位
 
-            Matrix bodyJacobian = this.Get_Jacobian_Body(PrevJoint.ToMatrix_Joint2345_m(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
+            Matrix bodyJacobian = this.Get_Jacobian_Body(PrevJoint.ToMatrix_ArmJoints_rad(), out EoP_Accumulate_TF_m_List, out zero2root2tool_TF_space_m, out zero2root2tool_TF_space_m_inv);
 
             IntPtr buffer = Marshal.AllocHGlobal(400 * 64);
             
             for (int i = 0; i < 64; i++)
             {
-                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, zero2root2tool_TF_space_m_inv, PrevJoint.ToMatrix_Joint2345_m(), bodyJacobian,
+                Matrix solvedTheta = MyEx.FUIKSolver(transform_tcp, zero2root2tool_TF_space_m_inv, PrevJoint.ToMatrix_ArmJoints_rad(), bodyJacobian,
                                                       error_w_rad_s, error_vel_m_s, maxiter, out solveInfo);
                   
                 if (solveInfo[1] != 0) continue;
@@ -375,7 +375,7 @@ namespace EltaFen
 
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
-                    this.jointGroup.get(i2).supDataApply(q[i2]);
+                    this.jointGroup.get(i2).ApplyValue(q[i2]);
                 }
                 CurrentJoint = new JointValueGroup(this.jointGroup);
                 Marshal.FreeHGlobal(buffer);
@@ -413,10 +413,10 @@ namespace EltaFen
 
                 var q = new List<double>() { 0, 0, solvedTheta[0, 0], solvedTheta[1, 0]
                                                                ,solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
-                this.jointGroup.get(0).supDataApply(0);
+                this.jointGroup.get(0).ApplyValue(0);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
-                   this.jointGroup.get(i2).supDataApply(q[i2]);
+                   this.jointGroup.get(i2).ApplyValue(q[i2]);
                 }
 
                 CurrentJoint = new JointValueGroup(this.jointGroup);
@@ -465,7 +465,7 @@ namespace EltaFen
                                                                solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
-                    this.jointGroup.get(i2).supDataApply(q[i2]);
+                    this.jointGroup.get(i2).ApplyValue(q[i2]);
                 }
 
                 CurtAng = new JointValueGroup(this.jointGroup);
@@ -507,10 +507,10 @@ namespace EltaFen
 
                 var q = new List<double>() { 0, 0, solvedTheta[0, 0], solvedTheta[1, 0],
                                                                solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
-                this.jointGroup.get(0).supDataApply(q[0]);
+                this.jointGroup.get(0).ApplyValue(q[0]);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
-                    this.jointGroup.get(i2).supDataApply(q[i2]);
+                    this.jointGroup.get(i2).ApplyValue(q[i2]);
                 }
 
                 CurtAng = new JointValueGroup(this.jointGroup);
@@ -545,10 +545,10 @@ namespace EltaFen
 
                 var q = new List<double>() { 0, 0, solvedTheta[0, 0], solvedTheta[1, 0],
                                                                solvedTheta[2,0],solvedTheta[3,0],solvedTheta[4,0],solvedTheta[5,0],0,0};
-                this.jointGroup.get(0).supDataApply(q[0]);
+                this.jointGroup.get(0).ApplyValue(q[0]);
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
-                    this.jointGroup.get(i2).supDataApply(q[i2]);
+                    this.jointGroup.get(i2).ApplyValue(q[i2]);
                 }
 
                 CurtAng = new JointValueGroup(this.jointGroup);
@@ -585,7 +585,7 @@ namespace EltaFen
 
                 for (int i2 = 0; i2 < this.jointGroup.Count; i2++)
                 {
-                    this.jointGroup.get(i2).supDataApply(q[i2]);
+                    this.jointGroup.get(i2).ApplyValue(q[i2]);
                 }
 
                 CurrentJoint = new JointValueGroup(this.jointGroup);
@@ -743,8 +743,8 @@ namespace EltaFen
             {
                 RobotJoint joint = jointGroup.get(i);
                 writer.SetInt32("J", i, joint.J);
-                writer.SetDouble("Alpha", i, joint.DHm.Alpha);
-                writer.SetDouble("Beta", i, joint.DHm.Beta);
+                writer.SetDouble("Alpha", i, joint.DHParam.Alpha);
+                writer.SetDouble("Beta", i, joint.DHParam.Beta);
                 writer.SetString("Type", i, joint._type.ToString());
                 writer.SetDouble("Bottomlimit", i, joint.Bottomlimit_mm_deg);
                 writer.SetDouble("Uplimit", i, joint.Uplimit_mm_deg);
@@ -764,9 +764,9 @@ namespace EltaFen
                 writer.SetDouble("ToolNormal", 2, Tool_m.TCP_Norm.Z);
                 writer.SetInt32("ToolUsage", (int)Tool_m.Usage);
             }
-            List<double> focus = ArmOpt.Default_Focus_mm_deg;
-            writer.SetInt32("FocusCount", focus == null ? 0 : focus.Count);
-            for (int i = 0; focus != null && i < focus.Count; i++) writer.SetDouble("Focus", i, focus[i]);
+            List<double> defaultValues = ArmOpt.Default_JointValues_mm_deg;
+            writer.SetInt32("FocusCount", defaultValues == null ? 0 : defaultValues.Count);
+            for (int i = 0; defaultValues != null && i < defaultValues.Count; i++) writer.SetDouble("Focus", i, defaultValues[i]);
             if (System != null) writer.SetString("System", System);
         }
 
@@ -797,10 +797,10 @@ namespace EltaFen
                                        (LinkGroup)null, (ToolUsage)reader.GetInt32("ToolUsage"));
             }
             Plane rootPlane = new Plane(new Point3d(root[0], root[1], root[2]), new Vector3d(root[3], root[4], root[5]), new Vector3d(root[6], root[7], root[8]));
-            List<double> focus = new List<double>();
-            for (int i = 0; i < reader.GetInt32("FocusCount"); i++) focus.Add(reader.GetDouble("Focus", i));
-            ArmXD arm = focus.Count > 0 ? new ArmXD(joints, mmat, tool, rootPlane, null, focus) : new ArmXD(joints, mmat, tool, rootPlane, null);
-            for (int i = 0; i < joints.Count; i++) joints[i].supDataApply(reader.GetDouble("Value", i));
+            List<double> defaultValues = new List<double>();
+            for (int i = 0; i < reader.GetInt32("FocusCount"); i++) defaultValues.Add(reader.GetDouble("Focus", i));
+            ArmXD arm = defaultValues.Count > 0 ? new ArmXD(joints, mmat, tool, rootPlane, null, defaultValues) : new ArmXD(joints, mmat, tool, rootPlane, null);
+            for (int i = 0; i < joints.Count; i++) joints[i].ApplyValue(reader.GetDouble("Value", i));
             if (reader.ItemExists("System")) arm.System = reader.GetString("System");
             return arm;
         }
@@ -852,7 +852,7 @@ namespace EltaFen
                 RobotJoint joint = jointGroup.get(i);
                 double angle = (i >= 2 && i < 8) ? thetaMat[i - 2, 0] : joint.JointValue.Angle;
                 frames.Add(tsb * acc);
-                joint_tf = acc * TFMaker.Generate(Transform.Identity, 90.0 - joint.DHm.Beta + angle * Rad2Deg, joint.DHm.Alpha);
+                joint_tf = acc * TFMaker.Generate(Transform.Identity, 90.0 - joint.DHParam.Beta + angle * Rad2Deg, joint.DHParam.Alpha);
                 acc = joint_tf * this.mmat_m[i + 1];
             }
             tcp_world_m = tsb * joint_tf * (this.Tool_m?.EEDHM ?? Transform.Identity);

@@ -267,7 +267,7 @@ namespace EltaFen
         public Plane Root { get; }
         public List<LinkGroup> Links { get; }
         public string System { get; set; }
-        public List<double> Default_Focus_mm_deg { get; set; }
+        public List<double> Default_JointValues_mm_deg { get; set; }
         public Plane CalPlane { get; set; } = Plane.Unset;
 
         public ArmOpt(List<RobotJoint> joints, List<Transform> mmat_m, EndEffector tool, Plane root, List<LinkGroup> links)
@@ -279,9 +279,9 @@ namespace EltaFen
             Links = links;
         }
 
-        public List<double> Default_SetManipulations_mm_deg => new List<double> { Default_Focus_mm_deg[0], Default_Focus_mm_deg[1] };
+        public List<double> Default_SetManipulations_mm_deg => new List<double> { Default_JointValues_mm_deg[0], Default_JointValues_mm_deg[1] };
 
-        public List<double> Default_SetFlange_And_BaseWrists_mm_deg => new List<double> { Default_Focus_mm_deg[8], Default_Focus_mm_deg[9] };
+        public List<double> Default_SetFlange_And_BaseWrists_mm_deg => new List<double> { Default_JointValues_mm_deg[8], Default_JointValues_mm_deg[9] };
     }
 
     /// <summary>

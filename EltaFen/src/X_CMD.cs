@@ -145,7 +145,7 @@ namespace EltaFen
 
             // 이전 CMD 의 관절값 (첫 CMD 는 팔의 기본 관절값) 에서 시작하는 역기구학
             ArmXD preArm = new ArmXD(arm, false);
-            JointValueGroup pre_jvg = preCMD_CPT == null ? preArm.GetJointValueGroup(arm.ArmOpt.Default_Focus_mm_deg) : preCMD_CPT.JVG;
+            JointValueGroup pre_jvg = preCMD_CPT == null ? preArm.GetJointValueGroup(arm.ArmOpt.Default_JointValues_mm_deg) : preCMD_CPT.JVG;
             preArm.GetArmTrfmSequence(pre_jvg);
             Transform tcp_m = Transform.Identity, tcp_m_inv = Transform.Identity;
             Plane target_m = new Plane(realtcp_mm.Origin * 0.001, realtcp_mm.XAxis, realtcp_mm.YAxis);
@@ -447,12 +447,12 @@ namespace EltaFen
                 if (fixed_values_mm_deg.Count == 0)
                 {
                     // No input fix values
-                    pre_jvg = preArm.GetJointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg);
+                    pre_jvg = preArm.GetJointValueGroup(preArm.ArmOpt.Default_JointValues_mm_deg);
                 }
                 else
                 {
                     // With input fix values
-                    pre_jvg = GetNewPrevJointGroup(preArm.GetJointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg), fixed_values_mm_deg);
+                    pre_jvg = GetNewPrevJointGroup(preArm.GetJointValueGroup(preArm.ArmOpt.Default_JointValues_mm_deg), fixed_values_mm_deg);
                 }
             }
             // Object copy
@@ -655,7 +655,7 @@ namespace EltaFen
                 preCMD = this;
 
                 // Set prev jvg
-                pre_jvg = preArm.GetJointValueGroup(preArm.ArmOpt.Default_Focus_mm_deg);
+                pre_jvg = preArm.GetJointValueGroup(preArm.ArmOpt.Default_JointValues_mm_deg);
             }
             // Object copy
             else

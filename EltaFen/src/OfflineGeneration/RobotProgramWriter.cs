@@ -43,7 +43,7 @@ namespace OfflineGeneration
 			string line;
 			if (cmd is X_CMD_JointType_Computed joint)
 			{
-				Matrix q = joint.JVG.ToMatrix_Joint2345_m();
+				Matrix q = joint.JVG.ToMatrix_ArmJoints_rad();
 				line = $"movej([{string.Join(", ", Enumerable.Range(0, 6).Select(i => Num(q[i, 0])))}], v={Num(joint.Joint_Vel_Rot_rad_s)})";
 			}
 			else if (cmd is X_CMD_LINE_Computed line_cmd)
