@@ -27,7 +27,7 @@ namespace EltaFen
         }
 
         /// <summary>
-        /// Turns two joint poses of the same arm into the start (from) and the move (to), so that from.Add(to.MultiWithXXX(t))
+        /// Turns two joint poses of the same arm into the start (from) and the move (to), so that from.Add(to.MultiplyBy(t))
         /// goes from the first pose (t = 0) to the second (t = 1).
         /// </summary>
         public static void InterpolateSameArm(ref Angleof6Axis from, ref Angleof6Axis to)

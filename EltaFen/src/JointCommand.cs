@@ -77,7 +77,7 @@ namespace EltaFen
                 Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
+                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiplyBy(num));
                 Point3d point;
                 robot.ForwardPosition(ang, out point);
                 return point;
@@ -98,7 +98,7 @@ namespace EltaFen
                 Angleof6Axis angleof6Axis = ((Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
                 Angleof6Axis angleof6Axis2 = ((Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
+                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiplyBy(num));
                 Point3d point;
                 robot.ForwardPosition(ang, out point);
                 Rhino.Geometry.Vector3d vector3d;
@@ -109,7 +109,7 @@ namespace EltaFen
                 else
                 {
                     Point3d point2;
-                    robot.ForwardPosition(ang.Add(angleof6Axis2.Inverse().MultiWithXXX(1.0 / time).MultiWithXXX(0.001)), out point2);
+                    robot.ForwardPosition(ang.Add(angleof6Axis2.Inverse().MultiplyBy(1.0 / time).MultiplyBy(0.001)), out point2);
                     vector3d = (point2 - point) / 0.001;
                 }
                 double speed = vector3d.Length * 1000.0;
@@ -128,11 +128,11 @@ namespace EltaFen
             }
             if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                (previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).GetRealMuKValueCompare();
+                (previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).GetStateCompare();
                 Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
                 JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis ang = angleof6Axis.Add((Angleof6Axis)angleof6Axis2.MultiWithXXX(num));
+                Angleof6Axis ang = angleof6Axis.Add((Angleof6Axis)angleof6Axis2.MultiplyBy(num));
                 return ang;
             }
             return null;

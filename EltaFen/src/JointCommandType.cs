@@ -79,7 +79,7 @@ namespace EltaFen
             for (int i = 0; i < this.m_value.JointValueList.JointValueList.Count; i++)
             {
                 Angleof6Axis angleof6Axis = (Angleof6Axis)this.m_value.JointValueList.JointValueList[i];
-                angleof6Axis.GetMuKValue();
+                angleof6Axis.GetRobotState();
                 writer.SetInt32("RobotState" + i.ToString(), angleof6Axis.RobotState);
                 writer.SetInt32("RotateCompare" + i.ToString(), angleof6Axis.RotateCompare);
                 writer.SetInt32("StateCompare" + i.ToString(), angleof6Axis.StateCompare);

@@ -42,9 +42,9 @@ namespace MathCommon
 
         public Angleof6Axis Add(Angleof6Axis other) => With(Values.Zip(other.Values, (a, b) => a + b).ToArray());
 
-        public Angleof6Axis MultiWithXXX(double factor) => With(Values.Select(a => a * factor).ToArray());
+        public Angleof6Axis MultiplyBy(double factor) => With(Values.Select(a => a * factor).ToArray());
 
-        public Angleof6Axis Inverse() => MultiWithXXX(-1.0);
+        public Angleof6Axis Inverse() => MultiplyBy(-1.0);
 
         public Angleof6Axis Abs() => With(Values.Select(System.Math.Abs).ToArray());
 
@@ -57,10 +57,10 @@ namespace MathCommon
         public string ToStringSpace_m() => string.Join(" ", Values);
 
         /// <summary>The pose state the angles carry (a getter: its callers read RobotState and the compare values after it)</summary>
-        public int GetMuKValue() => RobotState;
+        public int GetRobotState() => RobotState;
 
-        /// <summary>The pose-state compare value the angles carry (a getter like GetMuKValue: its caller reads the angles after it)</summary>
-        public int GetRealMuKValueCompare() => StateCompare;
+        /// <summary>The pose-state compare value the angles carry (a getter like GetRobotState: its caller reads the angles after it)</summary>
+        public int GetStateCompare() => StateCompare;
 
         public override void SetValue(double value_deg_mm) { throw new System.NotImplementedException(); }
 
