@@ -74,25 +74,23 @@ namespace EltaFen
 
         public object Deserialize(Type type, GH_IReader reader, string key)
         {
-            object result;
-            result = JsonConvert.DeserializeObject(reader.GetString(key), type);
-            return result;
+            return JsonConvert.DeserializeObject(reader.GetString(key), type);
         }
 
         public override bool Read(GH_IReader reader)
         {
-            double data = reader.GetDouble("X");
-            if (data == 0.0)
+            double lenOfAng = reader.GetDouble("X");
+            if (lenOfAng == 0.0)
             {
                 return true;
             }
-            double ax = reader.GetDouble("angle_0");
+            double ax1 = reader.GetDouble("angle_0");
             double ax2 = reader.GetDouble("angle_1");
             double ax3 = reader.GetDouble("angle_2");
             double ax4 = reader.GetDouble("angle_3");
             double ax5 = reader.GetDouble("angle_4");
             double ax6 = reader.GetDouble("angle_5");
-            this.m_value = new Ang(ax, ax2, ax3, ax4, ax5, ax6);
+            this.m_value = new Ang(ax1, ax2, ax3, ax4, ax5, ax6);
             return true;
         }
 
@@ -102,11 +100,11 @@ namespace EltaFen
             {
                 return false;
             }
-            Type typeFromHandle = typeof(Ang);
-            Type typeFromHandle2 = typeof(Q);
-            if (!typeFromHandle2.IsAssignableFrom(typeFromHandle))
+            Type valueType = typeof(Ang);
+            Type targetType = typeof(Q);
+            if (!targetType.IsAssignableFrom(valueType))
             {
-                if (typeFromHandle2 == typeof(AngType))
+                if (targetType == typeof(AngType))
                 {
                     target = (Q)((object)new AngType(this.m_value));
                     return true;
@@ -115,8 +113,7 @@ namespace EltaFen
             }
             else
             {
-                object joint = this.m_value;
-                target = (Q)((object)joint);
+                target = (Q)(object)this.m_value;
                 return true;
             }
         }

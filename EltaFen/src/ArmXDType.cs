@@ -74,9 +74,9 @@ namespace EltaFen
 
         public override bool CastFrom(object source)
         {
-            if (source is RobotWrapper v1_arm_package)
+            if (source is RobotWrapper wrapper)
             {
-                this.Value = (ArmXD)(v1_arm_package.Robot);
+                this.Value = wrapper.Robot;
                 return true;
             }
             return false;

@@ -116,8 +116,8 @@ namespace EltaFen
             if (this.Value == null)
                 return (target = default(Q)) is not null;
             //Is it the same type?
-            Type type1 = typeof(Q);
-            if (type1.ToString() == typeof(ArmXD).ToString())
+            Type targetType = typeof(Q);
+            if (targetType.ToString() == typeof(ArmXD).ToString())
             {
                 target = (Q)(object)(ArmXD)this;
                 return true;

@@ -138,8 +138,8 @@ namespace EltaFen
                 return (target = default(Q)) is not null;
 
             //Is it the same type?
-            Type type1 = typeof(Q);
-            if (type1.ToString() == typeof(Plane).ToString())
+            Type targetType = typeof(Q);
+            if (targetType.ToString() == typeof(Plane).ToString())
             {
                 target = (Q)(object)this.Value.RootPlane;
                 return true;

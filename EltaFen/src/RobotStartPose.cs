@@ -79,13 +79,13 @@ namespace EltaFen
 
         public override string ToString()
         {
-            string value1 = "";
+            string text = "";
             if (Value != null)
             {
-                value1 = Value.GotoStart();
+                text = Value.GotoStart();
             }
             
-            return value1;
+            return text;
         }
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
         {
@@ -105,8 +105,8 @@ namespace EltaFen
                 return (target = default(Q)) is not null;
 
             //Is it the same type?
-            Type type1 = typeof(Q);
-            if (type1.ToString() == typeof(RobotStartPose).ToString())
+            Type targetType = typeof(Q);
+            if (targetType.ToString() == typeof(RobotStartPose).ToString())
             {
                 target = (Q)(object)this.Value;
                 return true;
