@@ -399,8 +399,7 @@ namespace EltaFen
         /// </summary>
         internal override Plane GetPlaneByEAxisValue(EAValue e)
         {
-            Plane ps = Plane.WorldXY;
-            return ps;
+            return Plane.WorldXY;
         }
 
         /// <summary>

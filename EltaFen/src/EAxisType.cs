@@ -116,9 +116,7 @@ namespace EltaFen
         /// <returns>输出</returns>
         public override string ToString()
         {
-            string s = this.e1.ToString() + "," + this.e2.ToString() + "," + this.e3.ToString() + "," + this.e4.ToString();
-
-            return s;
+            return this.e1.ToString() + "," + this.e2.ToString() + "," + this.e3.ToString() + "," + this.e4.ToString();
         }
 
     }

@@ -18,8 +18,7 @@ namespace EltaFen
         {
             get
             {
-                var res = this.rootEAGroups.ZeroPlane;
-                return res;
+                return this.rootEAGroups.ZeroPlane;
             }
 
         }
@@ -27,8 +26,7 @@ namespace EltaFen
         {
             get
             {
-                Plane res = this.TCPEAGroups.ZeroPlane;
-                return res; 
+                return this.TCPEAGroups.ZeroPlane;
             }
         }
         public virtual Transform GetTransformByEAxisValue(EAValue e, CustomEAPart EAPart, Transform previousTf)

@@ -33,8 +33,7 @@ namespace EltaFen
         {
             get
             {
-                string info = string.Format("Torque_Force_Group");
-                return info;
+                return string.Format("Torque_Force_Group");
             }
         }
 
