@@ -73,7 +73,7 @@ namespace EltaFen
             this.ArmOpt = new ArmOpt(robot_joint_space_m_rad, mmat_m, tool_m, root_m, geolist);
             #endregion
             #region 计算基座拥 旋转轴 铰接点到机器人零点得到归位矩阵
-            this.robotPackage.RobotZeroToRoot_TF_m = this.robotPackage.Tsw_m * this.robotPackage.Pr2s;
+            this.robotPackage.RobotZeroToRoot_m = this.robotPackage.Tsw_m * this.robotPackage.Pr2s;
 
             #endregion
         }

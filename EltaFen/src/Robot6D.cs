@@ -367,7 +367,7 @@ namespace EltaFen
             return default(RobotSimState);
         }
 
-        public virtual List<TimeAngle> GetListForAngle(List<RobotSimState> Rsss)
+        public virtual List<TimeAngle> GetListForAngle(List<RobotSimState> simStates)
         {
             return default(List<TimeAngle>);
         }
@@ -377,7 +377,7 @@ namespace EltaFen
             return default(List<RobotSimState>);
         }
 
-        public virtual List<TimeEA> GetListForEA(List<RobotSimState> Rsss)
+        public virtual List<TimeEA> GetListForEA(List<RobotSimState> simStates)
         {
             return default(List<TimeEA>);
         }

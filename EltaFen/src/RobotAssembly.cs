@@ -14,11 +14,11 @@ namespace EltaFen
         public ArmXD Robot { get { return _robot; } }
         public JointOffset RootOffset { get { return root_offset; } }
         public JointOffset TCPOffset { get { return tcp_offset; } }
-        public RobotWrapper(ArmXD robot, JointOffset rootOffset, JointOffset tCPOffset)
+        public RobotWrapper(ArmXD robot, JointOffset rootOffset, JointOffset tcpOffset)
         {
             _robot = robot;
             root_offset = rootOffset;
-            tcp_offset = tCPOffset;
+            tcp_offset = tcpOffset;
         }
 
         public static implicit operator ArmXD(RobotWrapper robotWrapper)
@@ -38,45 +38,45 @@ namespace EltaFen
 
     public class RobotPackage
     {
-        private List<RobotWrapper> _robotPackage = new List<RobotWrapper>();
-        public List<RobotWrapper> List { get { return _robotPackage; } set { _robotPackage = value; } }
+        private List<RobotWrapper> _robots = new List<RobotWrapper>();
+        public List<RobotWrapper> List { get { return _robots; } set { _robots = value; } }
 
         public RobotPackage()
         {
-            _robotPackage = new List<RobotWrapper>();
+            _robots = new List<RobotWrapper>();
         }
 
         public RobotPackage(ArmXD robot)
         {
-            _robotPackage = new List<RobotWrapper> { new RobotWrapper(robot, null, null) };
+            _robots = new List<RobotWrapper> { new RobotWrapper(robot, null, null) };
         }
         public RobotPackage(RobotWrapper robot)
         {
-            _robotPackage = new List<RobotWrapper> { robot };
+            _robots = new List<RobotWrapper> { robot };
         }
 
         public RobotPackage(ArmXD robot, JointOffset root_offset = null, JointOffset tcp_offset = null)
         {
-            _robotPackage = new List<RobotWrapper> { new RobotWrapper(robot, root_offset, tcp_offset) };
+            _robots = new List<RobotWrapper> { new RobotWrapper(robot, root_offset, tcp_offset) };
         }
 
         public RobotPackage(List<RobotWrapper> list)
         {
-            _robotPackage = list;
+            _robots = list;
         }
 
         public ArmXD MainRobot
         {
             get {
-                if (_robotPackage.Count == 0)
+                if (_robots.Count == 0)
                     throw new Exception("(RobotPackage)robot list empty");
-                return _robotPackage[0];
+                return _robots[0];
             }
         }
 
         public RobotWrapper this[int i]
         {
-            get { return _robotPackage[i]; }
+            get { return _robots[i]; }
         }
 
         #region kinematic frames of an arm
@@ -87,7 +87,7 @@ namespace EltaFen
         public Rhino.Geometry.Transform Tsw_m { get; set; } = Rhino.Geometry.Transform.Identity;
 
         /// <summary>The root rotation point in the world [m]</summary>
-        public Rhino.Geometry.Vector3d RobotZeroToRoot_TF_m { get; set; }
+        public Rhino.Geometry.Vector3d RobotZeroToRoot_m { get; set; }
 
         /// <summary>Standard pose of the arm relative to its root [m]</summary>
         public Rhino.Geometry.Transform PStandard_m { get; set; } = Rhino.Geometry.Transform.Identity;
@@ -215,8 +215,8 @@ namespace EltaFen
 
         public override string ToString()
         {
-            string str = $"RobotPackage ({_robotPackage.Count}):";
-            foreach (var item in _robotPackage)
+            string str = $"RobotPackage ({_robots.Count}):";
+            foreach (var item in _robots)
             {
                 str += $" {item}";
             }
