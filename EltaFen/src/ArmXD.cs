@@ -126,7 +126,7 @@ namespace EltaFen
             List<Vec3f> positions = new List<Vec3f>();
             foreach (RobotJoint item in jointGroup)
             {
-                if (!item.IsVirtual()) positions.Add((Vec3f)item.DHM.GetTranslation()); 
+                if (!item.IsVirtual()) positions.Add(item.DHM.GetTranslation()); 
             }
 
             return positions;
@@ -179,7 +179,7 @@ namespace EltaFen
             }
             // 计算到 个关节旋转轴 的Transform
             List<Vec3f> positions = new List<Vec3f>();
-            for (int i = 0; i < jointGroup.Count; i++) positions.Add((Vec3f)accumulateMMat[this.jointGroup.get(i).J].GetTranslation());
+            for (int i = 0; i < jointGroup.Count; i++) positions.Add(accumulateMMat[this.jointGroup.get(i).J].GetTranslation());
             return positions;
         }
 
