@@ -632,12 +632,12 @@ namespace EltaFen
         /// <summary>
         /// 预览机器人 
         /// </summary>
-        /// <param name="MXinMM"> =  Accumulate_ZeroToRootToJoint_m_List </param>
+        /// <param name="MX_m"> =  Accumulate_ZeroToRootToJoint_m_List </param>
         /// <param name="tsb"> localT zero to root_t </param>
         [Obsolete]
-        public virtual void SetRobotMeshListForPreviewV2(List<Transform> MXinMM, ref Transform tsb)
+        public virtual void SetRobotMeshListForPreviewV2(List<Transform> MX_m, ref Transform tsb)
         {
-            previewRobotStaticMass.SetRobotMeshListForStaticMassPreview(MXinMM, tsb);
+            previewRobotStaticMass.SetRobotMeshListForStaticMassPreview(MX_m, tsb);
         }
 
         /// <summary>
