@@ -94,7 +94,7 @@ namespace EltaFen
         {
             // 팔은 움직이지 않고 이전 CMD 의 관절값과 목표에 머문다
             arm.GetArmTrfmSequence(this.JVG, out Accumulate_ZeroToRootToJoint_m_List);
-            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, new Vector3d(0, 0, 0));
+            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_mm, new Vector3d(0, 0, 0));
         }
 
         protected override double GetTimeNeeded(X_CMD_Computed pre_cmd_cpt)
@@ -139,7 +139,7 @@ namespace EltaFen
         protected X_CMD_JointType_Computed(ArmXD arm, Plane realtcp_mm, double rotvel_deg_s, double linevel_mm_s, X_CMD_Computed preCMD_CPT)
         {
             this.Prev_CMD_Computed = preCMD_CPT ?? this;
-            this.Space_Target_m = realtcp_mm;
+            this.Space_Target_mm = realtcp_mm;
             this.Joint_Vel_Rot_rad_s = rotvel_deg_s * Math.PI / 180.0;
             this.Joint_Vel_Line_m_s = linevel_mm_s * 0.001;
 
@@ -231,7 +231,7 @@ namespace EltaFen
             this.JVG = jvg;
             ArmXD newArm = new ArmXD(robot, false);
             newArm.GetArmTrfmSequence(jvg);
-            this.Space_Target_m = newArm.ArmOpt.CalPlane;
+            this.Space_Target_mm = newArm.ArmOpt.CalPlane;
             this.Joint_Vel_Rot_rad_s = rotvel_deg_s * Math.PI / 180.0;
             this.Joint_Vel_Line_m_s = line_vel_mm_s * 0.001;
             SetTaskTime(robot);
@@ -489,7 +489,7 @@ namespace EltaFen
             // Basic setting 
             this.Prev_CMD_Computed = preCMD;
             this.JVG = current_jv;
-            this.Space_Target_m = target_mm;
+            this.Space_Target_mm = target_mm;
             this.Error_Info = error_info;
 
             // Computing Class
@@ -689,7 +689,7 @@ namespace EltaFen
             // Basic setting 
             this.Prev_CMD_Computed = preCMD;
             this.JVG = current_jv;
-            this.Space_Target_m = target_mm;
+            this.Space_Target_mm = target_mm;
             timer_jvgs.Add(timer_jvg);
             this.Error_Info = error_info;
 
@@ -738,7 +738,7 @@ namespace EltaFen
             if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s <= real_current_time)
             {
                 arm.GetArmTrfmSequence(this.JVG);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_mm, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
                 // 전체 시간에서 1시간이고, 현재 시뮬레이션 시간이 2시간이면 2가 현재시간보다 크므로 return Xarm_state -> 값이 없기 때문에 CMD는 next로 자동갱신된 이후 다시 위의 메소드 invoke 과정을 거쳐서 계산을 한다.
             }
 
@@ -753,17 +753,17 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, ref_joint, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_m, this.Space_Target_m, localpercent);
+                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg);
                 return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
             }
             else
             {
                 // CMD 시간보간 수치가 0일 경우 걍 계산 끝
-                // 최종 도달위치는 = Space_Target_m 
+                // 최종 도달위치는 = Space_Target_mm 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, ref_joint, 1);
                 arm.GetArmTrfmSequence(pre_calcated_jvg);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_m, this.Error_Info.CurError);
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_mm, this.Error_Info.CurError);
             }
         }
 
@@ -790,17 +790,17 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, ref_joint, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_m, this.Space_Target_m, localpercent);
+                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg, out accumulate_zero2root2joint_m_list);
                 return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
             }
             else
             {
                 // CMD 시간보간 수치가 0일 경우 걍 계산 끝
-                // 최종 도달위치는 = Space_Target_m 
+                // 최종 도달위치는 = Space_Target_mm 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, ref_joint, 1);
                 arm.GetArmTrfmSequence(pre_calcated_jvg, out accumulate_zero2root2joint_m_list);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_m, this.Error_Info.CurError);
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_mm, this.Error_Info.CurError);
             }
         }
 
@@ -810,7 +810,7 @@ namespace EltaFen
             if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s <= real_current_time)
             {
                 arm.GetArmTrfmSequence(this.JVG);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_mm, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
                 // 전체 시간에서 1시간이고, 현재 시뮬레이션 시간이 2시간이면 2가 현재시간보다 크므로 return Xarm_state -> 값이 없기 때문에 CMD는 next로 자동갱신된 이후 다시 위의 메소드 invoke 과정을 거쳐서 계산을 한다.
             }
 
@@ -825,17 +825,17 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, this.JVG, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_m, this.Space_Target_m, localpercent);
+                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg);
                 return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
             }
             else
             {
                 // CMD 시간보간 수치가 0일 경우 걍 계산 끝
-                // 최종 도달위치는 = Space_Target_m 
+                // 최종 도달위치는 = Space_Target_mm 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, this.JVG, 1);
                 arm.GetArmTrfmSequence(pre_calcated_jvg);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_m, this.Error_Info.CurError);
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_mm, this.Error_Info.CurError);
             }
         }
 
@@ -845,7 +845,7 @@ namespace EltaFen
             if (this.TimeNeeded_s >= 0 && this.TimeNeeded_s <= real_current_time)
             {
                 arm.GetArmTrfmSequence(this.JVG, out Accumulate_ZeroToRootToJoint_m_List);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_mm, this.Error_Info.CurError); // 계산을 아직 진행하지 않아 시간비 보간 진행 (3/3)에 대한 것이므로 걍 넘어간다.
                 // 전체 시간에서 1시간이고, 현재 시뮬레이션 시간이 2시간이면 2가 현재시간보다 크므로 return Xarm_state -> 값이 없기 때문에 CMD는 next로 자동갱신된 이후 다시 위의 메소드 invoke 과정을 거쳐서 계산을 한다.
             }
 
@@ -861,17 +861,17 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, this.JVG, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_m, this.Space_Target_m, localpercent);
+                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg, out Accumulate_ZeroToRootToJoint_m_List);
                 return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
             }
             else
             {
                 // CMD 시간보간 수치가 0일 경우 걍 계산 끝
-                // 최종 도달위치는 = Space_Target_m 
+                // 최종 도달위치는 = Space_Target_mm 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, this.JVG, 1);
                 arm.GetArmTrfmSequence(pre_calcated_jvg, out Accumulate_ZeroToRootToJoint_m_List);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_m, this.Error_Info.CurError);
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, this.Space_Target_mm, this.Error_Info.CurError);
             }
         }
     }
@@ -1002,14 +1002,14 @@ namespace EltaFen
             if (preCMD_CPT != null)
             {
                 this.JVG = preCMD_CPT.JVG;
-                this.Space_Target_m = preCMD_CPT.Space_Target_m;
+                this.Space_Target_mm = preCMD_CPT.Space_Target_mm;
             }
             else
             {
                 // 첫 CMD: 팔의 기본 관절값
                 ArmXD preArm = new ArmXD(arm.ArmOpt, true);
                 this.JVG = preArm.PrevJoint;
-                this.Space_Target_m = preArm.ArmOpt.CalPlane;
+                this.Space_Target_mm = preArm.ArmOpt.CalPlane;
             }
         }
 
@@ -1027,7 +1027,7 @@ namespace EltaFen
         // 이전 목표에서 이 목표까지의 직선 거리 / 선속도; 속도 0 은 시간 없이 도달
         protected double GetLineTimeNeeded(X_CMD_Computed pre_cmd_cpt, double line_vel_m_s)
         {
-            return line_vel_m_s > 0 ? pre_cmd_cpt.Space_Target_m.Origin.DistanceTo(this.Space_Target_m.Origin) * 0.001 / line_vel_m_s : 0;
+            return line_vel_m_s > 0 ? pre_cmd_cpt.Space_Target_mm.Origin.DistanceTo(this.Space_Target_mm.Origin) * 0.001 / line_vel_m_s : 0;
         }
 
         // LINE 의 Newton 한 걸음이 겨누는 평면: 이전 TCP 에서 목표까지 선을 따라 10 mm 씩 (많아야 50 걸음) 나아가는 평면, 끝에서는 목표
@@ -1043,7 +1043,7 @@ namespace EltaFen
             double percent = (this.TimeNeeded_s > 0 && real_current_time < this.TimeNeeded_s) ? Math.Max(real_current_time, 0) / this.TimeNeeded_s : 1;
             JointValueGroup jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, end_joint, percent);
             arm.GetArmTrfmSequence(jvg, out Accumulate_ZeroToRootToJoint_m_List);
-            Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_m, this.Space_Target_m, percent);
+            Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, percent);
             return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), jvg, trfm, percent < 1 ? new Vector3d(0, 0, 0) : this.Error_Info.CurError);
         }
 
@@ -1103,16 +1103,16 @@ namespace EltaFen
             }
         }
 
-        private Plane _space_target_m;
-        public Plane Space_Target_m
+        private Plane _space_target_mm;
+        public Plane Space_Target_mm
         {
             get
             {
-                return this._space_target_m;
+                return this._space_target_mm;
             }
             protected set
             {
-                this._space_target_m = value;
+                this._space_target_mm = value;
             }
         }
 

@@ -265,7 +265,7 @@ namespace EltaFen
         {
             // 기다리는 동안 팔은 이전 CMD 의 관절값과 목표에 머문다
             arm.GetArmTrfmSequence(this.JVG, out Accumulate_ZeroToRootToJoint_m_List);
-            X_Arm_State armstate = new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_m, new Vector3d(0, 0, 0));
+            X_Arm_State armstate = new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_mm, new Vector3d(0, 0, 0));
             return armstate;
         }
     }

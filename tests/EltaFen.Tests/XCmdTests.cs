@@ -100,7 +100,7 @@ namespace EltaFen.Tests
             var jointValues = new List<double> { 0, 0, 25, -65, 95, 35, 55, -35, 0, 0 };
             X_CMD_Computed joint = Solve(new X_CMD_Joint(jointValues, 10, 0), arm, ptjoint);
             Assert.Equal(arm.GetJointValueGroup(jointValues).ToString(), joint.JVG.ToString());
-            Assert.Equal(Tcp(arm, joint.JVG), joint.Space_Target_m);
+            Assert.Equal(Tcp(arm, joint.JVG), joint.Space_Target_mm);
             Assert.Equal(joint.JVG.GetRotMaxDifference_rad(ptjoint.JVG) / (10 * Math.PI / 180), joint.TimeNeeded_s, 9);
 
             Plane c = Shifted(Tcp(arm, joint.JVG), 50, 50, 0);
@@ -119,9 +119,9 @@ namespace EltaFen.Tests
             X_CMD_Computed wait = Solve(new X_CMD_Wait(2.5), arm, text);
             Assert.Same(lineFixed.JVG, text.JVG);
             Assert.Equal(0, text.TimeNeeded_s);
-            Assert.Equal(lineFixed.Space_Target_m, text.GetSimulateState(lineFixed, arm, 0).RealTCP_mm); // raw text: the arm stays
+            Assert.Equal(lineFixed.Space_Target_mm, text.GetSimulateState(lineFixed, arm, 0).RealTCP_mm); // raw text: the arm stays
             Assert.Equal(2.5, wait.TimeNeeded_s);
-            Assert.Equal(lineFixed.Space_Target_m, wait.GetSimulateState(text, arm, 1).RealTCP_mm);
+            Assert.Equal(lineFixed.Space_Target_mm, wait.GetSimulateState(text, arm, 1).RealTCP_mm);
             Assert.Equal(new[] { ptj, ptjoint, joint, ptFixed, lineFixed }.Sum(k => k.TimeNeeded_s) + 2.5, wait.EndTotalTime, 9);
         }
 
@@ -187,7 +187,7 @@ namespace EltaFen.Tests
             // a task starting with a raw text command: the arm stays at its home until the next command
             var textFirst = new ArmTaskFormat(arm, new List<X_CMD> { new X_CMD_CustomText("x"), new X_CMD_LINE(a) }, null, (t, map) => null);
             path = textFirst.GetTCPTrajectory();
-            Assert.Equal(textFirst.ComputedCMDs[0].Space_Target_m.Origin, path[0].From);
+            Assert.Equal(textFirst.ComputedCMDs[0].Space_Target_mm.Origin, path[0].From);
             Assert.Equal(2 * 30 - 1, path.Count);
         }
 

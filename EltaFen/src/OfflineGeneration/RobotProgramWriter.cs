@@ -47,9 +47,9 @@ namespace OfflineGeneration
 				line = $"movej([{string.Join(", ", Enumerable.Range(0, 6).Select(i => Num(q[i, 0])))}], v={Num(joint.Joint_Vel_Rot_rad_s)})";
 			}
 			else if (cmd is X_CMD_LINE_Computed line_cmd)
-				line = $"movel({BasePose(line_cmd.Space_Target_m)}, v={Num(line_cmd.Line_Space_Vel_m_s)})";
+				line = $"movel({BasePose(line_cmd.Space_Target_mm)}, v={Num(line_cmd.Line_Space_Vel_m_s)})";
 			else if (cmd is X_CMD_LINE_Fixed_Value_Computed fixed_cmd)
-				line = $"movel({BasePose(fixed_cmd.Space_Target_m)}, v={Num(fixed_cmd.Line_Space_Vel_m_s)})";
+				line = $"movel({BasePose(fixed_cmd.Space_Target_mm)}, v={Num(fixed_cmd.Line_Space_Vel_m_s)})";
 			else if (cmd is X_CMD_Wait_Computed wait)
 				line = $"sleep({Num(wait.TimeForWaiting_s)})";
 			else if (cmd is X_CMD_CustomText_Computed text)

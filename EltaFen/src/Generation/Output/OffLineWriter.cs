@@ -46,7 +46,7 @@ namespace Generation.Output
 			{
 				X_CMD command = CMDs[i];
 				string axis = null;
-				var entries = new List<string> { "\"Id\":" + i, FormatStep(new Pos_XYZ_Euler_XYZ_Step(Transform.ChangeBasis(CMDsComputed[i].Space_Target_m, Plane.WorldXY)), i) };
+				var entries = new List<string> { "\"Id\":" + i, FormatStep(new Pos_XYZ_Euler_XYZ_Step(Transform.ChangeBasis(CMDsComputed[i].Space_Target_mm, Plane.WorldXY)), i) };
 				string zeroPoint = FormatCommand(i, command, ref axis);
 				if (zeroPoint != null) entries.Add(zeroPoint);
 				double velocity_mm_s = command is X_CMD_LINE line ? line.Line_Space_Vel_mm_s : command is X_CMD_PTJ ptj ? ptj.Joint_Line_Vel_mm_s
