@@ -78,9 +78,9 @@ namespace EltaFen
     public class X_CMD_CustomText_Computed : X_CMD_Computed
     {
         public string CMDstr;
-        public X_CMD_CustomText_Computed(ArmXD arm, string cMDstr, X_CMD_Computed preCMD_CPT = null) : base(arm, preCMD_CPT)
+        public X_CMD_CustomText_Computed(ArmXD arm, string cmdStr, X_CMD_Computed preCMD_CPT = null) : base(arm, preCMD_CPT)
         {
-            this.CMDstr = cMDstr;
+            this.CMDstr = cmdStr;
             SetTaskTime(arm);
         }
 
@@ -305,8 +305,7 @@ namespace EltaFen
         {
             JointValueGroup fake_jvg = prev_joints.WithFixedValues(fixed_values_mm_deg);
             // Fixed 된  Value와 동일한 JVG를 둠으로써 보간된 값을 합산시켜 줌으로써 계산이 진행된다.
-            JointValueGroup temp = prev_joints + fake_jvg;
-            return temp;
+            return prev_joints + fake_jvg;
         }
 
         public override X_CMD_Computed GetComputedCMD(ArmXD robot, X_CMD_Computed preCMD_CPT, ref List<TimerJVG> timer_jvgs)
@@ -415,8 +414,7 @@ namespace EltaFen
         {
             JointValueGroup fake_jvg = prev_joints.WithFixedValues(fixed_values_mm_deg);
             // Fixed 된  Value와 동일한 JVG를 둠으로써 보간된 값을 합산시켜 줌으로써 계산이 진행된다.
-            JointValueGroup temp = prev_joints + fake_jvg;
-            return temp;
+            return prev_joints + fake_jvg;
         }
 
         private List<double> ConvertFixedValues(List<double> fixed_values_mm_deg)
@@ -753,9 +751,9 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, ref_joint, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
+                Plane tcp_plane = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, tcp_plane, new Vector3d(0, 0, 0));
             }
             else
             {
@@ -790,9 +788,9 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, ref_joint, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
+                Plane tcp_plane = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg, out accumulate_zero2root2joint_m_list);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, tcp_plane, new Vector3d(0, 0, 0));
             }
             else
             {
@@ -825,9 +823,9 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, this.JVG, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
+                Plane tcp_plane = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, tcp_plane, new Vector3d(0, 0, 0));
             }
             else
             {
@@ -861,9 +859,9 @@ namespace EltaFen
 
                 JointValueGroup pre_calcated_jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, this.JVG, localpercent);
                 // 현재 CMD 경로 사이를 만드는 수식, 현재 CMD에 대한 경로 보간 값들은 이전 JointValueGroup에 의해 이미 계산되는 과정을 거치고, 경로 보간 값들을 CMD를 이용해 계산하는 과정이다.
-                Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
+                Plane tcp_plane = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, localpercent);
                 arm.GetArmTrfmSequence(pre_calcated_jvg, out Accumulate_ZeroToRootToJoint_m_List);
-                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, trfm, new Vector3d(0, 0, 0));
+                return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), pre_calcated_jvg, tcp_plane, new Vector3d(0, 0, 0));
             }
             else
             {
@@ -1043,8 +1041,8 @@ namespace EltaFen
             double percent = (this.TimeNeeded_s > 0 && real_current_time < this.TimeNeeded_s) ? Math.Max(real_current_time, 0) / this.TimeNeeded_s : 1;
             JointValueGroup jvg = UtilityF.InterpolationJointValueGroup(this.Prev_CMD_Computed.JVG, end_joint, percent);
             arm.GetArmTrfmSequence(jvg, out Accumulate_ZeroToRootToJoint_m_List);
-            Plane trfm = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, percent);
-            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), jvg, trfm, percent < 1 ? new Vector3d(0, 0, 0) : this.Error_Info.CurError);
+            Plane tcp_plane = UtilityF.InterpolationBetweenPlanes(this.Prev_CMD_Computed.Space_Target_mm, this.Space_Target_mm, percent);
+            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), jvg, tcp_plane, percent < 1 ? new Vector3d(0, 0, 0) : this.Error_Info.CurError);
         }
 
         // 이 계산의 원래 CMD 와 그 세계 축 설정

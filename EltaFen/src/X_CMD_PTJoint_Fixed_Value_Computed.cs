@@ -18,9 +18,7 @@ namespace EltaFen
        
         private List<double> GetJointValues_Fixed_mm_deg2(List<double> prev_joints_values_mm_deg)
         {
-            List<double> set=new List<double>();
- 
-            return set;
+            return new List<double>();
         }
 
 

@@ -221,8 +221,7 @@ namespace EltaFen
         }
         public override X_CMD_Computed GetComputedCMD(ArmXD robot, X_CMD_Computed pre_computedCMD, ref List<TimerJVG> timer_jvgs)
         {
-            X_CMD_Wait_Computed w = new X_CMD_Wait_Computed(robot, pre_computedCMD, this.m_timeForWaiting_s);
-            return w;
+            return new X_CMD_Wait_Computed(robot, pre_computedCMD, this.m_timeForWaiting_s);
          
         }
     }
@@ -253,7 +252,7 @@ namespace EltaFen
         public override X_Arm_State GetSimulateState(X_CMD_Computed preCMD, ArmXD arm, double real_current_time)
         {
             
-           return GetSimulateState(preCMD, arm, real_current_time, out List<Transform> a);
+           return GetSimulateState(preCMD, arm, real_current_time, out List<Transform> _);
             
         }
         protected override double GetTimeNeeded(X_CMD_Computed pre_cmd_cpt)
@@ -265,8 +264,7 @@ namespace EltaFen
         {
             // 기다리는 동안 팔은 이전 CMD 의 관절값과 목표에 머문다
             arm.GetArmTrfmSequence(this.JVG, out Accumulate_ZeroToRootToJoint_m_List);
-            X_Arm_State armstate = new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_mm, new Vector3d(0, 0, 0));
-            return armstate;
+            return new X_Arm_State(FxStatus.GetStatus(arm, 3, 0), this.JVG, this.Space_Target_mm, new Vector3d(0, 0, 0));
         }
     }
 }
