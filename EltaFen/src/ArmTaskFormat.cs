@@ -24,7 +24,7 @@ namespace EltaFen
 
         public List<TimerJVG> TotalTimerJVGs;
 
-        OffLineGenerator og { get; set; }
+        OffLineGenerator offLineGenerator { get; set; }
 
         public double TotalTime
         {
@@ -68,7 +68,7 @@ namespace EltaFen
 
             try
             {
-                this.og = getog(this, jnt_name_id);
+                this.offLineGenerator = getog(this, jnt_name_id);
             }
 
             catch 
@@ -172,33 +172,33 @@ namespace EltaFen
 
             foreach (X_CMD_Computed c in this.ComputedCMDs)
             {
-                if (!og.IfCmdIsConvertAble(c))
+                if (!offLineGenerator.IfCmdIsConvertAble(c))
                 {
                     MessageBox.Show("The Command Cannot Be Converted." +"\n"+c.ToString(), "Convert Failed");
                     return false;
                 }
 
 
-                if (og.lst.Count >= 100)
+                if (offLineGenerator.lst.Count >= 100)
                 {
                     
-                    bool ifsaved = og.Save2MultiFileProgram(mainfilename, filedir, og.ifprogramtype);
+                    bool ifsaved = offLineGenerator.Save2MultiFileProgram(mainfilename, filedir, offLineGenerator.ifprogramtype);
 
                     if (!ifsaved)
                         return false;
-                    og.lst.Clear();
+                    offLineGenerator.lst.Clear();
                     
 
                 }
 
             }
 
-            if (og.lst.Count != 0)
+            if (offLineGenerator.lst.Count != 0)
             {
                
 
-                bool ifsaved2 = og.Save2MultiFileProgram(mainfilename, filedir, og.ifprogramtype);
-                og.lst.Clear();
+                bool ifsaved2 = offLineGenerator.Save2MultiFileProgram(mainfilename, filedir, offLineGenerator.ifprogramtype);
+                offLineGenerator.lst.Clear();
 
 
 

@@ -93,8 +93,8 @@ namespace EltaFen
 
         public string ErrorInfoStr { get; private set; }
 
-        public RobotPackage ArmXDWrapper { get { return ArmXDWrapper1; } }
-        private readonly RobotPackage ArmXDWrapper1;
+        public RobotPackage ArmXDWrapper { get { return _armXDWrapper; } }
+        private readonly RobotPackage _armXDWrapper;
         public List<X_CMD_Computed> ComputedCMDs { get; private set; }
 
         /// <summary>
@@ -129,20 +129,20 @@ namespace EltaFen
         /// </summary>
         public ArmXDWrapperListTaskFormat(RobotPackage arm, List<X_CMD> xCMDs, Dictionary<string, int> jnt_name_id, GetOffLineGenerator getog)
         {
-            ArmXDWrapper1 = arm;
+            _armXDWrapper = arm;
             Map = jnt_name_id;
             //Initial arm need shift the program in order to connect the base
             offLineGenerator = getog(arm);
 
             //Shift the tcp to world
             var NewXCMDs = xCMDs.ConvertAll(z => z.Copy());
-            ArmXDWrapper1.ShiftTasks(NewXCMDs, ArmXDWrapper1.ZeroOffset_inv);
+            _armXDWrapper.ShiftTasks(NewXCMDs, _armXDWrapper.ZeroOffset_inv);
             //Self addition for RobotArmAxisInfo
             CalcSelfAddition(NewXCMDs);
             //Inverse kinematic solution will get a exception and propagate to this place where show in the RH panel
             CalcInverseKinematics(NewXCMDs);
             //Initialize all XCMD_computeds
-            ComputedCMDs = ArmXDWrapper1.GenerateXCMDComputedArray(NewXCMDs);
+            ComputedCMDs = _armXDWrapper.GenerateXCMDComputedArray(NewXCMDs);
 
             //For offline programming
             var j_group = ComputedCMDs.Where(a => a.cmd.Command == CommandType.j).GroupBy(a => a.cmd.ExtAxes);
@@ -156,9 +156,9 @@ namespace EltaFen
             ErrorInfoStr = warning;
             //Transit to end effector and get the time
             object tra_state = new object();
-            X_Arm_State baseArmState = ArmXDWrapper1.GetClampArmState(tra_state);
-            X_Arm_State arm_state = ArmXDWrapper1.GetClampArmState(tra_state);
-            TransitionTimerJVGs_1st = ArmXDWrapper1.GenerateSimpleTransition(baseArmState, arm_state, ArmXDWrapper1.ControllerFrequency);
+            X_Arm_State baseArmState = _armXDWrapper.GetClampArmState(tra_state);
+            X_Arm_State arm_state = _armXDWrapper.GetClampArmState(tra_state);
+            TransitionTimerJVGs_1st = _armXDWrapper.GenerateSimpleTransition(baseArmState, arm_state, _armXDWrapper.ControllerFrequency);
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace EltaFen
                 //The case for the joint motion because the arm cannot generate to a new location
                 if (x.cmd.Command != CommandType.j)
                 {
-                    var accumulatedTransforms = ArmXDWrapper1.ComputeCumulativeArmTf(x);
+                    var accumulatedTransforms = _armXDWrapper.ComputeCumulativeArmTf(x);
                     var tcp_tf = accumulatedTransforms[0][accumulatedTransforms[0].Length - 1] * accumulatedTransforms[1][accumulatedTransforms[1].Length - 1];
                     var tcp_pt = Point3d.Origin;
                     tcp_pt.Transform(tcp_tf);
@@ -207,7 +207,7 @@ namespace EltaFen
                     case CommandType.c:
                     case CommandType.cf:
                     case CommandType.cs:
-                        var endpose_axconfig = ArmXDWrapper1.CalcExtAx_inv_sol(ts.Robtarget.Pose, ts.Robtarget.ExtAxes);
+                        var endpose_axconfig = _armXDWrapper.CalcExtAx_inv_sol(ts.Robtarget.Pose, ts.Robtarget.ExtAxes);
                         ts.Robtarget.EndEffector.Step(endpose_axconfig.Second);
                         break;
                     default:
@@ -243,11 +243,11 @@ namespace EltaFen
             try
             {
                 object tra_state = new object();
-                ArmXDWrapper1.CalcInverseOnly(xCMDs, tra_state);
+                _armXDWrapper.CalcInverseOnly(xCMDs, tra_state);
             }
-            catch (Exception exk)
+            catch (Exception ex)
             {
-                throw new Exception($"The inverse kinematic solution in the motion have error, error message: {exk.Message}");
+                throw new Exception($"The inverse kinematic solution in the motion have error, error message: {ex.Message}");
             }
         }
 
@@ -263,10 +263,10 @@ namespace EltaFen
 
             //Generate Trans for 1st part 
             var timerJVGs_1st = TransitionTimerJVGs_1st;
-            var state_index = ArmXDWrapper.JointValueGroup_To_state(timerJVGs_1st, ArmXDWrapper1.ControllerFrequency, simulationSliderZeroToOne, tra_state);
+            var state_index = ArmXDWrapper.JointValueGroup_To_state(timerJVGs_1st, _armXDWrapper.ControllerFrequency, simulationSliderZeroToOne, tra_state);
             X_Arm_State state = state_index.Item1;
             int intSimulateSliderIndex = state_index.Item2;
-            var Accumulate_ZeroToRootToEE_m = ArmXDWrapper1.ArmTransform(state, timerJVGs_1st);
+            var Accumulate_ZeroToRootToEE_m = _armXDWrapper.ArmTransform(state, timerJVGs_1st);
             Accumulate_ZeroToRootToJoint_m_List = Accumulate_ZeroToRootToEE_m[intSimulateSliderIndex].ToList();
             state.Accumulate_ZeroToRootToTool_m = Accumulate_ZeroToRootToEE_m[intSimulateSliderIndex].Last();
             return state;
@@ -282,33 +282,32 @@ namespace EltaFen
         public virtual bool GenerateOfflineProgram(string mainfilename, string filedir)
         {
             object tra_state = new object();
-            var _curr_arm_state = ArmXDWrapper1.GetClampArmState(tra_state);
-            var TransitionTimerJVGs_1stCopy = TransitionTimerJVGs_1st;
+            var _curr_arm_state = _armXDWrapper.GetClampArmState(tra_state);
+            var timerJVGs_1st = TransitionTimerJVGs_1st;
             offLineGenerator.StatePath = null; // each program writes its states anew
-            if (TransitionTimerJVGs_1stCopy != null)
+            if (timerJVGs_1st != null)
             {
-                var homs_1st = this.ArmXDWrapper.JointValueGroup_To_state(TransitionTimerJVGs_1stCopy, this.ArmXDWrapper.ControllerFrequency, 0, tra_state).Item1;
-                var accumulatedZeroToRootToEE_m = ArmXDWrapper1.ArmTransform(homs_1st, TransitionTimerJVGs_1stCopy);
+                var homs_1st = this.ArmXDWrapper.JointValueGroup_To_state(timerJVGs_1st, this.ArmXDWrapper.ControllerFrequency, 0, tra_state).Item1;
+                var accumulatedZeroToRootToEE_m = _armXDWrapper.ArmTransform(homs_1st, timerJVGs_1st);
                 homs_1st.Accumulate_ZeroToRootToTool_m = accumulatedZeroToRootToEE_m[0][accumulatedZeroToRootToEE_m[0].Length - 1];
-                offLineGenerator.GetState(_curr_arm_state, TransitionTimerJVGs_1stCopy, Path.GetFileNameWithoutExtension(mainfilename), Enumerable.Reverse(accumulatedZeroToRootToEE_m).ToArray(), Path.GetDirectoryName(filedir) + "\\");
-                offLineGenerator.GetState(homs_1st, TransitionTimerJVGs_1stCopy, Path.GetFileNameWithoutExtension(mainfilename), accumulatedZeroToRootToEE_m.ToArray(), Path.GetDirectoryName(filedir) + "\\");
+                offLineGenerator.GetState(_curr_arm_state, timerJVGs_1st, Path.GetFileNameWithoutExtension(mainfilename), Enumerable.Reverse(accumulatedZeroToRootToEE_m).ToArray(), Path.GetDirectoryName(filedir) + "\\");
+                offLineGenerator.GetState(homs_1st, timerJVGs_1st, Path.GetFileNameWithoutExtension(mainfilename), accumulatedZeroToRootToEE_m.ToArray(), Path.GetDirectoryName(filedir) + "\\");
             }
-            var _workTasks = ComputedCMDs;
-            for (int i = 0; i < _workTasks.Count; i++)
+            for (int i = 0; i < ComputedCMDs.Count; i++)
             {
-                var timerjvgs = ComputedCMDs[i];
+                var computed_cmd = ComputedCMDs[i];
 
-                var accumulatedTransforms = ArmXDWrapper1.ComputeCumulativeArmTf(timerjvgs);
+                var accumulatedTransforms = _armXDWrapper.ComputeCumulativeArmTf(computed_cmd);
 
-                var new_arm_state = new X_Arm_State(_curr_arm_state.KinState.Joint_Val_Index, new X_Arm_Kinematic_State(accumulatedTransforms[0][accumulatedTransforms[0].Length - 1], new[] { accumulatedTransforms[1][accumulatedTransforms[1].Length - 1], timerjvgs.cmd.ExtAxes[0], timerjvgs.cmd.ExtAxes[1] }, timerjvgs.WorldAxisConfig));
+                var new_arm_state = new X_Arm_State(_curr_arm_state.KinState.Joint_Val_Index, new X_Arm_Kinematic_State(accumulatedTransforms[0][accumulatedTransforms[0].Length - 1], new[] { accumulatedTransforms[1][accumulatedTransforms[1].Length - 1], computed_cmd.cmd.ExtAxes[0], computed_cmd.cmd.ExtAxes[1] }, computed_cmd.WorldAxisConfig));
                 new_arm_state.Accumulate_ZeroToRootToTool_m = (new_arm_state.KinState.Pose_ZeroToRoot_m * new_arm_state.KinState.Pose_RootToTool_m);
-                new_arm_state.JointGroup = timerjvgs.JVG; // the inverse kinematics starts from the command's computed joints
-                new_arm_state.JointValUpdateFromPose(ArmXDWrapper1, tra_state);
-                var ToolOffsets = timerjvgs.cmd.Robtarget.EndEffector.GetType().ToString().Split('.');
-                var ToolOffsetName = ToolOffsets[ToolOffsets.Length - 1];
-                if(ToolOffsetName== "SingleLink")
+                new_arm_state.JointGroup = computed_cmd.JVG; // the inverse kinematics starts from the command's computed joints
+                new_arm_state.JointValUpdateFromPose(_armXDWrapper, tra_state);
+                var ToolTypeNameParts = computed_cmd.cmd.Robtarget.EndEffector.GetType().ToString().Split('.');
+                var ToolTypeName = ToolTypeNameParts[ToolTypeNameParts.Length - 1];
+                if(ToolTypeName== "SingleLink")
                 offLineGenerator.GetState(new_arm_state, new List<TimerJVG> { new TimerJVG(_curr_arm_state.KinState.Joint_Val_Index, new_arm_state.KinState.Joint_Val_Index, new_arm_state.KinState.RobAxisConfig.Index, MotionType.JOINT, -1, -1) }, Path.GetFileNameWithoutExtension(mainfilename), accumulatedTransforms, Path.GetDirectoryName(filedir) + "\\");
-                offLineGenerator.GetState(new_arm_state, new List<TimerJVG> { timerjvgs.cmd.ToTimerJVG() }, Path.GetFileNameWithoutExtension(mainfilename), accumulatedTransforms, Path.GetDirectoryName(filedir) + "\\");
+                offLineGenerator.GetState(new_arm_state, new List<TimerJVG> { computed_cmd.cmd.ToTimerJVG() }, Path.GetFileNameWithoutExtension(mainfilename), accumulatedTransforms, Path.GetDirectoryName(filedir) + "\\");
                 _curr_arm_state = new_arm_state;
             }
             return true;
