@@ -39,39 +39,39 @@ namespace Format_UR6DoFArm
 		protected override void SolveInstance(IGH_DataAccess DA)
 		{
 			int num = 1;
-			List<RobotPackage> element = FUUtil.GetElement<List<RobotPackage>>(DA, 1);
-			List<X_CMD> element2 = FUUtil.GetElement<List<X_CMD>>(DA, 0);
-			List<X_CMD_Computed> list = new List<X_CMD_Computed>();
-			int element3 = FUUtil.GetElement<int>(DA, 3);
+			List<RobotPackage> packages = FUUtil.GetElement<List<RobotPackage>>(DA, 1);
+			List<X_CMD> commands = FUUtil.GetElement<List<X_CMD>>(DA, 0);
+			List<X_CMD_Computed> computedCMDs = new List<X_CMD_Computed>();
+			int robotID = FUUtil.GetElement<int>(DA, 3);
 			string resultFileName = FUUtil.GetElement<string>(DA, 2);
-			double element4 = FUUtil.GetElement<double>(DA, 4);
+			double sim_coeff = FUUtil.GetElement<double>(DA, 4);
 			ArmXDWrapperListTaskFormat armXDWrapperListTaskFormat = null;
-			armXDWrapperListTaskFormat = ((element != null) ? CreateTaskFormat(element[0], element2) : CreateTaskFormat(null, element2));
-			if (!FUUtil.isUint_toleranceCheck("Format_UR6DoFArmComponent", element3, FUUtil.GetIDinDictionary(armXDWrapperListTaskFormat?.Map, 1)))
+			armXDWrapperListTaskFormat = ((packages != null) ? CreateTaskFormat(packages[0], commands) : CreateTaskFormat(null, commands));
+			if (!FUUtil.isUint_toleranceCheck("Format_UR6DoFArmComponent", robotID, FUUtil.GetIDinDictionary(armXDWrapperListTaskFormat?.Map, 1)))
 			{
 				DA.SetData("ReadMe!", FUUtil.errorMessage);
 				return;
 			}
 			List<TimerJVG> timer_jvgs = new List<TimerJVG>();
-			foreach (X_CMD item in element2)
+			foreach (X_CMD command in commands)
 			{
-				list.Add(item.GetComputedCMD(armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot, list.LastOrDefault(), ref timer_jvgs));
+				computedCMDs.Add(command.GetComputedCMD(armXDWrapperListTaskFormat.ArmXDWrapper[robotID].Robot, computedCMDs.LastOrDefault(), ref timer_jvgs));
 			}
 			DA.DisableGapLogic();
-			X_CMD.ComputeConfig(element2, element2.Count);
+			X_CMD.ComputeConfig(commands, commands.Count);
 			if (num == 1)
 			{
-				foreach (X_CMD_Computed item2 in list)
+				foreach (X_CMD_Computed computedCMD in computedCMDs)
 				{
-					item2.ConfiguredTo_Sim(element3, element4, false);
+					computedCMD.ConfiguredTo_Sim(robotID, sim_coeff, false);
 				}
 			}
-			OffLineGenerator offLineGenerator = CreateGenerator(armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot, element2, list, armXDWrapperListTaskFormat.Map);
+			OffLineGenerator offLineGenerator = CreateGenerator(armXDWrapperListTaskFormat.ArmXDWrapper[robotID].Robot, commands, computedCMDs, armXDWrapperListTaskFormat.Map);
 			offLineGenerator.ArmXDWrapperListID = 0;
-			offLineGenerator.ArmXDWrapperID = element3;
-			for (int j = 0; j < armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot.IEs.Count; j++)
+			offLineGenerator.ArmXDWrapperID = robotID;
+			for (int j = 0; j < armXDWrapperListTaskFormat.ArmXDWrapper[robotID].Robot.IEs.Count; j++)
 			{
-				X_CMD_Computed.PostToArmXD(list, armXDWrapperListTaskFormat.ArmXDWrapper[element3].Robot.IEs[j], j);
+				X_CMD_Computed.PostToArmXD(computedCMDs, armXDWrapperListTaskFormat.ArmXDWrapper[robotID].Robot.IEs[j], j);
 			}
 			offLineGenerator.Generate(resultFileName, null);
 			DA.SetData("ReadMe!", "OK");
