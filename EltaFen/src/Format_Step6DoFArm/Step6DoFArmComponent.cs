@@ -60,18 +60,16 @@ namespace Format_Step6DoFArm
             }
 
             List<X_CMD> x_CMDs = new List<X_CMD>();
-            foreach (object obj in X_CMDs_Inputs(DA))
+            foreach (X_CMD command in X_CMDs_Inputs(DA))
             {
-                X_CMD item = (X_CMD)obj;
-                x_CMDs.Add(item);
+                x_CMDs.Add(command);
             }
             List<X_CMD_Computed> x_CMD_computeds = new List<X_CMD_Computed>();
-            foreach (object obj in X_CMD_Computeds_Inputs(DA))
+            foreach (X_CMD_Computed computedCMD in X_CMD_Computeds_Inputs(DA))
             {
-                X_CMD_Computed item2 = (X_CMD_Computed)obj;
-                x_CMD_computeds.Add(item2);
+                x_CMD_computeds.Add(computedCMD);
             }
-            Dictionary<string, int> dictionary = new Dictionary<string, int>();
+            Dictionary<string, int> nameIndexMap = new Dictionary<string, int>();
 
             if (!DA.GetDataTree("DataFlowIndexProprety", out Grasshopper.Kernel.Data.GH_Structure<Grasshopper.Kernel.Types.IGH_Goo> dataFlowIndexPropertyTree))
             {
@@ -79,29 +77,29 @@ namespace Format_Step6DoFArm
                 return;
             }
 
-            foreach (List<Grasshopper.Kernel.Types.IGH_Goo> list in dataFlowIndexPropertyTree.Branches)
+            foreach (List<Grasshopper.Kernel.Types.IGH_Goo> branch in dataFlowIndexPropertyTree.Branches)
             {
-                if (list.Count >= 2)
+                if (branch.Count >= 2)
                 {
-                    dictionary.Add((string)list[0].ScriptVariable(), Convert.ToInt32(list[1].ScriptVariable()));
+                    nameIndexMap.Add((string)branch[0].ScriptVariable(), Convert.ToInt32(branch[1].ScriptVariable()));
                 }
             }
             
-            object newTarget = null;
-            object newTarget2 = null;
-            if (!DA.GetData("TargetPos_Euler2_XYZ_AbsJSON", ref newTarget))
+            object targetPosAbs = null;
+            object targetPosCalculated = null;
+            if (!DA.GetData("TargetPos_Euler2_XYZ_AbsJSON", ref targetPosAbs))
             {
                 ReportRuntimeIssue();
                 return;
             }
             
-            if (!DA.GetData("TargetPos_Calculated", ref newTarget2))
+            if (!DA.GetData("TargetPos_Calculated", ref targetPosCalculated))
             {
                 ReportRuntimeIssue();
                 return;
             }
 
-            if (newTarget == null || newTarget2 == null)
+            if (targetPosAbs == null || targetPosCalculated == null)
             {
                 ReportRuntimeIssue();
                 return;
@@ -122,7 +120,7 @@ namespace Format_Step6DoFArm
                     armXD, 
                     x_CMDs, 
                     x_CMD_computeds, 
-                    dictionary);
+                    nameIndexMap);
             }
             catch (Exception exception)
             {
@@ -165,10 +163,10 @@ namespace Format_Step6DoFArm
                         base.Message =
                             $"Offline file is written to {jsonFilePath}\n duration: {offLineGenerator.ETA()} second(s)";
                     }
-                    catch (Exception exception2)
+                    catch (Exception exception)
                     {
                         ReportRuntimeIssue();
-                        Console.WriteLine(exception2.Message);
+                        Console.WriteLine(exception.Message);
                     }
                 }
             }
@@ -180,7 +178,7 @@ namespace Format_Step6DoFArm
 
             ArmXDWrapperListTaskFormat armXDWrapperListTaskFormat = this.BuildTaskFormat(
                 robotPackage, 
-                x_CMDs, dictionary, offLineGenerator);
+                x_CMDs, nameIndexMap, offLineGenerator);
             if (armXDWrapperListTaskFormat == null)
             {
                 ReportRuntimeIssue();
@@ -210,12 +208,12 @@ namespace Format_Step6DoFArm
 
         private ArmXDWrapperListTaskFormat BuildTaskFormat(
             RobotPackage robotPackage,
-            List<X_CMD> X_CMDs, Dictionary<string, int> dataAccess, EltaFen.OffLineGenerator offLineGenerator)
+            List<X_CMD> X_CMDs, Dictionary<string, int> nameIndexMap, EltaFen.OffLineGenerator offLineGenerator)
         {
             ArmXDWrapperListTaskFormat result = null;
             try
             {
-                result = new ArmXDWrapperListTaskFormat(robotPackage, X_CMDs, dataAccess, (task, map) => offLineGenerator);
+                result = new ArmXDWrapperListTaskFormat(robotPackage, X_CMDs, nameIndexMap, (task, map) => offLineGenerator);
             }
             catch (Exception exception)
             {
@@ -229,7 +227,7 @@ namespace Format_Step6DoFArm
             ArmXD armXD,
             List<X_CMD> x_CMDs,
             List<X_CMD_Computed> x_CMD_computeds,
-            Dictionary<string, int> dataAccess)
+            Dictionary<string, int> nameIndexMap)
         {
             EltaFen.OffLineGenerator result = null;
             try
@@ -238,7 +236,7 @@ namespace Format_Step6DoFArm
                     armXD, 
                     x_CMDs, 
                     x_CMD_computeds, 
-                    dataAccess);
+                    nameIndexMap);
             }
             catch (Exception exception)
             {

@@ -23,19 +23,19 @@ namespace Generation.Output
 			return "\"Pose\":" + new JObject { ["X"] = step.X_mm, ["Y"] = step.Y_mm, ["Z"] = step.Z_mm, ["A"] = step.A_deg, ["B"] = step.B_deg, ["C"] = step.C_deg }.ToString(Newtonsoft.Json.Formatting.None);
 		}
 
-		/// <summary>The external-axis zero point {ARRY_ZEROPOINT_index} of a line or PTP move (extra: its name); null for other commands</summary>
-		private string FormatCommand(int index, X_CMD command, ref string extra)
+		/// <summary>The external-axis zero point {ARRY_ZEROPOINT_index} of a line or PTP move (axisId: its name); null for other commands</summary>
+		private string FormatCommand(int index, X_CMD command, ref string axisId)
 		{
 			if (!(command is X_CMD_LINE || command is X_CMD_PTJ || command is X_CMD_PTJoint))
 				return null;
-			extra = "ARRY_ZEROPOINT_" + index;
-			return "\"ZeroPoint\":\"{" + extra + "}\"";
+			axisId = "ARRY_ZEROPOINT_" + index;
+			return "\"ZeroPoint\":\"{" + axisId + "}\"";
 		}
 
-		/// <summary>The velocity entry [mm/s] of step index, for the axis extra</summary>
-		private string FormatValue(int index, double value, ref string extra)
+		/// <summary>The velocity entry [mm/s] of step index, for the axis named axisId</summary>
+		private string FormatValue(int index, double value, ref string axisId)
 		{
-			return "\"Velocity\":" + new JObject { ["Axis"] = extra, ["Value"] = value }.ToString(Newtonsoft.Json.Formatting.None);
+			return "\"Velocity\":" + new JObject { ["Axis"] = axisId, ["Value"] = value }.ToString(Newtonsoft.Json.Formatting.None);
 		}
 
 		/// <summary>The offline program: the system and its duration, then one step per command</summary>
