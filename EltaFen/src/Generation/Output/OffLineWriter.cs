@@ -23,19 +23,19 @@ namespace Generation.Output
 			return "\"Pose\":" + new JObject { ["X"] = step.X_mm, ["Y"] = step.Y_mm, ["Z"] = step.Z_mm, ["A"] = step.A_deg, ["B"] = step.B_deg, ["C"] = step.C_deg }.ToString(Newtonsoft.Json.Formatting.None);
 		}
 
-		/// <summary>The external-axis zero point {ARRY_ZEROPOINT_index} of a line or PTP move (extra: its name); null for other commands</summary>
-		private string FormatCommand(int index, X_CMD command, ref string extra)
+		/// <summary>The external-axis zero point {ARRY_ZEROPOINT_index} of a line or PTP move (axisId: its name); null for other commands</summary>
+		private string FormatCommand(int index, X_CMD command, ref string axisId)
 		{
 			if (!(command is X_CMD_LINE || command is X_CMD_PTJ || command is X_CMD_PTJoint))
 				return null;
-			extra = "ARRY_ZEROPOINT_" + index;
-			return "\"ZeroPoint\":\"{" + extra + "}\"";
+			axisId = "ARRY_ZEROPOINT_" + index;
+			return "\"ZeroPoint\":\"{" + axisId + "}\"";
 		}
 
-		/// <summary>The velocity entry [mm/s] of step index, for the axis extra</summary>
-		private string FormatValue(int index, double value, ref string extra)
+		/// <summary>The velocity entry [mm/s] of step index, for the axis named axisId</summary>
+		private string FormatValue(int index, double value, ref string axisId)
 		{
-			return "\"Velocity\":" + new JObject { ["Axis"] = extra, ["Value"] = value }.ToString(Newtonsoft.Json.Formatting.None);
+			return "\"Velocity\":" + new JObject { ["Axis"] = axisId, ["Value"] = value }.ToString(Newtonsoft.Json.Formatting.None);
 		}
 
 		/// <summary>The offline program: the system and its duration, then one step per command</summary>
@@ -46,7 +46,7 @@ namespace Generation.Output
 			{
 				X_CMD command = CMDs[i];
 				string axis = null;
-				var entries = new List<string> { "\"Id\":" + i, FormatStep(new Pos_XYZ_Euler_XYZ_Step(Transform.ChangeBasis(CMDsComputed[i].Space_Target_m, Plane.WorldXY)), i) };
+				var entries = new List<string> { "\"Id\":" + i, FormatStep(new Pos_XYZ_Euler_XYZ_Step(Transform.ChangeBasis(CMDsComputed[i].Space_Target_mm, Plane.WorldXY)), i) };
 				string zeroPoint = FormatCommand(i, command, ref axis);
 				if (zeroPoint != null) entries.Add(zeroPoint);
 				double velocity_mm_s = command is X_CMD_LINE line ? line.Line_Space_Vel_mm_s : command is X_CMD_PTJ ptj ? ptj.Joint_Line_Vel_mm_s
