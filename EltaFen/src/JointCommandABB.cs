@@ -122,10 +122,10 @@ namespace EltaFen
 			transform6[3, 2] = 0.0;
 			transform6[3, 3] = 1.0;
 			Transform T0Start6 = Transform.Multiply(T0Start5, transform6);
-			Transform rike = T0Start6;
-			Transform rike2;
-			rike.TryGetInverse(out rike2);
-			double[] array = rike.ToDoubleArray(true);
+			Transform tcpTransform = T0Start6;
+			Transform tcpInverse;
+			tcpTransform.TryGetInverse(out tcpInverse);
+			double[] array = tcpTransform.ToDoubleArray(true);
 			return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(array[0], array[4], array[8]), new Vector3d(array[1], array[5], array[9]));
 		}
 

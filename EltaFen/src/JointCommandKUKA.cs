@@ -89,10 +89,10 @@ namespace EltaFen
             Transform T0Start5 = Transform.Multiply(T0Start4, Transform.Multiply(Transform.Rotation(-Math.PI / 2, Vector3d.XAxis, Point3d.Origin), Transform.Rotation(angleof6Axis.Ax4, Vector3d.ZAxis, Point3d.Origin)));
             Transform T0Start6 = Transform.Multiply(T0Start5, Transform.Multiply(Transform.Rotation(Math.PI / 2, Vector3d.XAxis, Point3d.Origin), Transform.Rotation(angleof6Axis.Ax5, Vector3d.ZAxis, Point3d.Origin)));
             Transform T0Start7 = Transform.Multiply(T0Start6, Transform.Multiply(Transform.Rotation(-Math.PI / 2, Vector3d.XAxis, Point3d.Origin), Transform.Rotation(angleof6Axis.Ax6, Vector3d.ZAxis, Point3d.Origin)));
-            Transform rike = T0Start7;
-            Transform rike2;
-            rike.TryGetInverse(out rike2);
-            double[] array = rike.ToDoubleArray(true);
+            Transform tcpTransform = T0Start7;
+            Transform tcpInverse;
+            tcpTransform.TryGetInverse(out tcpInverse);
+            double[] array = tcpTransform.ToDoubleArray(true);
             return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(array[0], array[4], array[8]), new Vector3d(array[1], array[5], array[9]));
         }
 

@@ -159,10 +159,10 @@ namespace EltaFen
             transform9[3, 2] = 0.0;
             transform9[3, 3] = 1.0;
             Transform TF25 = Transform.Multiply(TF24, transform9);
-            Transform rike = TF25;
-            Transform rike2;
-            rike.TryGetInverse(out rike2);
-            double[] array = rike.ToDoubleArray(true);
+            Transform tcpTransform = TF25;
+            Transform tcpInverse;
+            tcpTransform.TryGetInverse(out tcpInverse);
+            double[] array = tcpTransform.ToDoubleArray(true);
             return new Plane(new Point3d(array[3], array[7], array[11]), new Vector3d(array[0], array[4], array[8]), new Vector3d(array[1], array[5], array[9]));
         }
 
