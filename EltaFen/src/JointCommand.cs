@@ -67,17 +67,17 @@ namespace EltaFen
 
         public override Point3d GetTCPPosition(RobotCmd previousCmd, double localPercent, Robot6D robot)
         {
-            double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
+            double percent = Math.Max(Math.Min(1.0, localPercent), 0.0);
             if (previousCmd == null)
             {
                 return new Point3d();
             }
             if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
-                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
-                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
+                Angleof6Axis from = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                Angleof6Axis to = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                JointCommand.InterpolateSameArm(ref from, ref to);
+                Angleof6Axis ang = from.Add(to.MultiWithXXX(percent));
                 Point3d point;
                 robot.ForwardPosition(ang, out point);
                 return point;
@@ -87,7 +87,7 @@ namespace EltaFen
 
         public override RobotSimState GetSimulateStateRobotCmd(RobotCmd previousCmd, double localPercent, Robot6D robot, double time)
         {
-            double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
+            double percent = Math.Max(Math.Min(1.0, localPercent), 0.0);
             RobotSimState robotSimState = null;
             if (previousCmd == null)
             {
@@ -95,10 +95,10 @@ namespace EltaFen
             }
             if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                Angleof6Axis angleof6Axis = ((Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
-                Angleof6Axis angleof6Axis2 = ((Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
-                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis ang = angleof6Axis.Add(angleof6Axis2.MultiWithXXX(num));
+                Angleof6Axis from = ((Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
+                Angleof6Axis to = ((Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone()).DeepCopy();
+                JointCommand.InterpolateSameArm(ref from, ref to);
+                Angleof6Axis ang = from.Add(to.MultiWithXXX(percent));
                 Point3d point;
                 robot.ForwardPosition(ang, out point);
                 Rhino.Geometry.Vector3d vector3d;
@@ -109,7 +109,7 @@ namespace EltaFen
                 else
                 {
                     Point3d point2;
-                    robot.ForwardPosition(ang.Add(angleof6Axis2.Inverse().MultiWithXXX(1.0 / time).MultiWithXXX(0.001)), out point2);
+                    robot.ForwardPosition(ang.Add(to.Inverse().MultiWithXXX(1.0 / time).MultiWithXXX(0.001)), out point2);
                     vector3d = (point2 - point) / 0.001;
                 }
                 double speed = vector3d.Length * 1000.0;
@@ -121,7 +121,7 @@ namespace EltaFen
 
         public override Angleof6Axis GetAngleof6AxisFromPreviousCmd(RobotCmd previousCmd, double localPercent)
         {
-            double num = Math.Max(Math.Min(1.0, localPercent), 0.0);
+            double percent = Math.Max(Math.Min(1.0, localPercent), 0.0);
             if (previousCmd == null)
             {
                 return null;
@@ -129,11 +129,10 @@ namespace EltaFen
             if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
                 (previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).GetRealMuKValueCompare();
-                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
-                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
-                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis ang = angleof6Axis.Add((Angleof6Axis)angleof6Axis2.MultiWithXXX(num));
-                return ang;
+                Angleof6Axis from = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                Angleof6Axis to = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                JointCommand.InterpolateSameArm(ref from, ref to);
+                return from.Add(to.MultiWithXXX(percent));
             }
             return null;
         }
@@ -146,27 +145,27 @@ namespace EltaFen
             }
             if (previousCmd.JointValueList.Count == 1 && JointValueList.Count == 1)
             {
-                Angleof6Axis angleof6Axis = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
-                Angleof6Axis angleof6Axis2 = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
-                JointCommand.InterpolateSameArm(ref angleof6Axis, ref angleof6Axis2);
-                Angleof6Axis a = (Angleof6Axis)angleof6Axis2.Abs();
-                double num = Math.Max(MoveVel.RotationalVelocity_radPs, 1E-10);
-                double val = (new double[]
+                Angleof6Axis from = (Angleof6Axis)(previousCmd.JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                Angleof6Axis to = (Angleof6Axis)(JointValueList.JointValueList[0] as Angleof6Axis).Clone();
+                JointCommand.InterpolateSameArm(ref from, ref to);
+                Angleof6Axis absMove = to.Abs();
+                double rotVel_radPs = Math.Max(MoveVel.RotationalVelocity_radPs, 1E-10);
+                double jointTime = (new double[]
                 {
-                    a.Ax1,
-                    a.Ax2,
-                    a.Ax3,
-                    a.Ax4,
-                    a.Ax5,
-                    a.Ax6
-                }.Max()) / num;
-                double num2 = 0.0;
-                if (num != 0.0)
+                    absMove.Ax1,
+                    absMove.Ax2,
+                    absMove.Ax3,
+                    absMove.Ax4,
+                    absMove.Ax5,
+                    absMove.Ax6
+                }.Max()) / rotVel_radPs;
+                double time = 0.0;
+                if (rotVel_radPs != 0.0)
                 {
-                    num2 = Math.Max(ExternalAxis.Max * 1000.0 / num, val);
+                    time = Math.Max(ExternalAxis.Max * 1000.0 / rotVel_radPs, jointTime);
                 }
-                double a1 = Math.Max(num2, angleof6Axis2.Length / Math.Max(MoveVel.LineVel, 1E-10));
-                return Math.Max(a1, 0.001);
+                double neededTime = Math.Max(time, to.Length / Math.Max(MoveVel.LineVel, 1E-10));
+                return Math.Max(neededTime, 0.001);
             }
             if (JointValueList.Count == 1)
             {
