@@ -96,8 +96,8 @@ namespace EltaFen
 
         public override bool Read(GH_IReader reader)
         {
-            double data = reader.GetDouble("X");
-            if (data == 0.0)
+            double count = reader.GetDouble("X");
+            if (count == 0.0)
             {
                 return true;
             }
@@ -115,7 +115,7 @@ namespace EltaFen
             }
             MovementVel vel = new MovementVel(rotationalVelocity_radPs, comment, moveable);
             List<Angleof6Axis> list = new List<Angleof6Axis>();
-            for (int i = 0; i < data; i++)
+            for (int i = 0; i < count; i++)
             {
                 int robotState = reader.GetInt32("RobotState" + i.ToString());
                 int rotateCompare = reader.GetInt32("RotateCompare" + i.ToString());
@@ -148,11 +148,11 @@ namespace EltaFen
             {
                 return false;
             }
-            Type typeFromHandle = typeof(JointCommand);
-            Type typeFromHandle2 = typeof(Q);
-            if (!typeFromHandle2.IsAssignableFrom(typeFromHandle))
+            Type valueType = typeof(JointCommand);
+            Type targetType = typeof(Q);
+            if (!targetType.IsAssignableFrom(valueType))
             {
-                if (typeFromHandle2 == typeof(JointCommandType))
+                if (targetType == typeof(JointCommandType))
                 {
                     target = (Q)((object)new JointCommandType(this.m_value));
                     return true;
@@ -161,8 +161,7 @@ namespace EltaFen
             }
             else
             {
-                object jointCommand = this.m_value;
-                target = (Q)((object)jointCommand);
+                target = (Q)(object)this.m_value;
                 return true;
             }
         }
