@@ -35,26 +35,26 @@ namespace EltaFen
         /// <summary>
         /// 传入XYZ坐标点 X_mm,Y_mm,Z_mm，以及旋转角度A,B,C
         /// </summary>
-        /// <param name="x_m"></param>
-        /// <param name="y_m"></param>
-        /// <param name="z_m"></param>
-        public Pose_KUKA(double x_m, double y_m, double z_m, double a_rad, double b_rad, double c_rad)
+        /// <param name="x_mm"></param>
+        /// <param name="y_mm"></param>
+        /// <param name="z_mm"></param>
+        public Pose_KUKA(double x_mm, double y_mm, double z_mm, double a_deg, double b_deg, double c_deg)
         {
-            this.X_mm = x_m;
-            this.Y_mm = y_m;
-            this.Z_mm = z_m;
-            this.A_deg = a_rad;
-            this.B_deg = b_rad;
-            this.C_deg = c_rad;
+            this.X_mm = x_mm;
+            this.Y_mm = y_mm;
+            this.Z_mm = z_mm;
+            this.A_deg = a_deg;
+            this.B_deg = b_deg;
+            this.C_deg = c_deg;
         }
 
         /// <summary>
         /// 根据给定的Transform变换，得到XYZABC坐标
         /// </summary>
-        /// <param name="tf_meter"></param>
-        public Pose_KUKA(Transform tf_meter)
+        /// <param name="tf_mm"></param>
+        public Pose_KUKA(Transform tf_mm)
         {
-            Pos_XYZ_Euler_ZYX_KUKA xyzabc = Pos_XYZ_Euler_ZYX_KUKA.TransfromToXYZABC_KUKA(tf_meter);
+            Pos_XYZ_Euler_ZYX_KUKA xyzabc = Pos_XYZ_Euler_ZYX_KUKA.TransfromToXYZABC_KUKA(tf_mm);
             this.X_mm = xyzabc.X_mm;
             this.Y_mm = xyzabc.Y_mm;
             this.Z_mm = xyzabc.Z_mm;
@@ -73,7 +73,7 @@ namespace EltaFen
             double.TryParse(A_deg.ToString(), out double a_deg);
             double.TryParse(B_deg.ToString(), out double b_deg);
             double.TryParse(C_deg.ToString(), out double c_deg);
-            Transform transform_forCoordianteConver = new Transform(0.0)
+            return new Transform(0.0)
             {
                 M00 = Math.Cos(a_deg*RAD_IN_DEGREE) * Math.Cos(b_deg*RAD_IN_DEGREE),
                 M01 = Math.Cos(a_deg * RAD_IN_DEGREE) * Math.Sin(b_deg * RAD_IN_DEGREE) * Math.Sin(c_deg * RAD_IN_DEGREE) - Math.Sin(a_deg * RAD_IN_DEGREE) * Math.Cos(c_deg * RAD_IN_DEGREE),
@@ -90,7 +90,6 @@ namespace EltaFen
                 M22 = Math.Cos(b_deg * RAD_IN_DEGREE) * Math.Cos(c_deg * RAD_IN_DEGREE),
                 M33 = 1.0
             };
-            return transform_forCoordianteConver;
         }
 
 

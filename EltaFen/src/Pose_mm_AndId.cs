@@ -14,8 +14,8 @@ namespace EltaFen
         public double B;
         public double C;
 
-        private int TempIndex=-1;
-        public virtual int Index { set { this.TempIndex = value; } get { return this.TempIndex; } }
+        private int index=-1;
+        public virtual int Index { set { this.index = value; } get { return this.index; } }
         
         #region 完全构造函数
 
@@ -42,7 +42,7 @@ namespace EltaFen
             this.A = xYZABC.A;
             this.B = xYZABC.B;
             this.C = xYZABC.C;
-            this.TempIndex = id;
+            this.index = id;
         }
 
         public Pose_mm_AndId(double x, double y, double z, double a, double b, double c, int id)
@@ -53,7 +53,7 @@ namespace EltaFen
             this.A = a;
             this.B = b;
             this.C = c;
-            this.TempIndex = id;
+            this.index = id;
         }
         #endregion
 
@@ -63,9 +63,7 @@ namespace EltaFen
         /// <returns></returns>
         public Pose_mm_AndId Duplicate()
         {
-            Pose_mm_AndId cP = new Pose_mm_AndId(this.X_mm, this.Y_mm, this.Z_mm, this.A, this.B, this.C, this.TempIndex);
-
-            return cP;
+            return new Pose_mm_AndId(this.X_mm, this.Y_mm, this.Z_mm, this.A, this.B, this.C, this.index);
         }
 
 
