@@ -23,9 +23,7 @@ namespace EltaFen
         /// <returns></returns>
         public override RobotCmd DeepCopy()
         {
-            CustomCommand cmd = new CustomCommand(CustomCmd);
-
-            return cmd;
+            return new CustomCommand(CustomCmd);
         }
 
         /// <summary>
@@ -54,9 +52,7 @@ namespace EltaFen
         /// <returns></returns>
         public override string ToString()
         {
-            string cmd = "<自定义指令> " + CustomCmd.ToString();
-
-            return cmd;
+            return "<自定义指令> " + CustomCmd.ToString();
         }
 
         /// <summary>

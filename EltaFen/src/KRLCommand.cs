@@ -14,7 +14,7 @@ namespace EltaFen
         public CommonValues.CmdType KRLCmdType;
 
 
-        public KRLCommand(string cmd, Plane tP, EAValue ea, Pos_XYZ_Euler_ZYX_KUKA xyzabc)
+        public KRLCommand(string cmd, Plane targetPlane, EAValue eAxis, Pos_XYZ_Euler_ZYX_KUKA xyzabc)
         {
 
         }

@@ -23,8 +23,8 @@ namespace EltaFen
 
         public override RobotCmd DeepCopy()
         {
-            List<Mesh> ls = this.Obstacles == null ? null : new List<Mesh>(this.Obstacles);
-            var temptCmd = new PTPCommand
+            List<Mesh> obstacles = this.Obstacles == null ? null : new List<Mesh>(this.Obstacles);
+            var copy = new PTPCommand
             {
                 action = this.action,
                 JSON = this.JSON,
@@ -35,22 +35,22 @@ namespace EltaFen
                 TargetPoint3d = this.TargetPoint3d,
                 AcceSpeedJLevel = this.AcceSpeedJLevel
             };
-            if (ls != null)
+            if (obstacles != null)
             {
-                    temptCmd.Obstacles = ls;
+                    copy.Obstacles = obstacles;
             }
             if (this.TargetPose == null)
             {
-                temptCmd.TargetPose = null;
-                temptCmd.TargetPoint3d = this.TargetPoint3d;
+                copy.TargetPose = null;
+                copy.TargetPoint3d = this.TargetPoint3d;
             }
             else
             {
-                temptCmd.TargetPose = this.TargetPose.Duplicate();
-                temptCmd.TargetPoint3d = new Point3d(temptCmd.TargetPose.X_mm, temptCmd.TargetPose.Y_mm, temptCmd.TargetPose.Z_mm);
+                copy.TargetPose = this.TargetPose.Duplicate();
+                copy.TargetPoint3d = new Point3d(copy.TargetPose.X_mm, copy.TargetPose.Y_mm, copy.TargetPose.Z_mm);
             }
 
-            return temptCmd;
+            return copy;
         }
 
         public override void SetRobotStateAndAngleof6(RobotCmd preCmd)

@@ -208,35 +208,35 @@ namespace EltaFen
 
         public static JointCommand DefaultKUKAStartPoseCmd(EAValue previousEAxisValue = null)
         {
-            var ar = new List<double>() { 0, 0, 90, 0, 0, 0 };
+            var axes_deg = new List<double>() { 0, 0, 90, 0, 0, 0 };
             if (previousEAxisValue != null)
             {
-                ar.Add(previousEAxisValue.E1Val);
-                ar.Add(previousEAxisValue.E2Val);
+                axes_deg.Add(previousEAxisValue.E1Val);
+                axes_deg.Add(previousEAxisValue.E2Val);
             }
-            return new JointCommand(CommonValues.TrajTypeStr_PTP, ar.ToArray(), EAxis.HasE1, EAxis.HasE2);
+            return new JointCommand(CommonValues.TrajTypeStr_PTP, axes_deg.ToArray(), EAxis.HasE1, EAxis.HasE2);
         }
 
         public static JointCommand DefaultABBStartPoseCmd(EAValue previousEAxisValue = null)
         {
-            var ar = new List<double>() { 0, 0, 0, 0, 90, 0 };
+            var axes_deg = new List<double>() { 0, 0, 0, 0, 90, 0 };
             if (previousEAxisValue != null)
             {
-                ar.Add(previousEAxisValue.E1Val);
-                ar.Add(previousEAxisValue.E2Val);
+                axes_deg.Add(previousEAxisValue.E1Val);
+                axes_deg.Add(previousEAxisValue.E2Val);
             }
-            return new JointCommand(CommonValues.TrajTypeStr_PTP, ar.ToArray(), EAxis.HasE1, EAxis.HasE2);
+            return new JointCommand(CommonValues.TrajTypeStr_PTP, axes_deg.ToArray(), EAxis.HasE1, EAxis.HasE2);
         }
 
         public static JointCommand DefaultURStartPoseCmd(EAValue previousEAxisValue = null)
         {
-            var ar = new List<double>() { 0, -90, -90, -90, 90, 0 };
+            var axes_deg = new List<double>() { 0, -90, -90, -90, 90, 0 };
             if (previousEAxisValue != null)
             {
-                ar.Add(previousEAxisValue.E1Val);
-                ar.Add(previousEAxisValue.E2Val);
+                axes_deg.Add(previousEAxisValue.E1Val);
+                axes_deg.Add(previousEAxisValue.E2Val);
             }
-            return new JointCommand(CommonValues.TrajTypeStr_PTP, ar.ToArray(), EAxis.HasE1, EAxis.HasE2);
+            return new JointCommand(CommonValues.TrajTypeStr_PTP, axes_deg.ToArray(), EAxis.HasE1, EAxis.HasE2);
         }
 
         public static bool GetFURValidState()
