@@ -45,47 +45,45 @@ namespace EltaFen
         /// </summary>
         public override Dictionary<string, List<SingleLink>> GetCurrentRobotGeoForCollideTest(RobotTool toolParam, Plane robotRoot, MathCommon.Angleof6Axis angleof6)
         {
-            var tempdic = base.GetCurrentRobotGeoForCollideTest(toolParam, robotRoot,angleof6);
+            var geos = base.GetCurrentRobotGeoForCollideTest(toolParam, robotRoot,angleof6);
 
-            List<SingleLink> _geoBalence1TP = geoBalence1.Select(i => new SingleLink(i)).ToList();
-            _geoBalence1TP.ForEach(i => i.Transform(this.OutFlanceTransform));
-            List<SingleLink> _geoBalence2TP = geoBalence2.Select(i => new SingleLink(i)).ToList();
-            _geoBalence2TP.ForEach(i => i.Transform(this.OutFlanceTransform));
+            List<SingleLink> geoBalence1Moved = geoBalence1.Select(i => new SingleLink(i)).ToList();
+            geoBalence1Moved.ForEach(i => i.Transform(this.OutFlanceTransform));
+            List<SingleLink> geoBalence2Moved = geoBalence2.Select(i => new SingleLink(i)).ToList();
+            geoBalence2Moved.ForEach(i => i.Transform(this.OutFlanceTransform));
 
-            string key1 = "2cgyw";
-            var _key = key1;
+            var key = "2cgyw";
             var index = 0;
-            while (tempdic.ContainsKey(_key))
+            while (geos.ContainsKey(key))
             {
-                _key = index.ToString() + _key;
+                key = index.ToString() + key;
                 index++;
             }
-            tempdic.Add(_key, _geoBalence1TP);
+            geos.Add(key, geoBalence1Moved);
 
-            string key2 = "2cgyw";
-            _key = key2;
+            key = "2cgyw";
             index = 0;
-            while (tempdic.ContainsKey(_key))
+            while (geos.ContainsKey(key))
             {
-                _key = index.ToString() + _key;
+                key = index.ToString() + key;
                 index++;
             }
-            tempdic.Add(_key, _geoBalence2TP);
+            geos.Add(key, geoBalence2Moved);
 
-            return tempdic;
+            return geos;
         }
 
         public override Robot6D DuplicatePureRobot()
         {
-           var int_robot = this.MemberwiseClone() as RobotKUKA_Balence;
-            int_robot.geoBalence1 = geoBalence1.Select(i => new SingleLink(i)).ToList();
-            int_robot.geoBalence2 = geoBalence2.Select(i => new SingleLink(i)).ToList();
-            int_robot.Root = new RobotRoot(Root.RootGeo, Root.RootPlane);
-            int_robot.Bal1DeltaX_mm = Bal1DeltaX_mm;
-            int_robot.Bal1DeltaZHeight_mm = Bal1DeltaZHeight_mm;
-            int_robot.Bal2DeltaZHeight_mm = Bal2DeltaZHeight_mm;
-            int_robot.Bal2DeltaX_mm = Bal2DeltaX_mm;
-            return int_robot;
+           var copy = this.MemberwiseClone() as RobotKUKA_Balence;
+            copy.geoBalence1 = geoBalence1.Select(i => new SingleLink(i)).ToList();
+            copy.geoBalence2 = geoBalence2.Select(i => new SingleLink(i)).ToList();
+            copy.Root = new RobotRoot(Root.RootGeo, Root.RootPlane);
+            copy.Bal1DeltaX_mm = Bal1DeltaX_mm;
+            copy.Bal1DeltaZHeight_mm = Bal1DeltaZHeight_mm;
+            copy.Bal2DeltaZHeight_mm = Bal2DeltaZHeight_mm;
+            copy.Bal2DeltaX_mm = Bal2DeltaX_mm;
+            return copy;
         }
 
         /// <summary>
@@ -93,34 +91,32 @@ namespace EltaFen
         /// </summary>
         public override Dictionary<string, List<SingleLink>> GetCurrentRobotGeoForPreview(RobotTool toolParam, Plane robotRoot, MathCommon.Angleof6Axis angleof6)
         {
-            var tempdic = base.GetCurrentRobotGeoForPreview(toolParam, robotRoot, angleof6);
+            var geos = base.GetCurrentRobotGeoForPreview(toolParam, robotRoot, angleof6);
 
-            List<SingleLink> _geoBalence1TP = geoBalence1.Select(i => new SingleLink(i)).ToList();
-            _geoBalence1TP.ForEach(i => i.Transform(this.OutFlanceTransform));
-            List<SingleLink> _geoBalence2TP = geoBalence2.Select(i => new SingleLink(i)).ToList();
-            _geoBalence2TP.ForEach(i => i.Transform(this.OutFlanceTransform));
+            List<SingleLink> geoBalence1Moved = geoBalence1.Select(i => new SingleLink(i)).ToList();
+            geoBalence1Moved.ForEach(i => i.Transform(this.OutFlanceTransform));
+            List<SingleLink> geoBalence2Moved = geoBalence2.Select(i => new SingleLink(i)).ToList();
+            geoBalence2Moved.ForEach(i => i.Transform(this.OutFlanceTransform));
 
-            string key1 = "2cgyw";
-            var _key = key1;
+            var key = "2cgyw";
             var index = 0;
-            while (tempdic.ContainsKey(_key))
+            while (geos.ContainsKey(key))
             {
-                _key = index.ToString() + _key;
+                key = index.ToString() + key;
                 index++;
             }
-            tempdic.Add(_key, _geoBalence1TP);
+            geos.Add(key, geoBalence1Moved);
 
-            string key2 = "2cgyw";
-            _key = key2;
+            key = "2cgyw";
             index = 0;
-            while (tempdic.ContainsKey(_key))
+            while (geos.ContainsKey(key))
             {
-                _key = index.ToString() + _key;
+                key = index.ToString() + key;
                 index++;
             }
-            tempdic.Add(_key, _geoBalence2TP);
+            geos.Add(key, geoBalence2Moved);
 
-            return tempdic;
+            return geos;
         }
     }
 }
