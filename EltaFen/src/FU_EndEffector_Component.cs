@@ -21,35 +21,35 @@ namespace EltaFen
         {
             base.AppendAdditionalMenuItems(menu);
 
-                var item = Menu_AppendItem(menu, "Tool Description");
+                Menu_AppendItem(menu, "Tool Description");
         }
 
-        private void Root_Offset(object a, EventArgs b)
+        private void Root_Offset(object sender, EventArgs e)
         {
 
         }
 
-        private void mid_q1q2(object a, EventArgs b)
+        private void mid_q1q2(object sender, EventArgs e)
         {
 
         }
 
-        private void q4q5q6(object a, EventArgs b)
+        private void q4q5q6(object sender, EventArgs e)
         {
 
         }
 
-        private void TCP_XYZ(object a, EventArgs b)
+        private void TCP_XYZ(object sender, EventArgs e)
         {
 
         }
 
-        private void Orient_XYZ(object a, EventArgs b)
+        private void Orient_XYZ(object sender, EventArgs e)
         {
 
         }
 
-        private void SetToolName(object a, EventArgs b)
+        private void SetToolName(object sender, EventArgs e)
         {
 
         }

@@ -33,7 +33,7 @@ namespace EltaFen
         protected internal int RectWidth;
         protected internal int RectHeight;
         protected internal Color FillColor;
-        private Color backfillColor;
+        private Color aboveFillColor;
         protected internal Color EdgeColor;
         protected internal Color MouseDownColor;
         /// <summary>
@@ -48,8 +48,8 @@ namespace EltaFen
         /// 获取该类型当前的RectangleF
         /// </summary>
         public RectangleF RecF;
-        public Color AboveFillColor { get { return this.backfillColor; }
-            set { this.backfillColor = value; }
+        public Color AboveFillColor { get { return this.aboveFillColor; }
+            set { this.aboveFillColor = value; }
              }
 
        
@@ -140,7 +140,7 @@ namespace EltaFen
         public RectangleOnCmpCanvas(IGH_Component owner, Color fillColor, Color aboveFillColor, Color edgeColor, Color mouseDownColor, int PosX, int PosY, int rectWidth, int rectHeight)
         {
             this.FillColor = fillColor;
-            this.backfillColor = aboveFillColor;
+            this.aboveFillColor = aboveFillColor;
             this.EdgeColor= edgeColor;
             this.MouseDownColor = mouseDownColor;
             this.Owner = owner;
@@ -169,7 +169,7 @@ namespace EltaFen
                 }
                 else
                 {
-                    Color color = this.IsMouseDown ? MouseDownColor : backfillColor;
+                    Color color = this.IsMouseDown ? MouseDownColor : aboveFillColor;
                     using (Pen pen = new Pen(color))
                     using (Brush brush = new SolidBrush(color))
                     {
