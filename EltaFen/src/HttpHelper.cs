@@ -19,8 +19,7 @@ namespace IPRecordBattery
                 HttpWebResponse rsp = req.GetResponse() as HttpWebResponse;
                 using (StreamReader sr = new StreamReader(rsp.GetResponseStream()))
                 {
-                    string html1 = sr.ReadToEnd();
-                    return html1;
+                    return sr.ReadToEnd();
                 }
             }
             catch (Exception e)
