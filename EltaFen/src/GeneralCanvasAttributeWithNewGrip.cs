@@ -1,6 +1,5 @@
 using System.Drawing;
 using FUCore.Ultis;
-using FUCore.Ultis.Mouse_Hander;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
 using Grasshopper.Kernel;

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using FUCore.Ultis.Mouse_Hander;
 using EltaFen;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;

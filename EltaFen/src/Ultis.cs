@@ -30,7 +30,3 @@ namespace FUCore.Ultis
         }
     }
 }
-
-namespace FUCore.Ultis.Mouse_Hander
-{
-}
