@@ -14,7 +14,7 @@ namespace EltaFen
         {}
 
         private bool isInitialized;
-        public KUKASettingWnd(KUKAComponentEnvelop kUKAComponentEnvelop)
+        public KUKASettingWnd(KUKAComponentEnvelop kukaComponent)
         {}
 
 

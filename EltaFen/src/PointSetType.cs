@@ -122,10 +122,10 @@ namespace EltaFen
             {
                 
                 string info = (source as GH_Goo<List<ActionPoint>>).Value[0].Name;
-                string[] sArrs = info.Split('#');
-                double r = Convert.ToDouble(sArrs[0].Split(':')[1]);
-                int size = int.Parse(sArrs[1].Split(':')[1]);
-                pt.Value = new PointSet(r);
+                string[] fields = info.Split('#');
+                double radius = Convert.ToDouble(fields[0].Split(':')[1]);
+                int size = int.Parse(fields[1].Split(':')[1]);
+                pt.Value = new PointSet(radius);
                 for(int i = 0; i < size; i++)
                 {
                     pt.Value.Points.Add((source as GH_Goo<List<ActionPoint>>).Value[i].point);
