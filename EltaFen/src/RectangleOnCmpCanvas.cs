@@ -156,40 +156,15 @@ namespace EltaFen
         //在画布上对自己进行渲染
         public virtual void Render(System.Drawing.Graphics graphics/*将要被使用的绘画上下文*/)
         {
-            if (this.FillColor != System.Drawing.Color.DimGray)
+            Color color = this.FillColor;
+            if (this.FillColor != System.Drawing.Color.DimGray && (this.IsMouseAbove || this.IsMouseDown))
+                color = this.IsMouseDown ? MouseDownColor : aboveFillColor;
+            using (Pen pen = new Pen(color))
+            using (Brush brush = new SolidBrush(color))
             {
-                if (!this.IsMouseAbove && !this.IsMouseDown)
-                {
-                    using (Pen pen = new Pen(FillColor))
-                    using (Brush brush = new SolidBrush(FillColor))
-                    {
-                        graphics.FillRectangle(brush, RecF);
-                        graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
-                    }
-                }
-                else
-                {
-                    Color color = this.IsMouseDown ? MouseDownColor : aboveFillColor;
-                    using (Pen pen = new Pen(color))
-                    using (Brush brush = new SolidBrush(color))
-                    {
-                        graphics.FillRectangle(brush, RecF);
-                        graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
-                    }
-
-                }
+                graphics.FillRectangle(brush, RecF);
+                graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
             }
-            else
-            {
-                using (Pen pen = new Pen(Color.DimGray))
-                using (Brush brush = new SolidBrush(Color.DimGray))
-                {
-                    graphics.FillRectangle(brush, RecF);
-                    graphics.DrawRectangle(pen, RecF.X, RecF.Y, RecF.Width, RecF.Height);
-                }
-            }
-
-
         }
 
 
